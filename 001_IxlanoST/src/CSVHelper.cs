@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Ixlano.ST
+{
+    /// <summary>
+    /// Converts DataTables to delimited text and back. Export quotes only string fields; import is
+    /// a character-by-character state machine that builds one DataRow per record.
+    /// </summary>
+    public class CSVHelper
+    {
+        /// <summary>
+        /// Format string passed to DateTime.ToString for every DateTime field on export. If null,
+        /// the current culture's default format is used.
+        /// </summary>
+        public string DateFormat { get; set; }
+
+        #region "Writer"
+
+        /// <summary>
+        /// CSVHelper Exporter
+        /// Writes a CSV file from a DataTable given a DBA
+        /// </summary>
+        /// <param name="DBAdapter">DBA used to write CSV file</param>
+        /// <param name="DT">DataTable to write to CSV file</param>
+        /// <param name="ExportFilename">The FULL filename to export to, including extension</param>
+        /// <param name="Delim">Delimiter. Default = comma</param>
+        /// <param name="ExportHeaderRow">Write a header row? Default = true</param>
+        public void Exporter(DBA DBAdapter, DataTable DT, string ExportFilename, char Delim = ',', bool ExportHeaderRow = true)
+        {
+            try
+            {
+                using (StreamWriter SW = new StreamWriter(ExportFilename))
+                {
+                    StringBuilder SB = new StringBuilder();
+                    bool FirstLoop = true;
+                    if (ExportHeaderRow)
+                    {
+                        // The header row and every data row follow DBAdapter.ColumnHeaders, not
+                        // DT.Columns, so each name must exist in DT or the row indexer throws.
+                        foreach (string Field in DBAdapter.ColumnHeaders)
+                        {
+                            if (!FirstLoop) { SB.Append(Delim); }
+                            SB.Append(Field);
+                            FirstLoop = false;
+                        }
+                        SB.AppendLine();
+                    }
+                    foreach (DataRow IndividualDataRow in DT.Rows)
+                    {
+                        FirstLoop = true;
+                        foreach (string Field in DBAdapter.ColumnHeaders)
+                        {
+                            if (!FirstLoop) { SB.Append(Delim); }
+                            // A database NULL arrives as DBNull.Value, which falls through to the
+                            // last branch and writes an empty field.
+                            object V = IndividualDataRow[Field];
+                            if (V.GetType() == typeof(DateTime))
+                            {
+                                // The value goes through ToString and back through Parse, so the
+                                // round trip relies on the current culture reading its own output.
+                                SB.Append(FormatDate(V.ToString()));
+                            }
+                            else if (V.GetType() == typeof(string))
+                            {
+                                SB.Append(FormatString(V.ToString()));
+                            }
+                            else
+                            {
+                                // Numbers and other types are written with their culture-dependent
+                                // ToString and are never quoted, so a value that prints with a
+                                // comma splits into two fields.
+                                SB.Append(V);
+                            }
+                            FirstLoop = false;
+                        }
+                        SB.AppendLine();
+                    }
+                    // The whole file is built in memory first, so nothing is written if a row
+                    // throws partway through, although the file has already been created or
+                    // truncated.
+                    SW.Write(SB.ToString());
+                    SW.Flush();
+                    SW.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Doubles embedded quotes, then wraps the field in quotes only when it holds a comma or a
+        /// line break. A value with quotes but none of those stays unwrapped, e.g. a"b becomes
+        /// a""b.
+        /// </summary>
+        private string FormatString(string varchar)
+        {
+            if (varchar.Contains('"'))
+            {
+                varchar = varchar.Replace("\"", "\"\"");
+            }
+            // The check looks for a literal comma, not the Delim passed to Exporter, so with
+            // another delimiter a field holding that delimiter goes out unquoted.
+            if (varchar.Contains(",") || varchar.Contains("\n") || varchar.Contains("\r"))
+            {
+                varchar = varchar.Insert(0, "\""); //Prepend '"'
+                varchar = varchar + "\""; //Append '"'
+            }
+            return varchar;
+        }
+
+        private string FormatDate(string date)
+        {
+            DateTime d = new DateTime();
+            d = System.DateTime.Parse(date);
+            date = d.ToString(this.DateFormat);
+            return date;
+        }
+        #endregion
+        #region "Importer"
+        /// <summary>
+        /// CSVHelper Importer
+        /// Reads a CSV file and returns a datatable with the given column headers
+        /// </summary>
+        /// <param name="ImportFilename">Filename (full path) and CSV file to read (.CSV extension will not be automatically added)</param>
+        /// <param name="ColumnHeaders">Column headers (or column count) of the DataTable</param>
+        /// <param name="Delim">Delimiter (ie: comma). Default is comma</param>
+        /// <param name="CheckHeaderRow">Checks field names in the first row against expected header</param>
+        public DataTable Importer(string ImportFilename, CSVColumnHeaders ColumnHeaders, char Delim = ',', bool CheckHeaderRow = true)
+        {
+            //Generate the headers for the DataTable
+            DataTable DT = new DataTable();
+            string CSVHeaders = String.Empty; //Used to verify first row of data, if it exists, is the same as the column headers. Only used if CheckHeaderRow is True
+            // Named headers take priority. HeaderCount is used only when Header is empty, and
+            // Header must not be null because Length is read first.
+            if (ColumnHeaders.Header.Length > 0)
+            {
+                foreach (string Header in ColumnHeaders.Header)
+                {
+                    CSVHeaders += Header + ",";
+                    DT.Columns.Add(Header);
+                }
+                // The expected header is always joined with commas, whatever Delim is, so a header
+                // check against a file with another delimiter never matches.
+                CSVHeaders = CSVHeaders.TrimEnd(new char[] { ',' });
+            }
+            else
+            {
+                for (int i = 0; i < ColumnHeaders.HeaderCount; i++)
+                {
+                    DT.Columns.Add();
+                }
+            }
+
+            using (StreamReader SR = new StreamReader(ImportFilename))
+            {
+                string W = string.Empty; //word currently being processed
+                // The first line is consumed only when checking is on and names were supplied.
+                // Otherwise the header line, if present, is read in as a data row.
+                if (CheckHeaderRow && CSVHeaders != String.Empty) //Read the first line to check for the header record
+                {
+                    W = SR.ReadLine();
+                    // Comparison is exact and ordinal: extra spaces, different case or a trailing
+                    // delimiter raise MissingFieldException.
+                    if (W != CSVHeaders)
+                    {
+                        throw new System.MissingFieldException(); //The CSV header doesn't match the DataBase header
+                    }
+                }
+                W = String.Empty;
+                // Capacity only. The list grows past HeaderCount, and DataRowFromList then fails
+                // on the extra index.
+                List<string> ListString = new List<string>(ColumnHeaders.HeaderCount); //Set initial capacity of the list to match number of columns
+                bool InField = false;
+                bool InQuote = false;
+                int iPeek = 0;
+                char c = new char();
+                do
+                {
+                    iPeek = SR.Read();
+                    if (iPeek == -1) //We are at the End of the File (EOF)
+                    {
+                        // Handles a last record with no trailing newline. A record whose last
+                        // field was quoted and closed at EOF is already in ListString, so it is
+                        // not added here.
+                        if (W.Length > 0) //Check if we have any overflow
+                        {
+                            ListString.Add(W); //Add what's left
+                            W = string.Empty;
+                            InField = false;
+                            DataRow DR = DT.NewRow();
+                            DT.Rows.Add(DataRowFromList(DR, ListString));
+                            ListString.Clear();
+                        }
+                        break;
+                    }
+                    c = Convert.ToChar(iPeek);
+                    if (!InField) //We are not in the middle of a field
+                    {
+                        if (c == '"')
+                        {//Do nothing but record that we are IN a quote
+                            InQuote = true;
+                        }
+                        else if (c == Delim)
+                        {
+                            // Delim read between fields. Only a second delim right behind it marks
+                            // an empty field; the first closes the field before it.
+                            if (SR.Peek() == Delim) //NextChar is still the delim, so this is a 0-length field
+                            {
+                                ListString.Add(W);
+                                continue;
+                            }
+                            else
+                            {
+                                //We don't have a value to add here
+                                continue;
+                            }
+                        }
+                        else if (c == '\r' || c == '\n') //This should never happen unless we hit EOL before EOF OR have a 0-length record at EOF...
+                        {//Skip and move on
+                            continue;
+                        }
+                        else
+                        {
+                            W += c;
+                        }
+                        InField = true;
+                    }
+                    else //We ARE In a field right now...
+                    {
+                        if (InQuote)
+                        {
+                            // A quote counts as closing only if followed by a delimiter or EOF;
+                            // any other quote, including the second of a doubled pair, stays in
+                            // the value, so "" is not collapsed back to ".
+                            if (c == '"' && (SR.Peek() == Delim || SR.Peek() == -1)) //We will always be using a Delim character and, thus, not have to wait a cycle...
+                            {//This quote is located at the end of the field, so disregard, add the field value to the list, and move on...
+                                InQuote = false;
+                                // With InField false, the delimiter that follows is consumed by
+                                // the not-in-field branch.
+                                InField = false;
+                                ListString.Add(W);
+                                W = string.Empty;
+                            }
+                            else if (c == '"' && (SR.Peek() == '\r' || SR.Peek() == '\n'))
+                            {
+                                //if the next character is end-of-record... we are also at the end of the field
+                                //This quote is located at the end of the field, so disregard, add the field value to the list, and move on...
+                                InQuote = false;
+                                InField = false;
+                                ListString.Add(W);
+                                W = string.Empty;
+                            }
+                            else
+                            {
+                                W += c;
+                            }
+                        }
+                        else
+                        {
+                            if (c == Delim)
+                            {
+                                InField = false;
+                                ListString.Add(W);
+                                W = string.Empty; //Reset W for next field
+                                if (SR.Peek() == Delim) //This is the end of a 0-length field. We need to catch this now so we continue processing...
+                                {
+                                    ListString.Add(W);
+                                }
+                            }
+                            else if (c == '\r' || c == '\n')
+                            {
+                                // The record ends on the first of CR or LF; the following LF is
+                                // skipped as a blank line.
+                                ListString.Add(W);
+                                W = string.Empty; //Reset W for next record
+                                InField = false;
+                                DataRow DR = DT.NewRow();
+                                DT.Rows.Add(DataRowFromList(DR, ListString));
+
+                                ListString.Clear(); //clear the data from our List, for the next field
+                            }
+                            else
+                            {
+                                W += c;
+                            }
+                        }
+                    }
+                } while (iPeek >= 0);
+            }
+            return DT;
+        }
+
+        /// <summary>
+        /// Copies values by position. Fewer values than columns leaves the rest as DBNull; more
+        /// values throws IndexOutOfRangeException.
+        /// </summary>
+        private DataRow DataRowFromList(DataRow dr, List<string> L)
+        {
+            for (int i = 0; i < L.Count; i++)
+            {
+                dr[i] = L[i];
+            }
+            return dr;
+        }
+
+        public class CSVColumnHeaders
+        {
+            public int HeaderCount { get; set; }
+            public string[] Header { get; set; }
+        }
+        #endregion
+    }
+}

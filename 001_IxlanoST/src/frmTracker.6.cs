@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Ixlano.ST
+{
+    public partial class frmTracker : FormHelper
+    {
+    }
+}
