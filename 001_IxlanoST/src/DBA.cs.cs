@@ -28,6 +28,7 @@ namespace Ixlano.ST
 
         public const int MAX_CHAR_STRING = 1024;
         public const int BYTE_CHAR_STRING = 255;
+        public const int MAX_STRING = 255;
 
         protected string ConnectionString;
         public string PrimaryKey { get; set; }

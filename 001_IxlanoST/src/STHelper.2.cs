@@ -1638,7 +1638,7 @@ namespace Ixlano.ST
                 case (Int32)MeasureUnit.UnitType.cent: return true;
                 case (Int32)MeasureUnit.UnitType.foot: return true;
                 case (Int32)MeasureUnit.UnitType.inchD: return true;
-                case (Int32)MeasureUnit.UnitType.inch: return true;
+                case (Int32)MeasureUnit.UnitType.inchF: return true;
             }
             return false;
         }
@@ -1649,7 +1649,7 @@ namespace Ixlano.ST
             {
                 case (Int32)MeasureUnit.UnitType.cent: return true;
                 case (Int32)MeasureUnit.UnitType.inchD: return true;
-                case (Int32)MeasureUnit.UnitType.inch: return true;
+                case (Int32)MeasureUnit.UnitType.inchF: return true;
             }
             return false;
         }
@@ -1668,7 +1668,7 @@ namespace Ixlano.ST
             {
                 case (Int32)MeasureUnit.UnitType.cent: return true;
                 case (Int32)MeasureUnit.UnitType.inchD: return true;
-                case (Int32)MeasureUnit.UnitType.inch: return true;
+                case (Int32)MeasureUnit.UnitType.inchF: return true;
             }
             return false;
         }
@@ -1720,7 +1720,7 @@ namespace Ixlano.ST
                 span = " ";
 
             if (ValueUnit == (Int32)MeasureUnit.UnitType.foot ||
-                ValueUnit == (Int32)MeasureUnit.UnitType.inch)
+                ValueUnit == (Int32)MeasureUnit.UnitType.inchF)
             {
                 String valF = String.Empty;
                 // With AsDecimal and the inch unit nothing is appended, so the value comes back

@@ -4,7 +4,6 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Ixlano.ST.Database;
 
 namespace Ixlano.ST
 {

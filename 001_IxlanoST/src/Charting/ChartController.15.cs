@@ -245,7 +245,7 @@ namespace Ixlano.ST.Charting
             foreach ( DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where( row =>
             {
                 // Here -1 means no filter. Every row passes, and the ID column is not read.
-                if (FilterID == -1 || (int)row[ccd.ChartDetails.IDColumn.Invoke()] == FilterID)
+                if (FilterID == -1 || (int)row[ccd.ChartDetails.IDColumn] == FilterID)
                 {
                     return true;
                 }
@@ -293,7 +293,7 @@ namespace Ixlano.ST.Charting
             }
             foreach (DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where(row =>
             {
-                if (FilterID == -1 || (int)row[ccd.ChartDetails.IDColumn.Invoke()] == FilterID)
+                if (FilterID == -1 || (int)row[ccd.ChartDetails.IDColumn] == FilterID)
                 {
                     return true;
                 }

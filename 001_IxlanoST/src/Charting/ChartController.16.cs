@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
-using static Ixlano.ST.Charting.ChartTimeSorter;
 
 namespace Ixlano.ST.Charting
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Data;
 using System.Drawing;
 using Ixlano.ST.Properties;
-using Ixlano.ST.Database;
 
 namespace Ixlano.ST.Charting
 {

@@ -1,6 +1,5 @@
 namespace Ixlano.ST.Charting
 {
-    using Ixlano.ST.Charting.Charts;
     using System;
     using System.Windows.Forms.DataVisualization.Charting;
 

@@ -1,6 +1,5 @@
 using System;
 using Ixlano.ST;
-using Ixlano.ST.Log;
 
 namespace Ixlano.ST.Charting
 {

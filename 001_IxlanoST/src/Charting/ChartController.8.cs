@@ -5,25 +5,6 @@ namespace Ixlano.ST.Charting
 {
     public partial class ChartController
     {
-        /// <summary>
-        /// This is the custom property name that holds a data point's rating. FinaliseChart reads
-        /// it to pick rating colours.
-        /// </summary>
-        public const string RATING = "Rating";
-        private ChartControllerData ccd;
-        private ChartBuilderArg cba;
-        private System.Data.DataTable cdt;
-        private ChartTagData chartTagData;
-        private ChartScopeType scopeType;
-        private ChartScopeDate scopeDate;
-        private int chartScopeID;
-        private bool chartScopeCombined;
-        private STHelper sth;
-        /// <summary>
-        /// This colour is shared by every instance and is given to each legend item as its
-        /// selected-marker colour. Until it is assigned it is the default empty Color.
-        /// </summary>
-        public static System.Drawing.Color DPSELECTEDCOLOR;
 
         #region ChartDetails
         private ChartDetailsData TotalWindAvg()

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using Ixlano.ST.Properties;
-using Ixlano.ST.Think;
-using Ixlano.ST.UI;
-using static Ixlano.ST.DGVSupport;
 
 namespace Ixlano.ST.Charting
 {

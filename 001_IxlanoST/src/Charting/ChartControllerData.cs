@@ -46,22 +46,22 @@ namespace Ixlano.ST.Charting
             {
                 switch (SelectedChart)
                 {
-                    case ChartNameEnum.BronceCount_Pie:
-                    case ChartNameEnum.BronceCount_Sum:
-                    case ChartNameEnum.LengthInMinutes_Pie:
-                    case ChartNameEnum.LengthInMinutes_Sum_Month:
-                    case ChartNameEnum.LengthInMinutes_Sum_Sum:
-                    case ChartNameEnum.Mood_Distribution:
-                    case ChartNameEnum.Mood_Sum:
-                    case ChartNameEnum.Priority_Pie:
-                    case ChartNameEnum.Rating_Sum:
-                    case ChartNameEnum.SilverCount_Pie:
-                    case ChartNameEnum.SilverCount_Sum:
-                    case ChartNameEnum.Tags_Pie:
-                    case ChartNameEnum.TotalMinutes_Pie:
-                    case ChartNameEnum.TotalMinutes_Sum:
-                    case ChartNameEnum.TypeCount_Pie:
-                    case ChartNameEnum.TypeCount_Sum:
+                    case ChartNameEnum.LocationWindDirByDays:
+                    case ChartNameEnum.LocationWindDirByDuration:
+                    case ChartNameEnum.LocationWindDirBySessions:
+                    case ChartNameEnum.LocationWindDirByWindSpeedAvg:
+                    case ChartNameEnum.LocationWindDirByWindSpeedHi:
+                    case ChartNameEnum.TotalWindDirByDays:
+                    case ChartNameEnum.TotalWindDirByDuration:
+                    case ChartNameEnum.TotalWindDirBySessions:
+                    case ChartNameEnum.TotalWindDirByWindSpeedAvg:
+                    case ChartNameEnum.TotalWindDirByWindSpeedHi:
+                    case ChartNameEnum.LocationDaysByCategory:
+                    case ChartNameEnum.LocationDaysByRating:
+                    case ChartNameEnum.LocationDurationByCategory:
+                    case ChartNameEnum.LocationDurationByRating:
+                    case ChartNameEnum.LocationSessionsByCategory:
+                    case ChartNameEnum.LocationSessionsByRating:
                         return true;
                     default:
                         return false;
@@ -78,15 +78,16 @@ namespace Ixlano.ST.Charting
             {
                 switch (SelectedChart)
                 {
-                    case ChartNameEnum.BronceCount_Calendar:
-                    case ChartNameEnum.LengthInMinutes_Calendar:
-                    case ChartNameEnum.Mood_Average:
-                    case ChartNameEnum.Priority_Calendar:
-                    case ChartNameEnum.Rating_Calendar:
-                    case ChartNameEnum.SilverCount_Calendar:
-                    case ChartNameEnum.Tags_Calendar:
-                    case ChartNameEnum.TotalMinutes_Calendar:
-                    case ChartNameEnum.TypeCount_Calendar:
+                    case ChartNameEnum.TotalSessionsByCategoryCalendar:
+                    case ChartNameEnum.TotalDurationByCategoryCalendar:
+                    case ChartNameEnum.BoardBySessionsCalendar:
+                    case ChartNameEnum.KiteSailWingBySessionsCalendar:
+                    case ChartNameEnum.LocationBySessionsCalendar:
+                    case ChartNameEnum.RiderBySessionsCalendar:
+                    case ChartNameEnum.BoardByDurationCalendar:
+                    case ChartNameEnum.KiteSailWingByDurationCalendar:
+                    case ChartNameEnum.LocationByDurationCalendar:
+                    case ChartNameEnum.RiderByDurationCalendar:
                         return true;
                     default:
                         return false;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
-using Ixlano.ST.Database;
 
 namespace Ixlano.ST.Charting
 {

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Ixlano.ST
+{
+    // BUILD PLACEHOLDER: to be replaced by the real form.
+    public class frmAboutTB : FormHelper
+    {
+        public frmAboutTB() { }
+
+    }
+}
