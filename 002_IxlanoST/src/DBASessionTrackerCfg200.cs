@@ -1,5 +1,4 @@
 using Ixlano.ST.STKeyGen;
-using Ixlano.utils;
 using Ixlano.cipherTDES;
 using System;
 using System.Data;

@@ -441,7 +441,7 @@ namespace Ixlano.ST
             destDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE3()] = srcDS.Tables[STDB210.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg210.getE3()];
             destDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE4()] = srcDS.Tables[STDB210.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg210.getE4()];
 
-            destDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getComment()] = "Push Loop Edition";
+            destDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getComment()] = "Push Loop Edition";
 
             destDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getNotify()] = srcDS.Tables[STDB210.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg210.getNotify()];
             int notify = (int)srcDS.Tables[STDB210.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg210.getNotify()];
@@ -646,46 +646,46 @@ namespace Ixlano.ST
             int myID = -1;
 
             //SessionTrackerCfg
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getSTID()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getSTID()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getStartupRiderID()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getStartupRiderID()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultBoardLengthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultBoardLengthUnit()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultBoardThickUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultBoardThickUnit()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultBoardWidthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultBoardWidthUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getSTID()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getSTID()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getStartupRiderID()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getStartupRiderID()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultBoardLengthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultBoardLengthUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultBoardThickUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultBoardThickUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultBoardWidthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultBoardWidthUnit()];
 
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultFinAreaUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultFinAreaUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultFinAreaUnit()];
             // The fin area unit is remapped from the 3.3 code: 0 becomes 11, and any other value
             // becomes 15. The Fin table applies the same mapping per row.
-            if ((int)destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultFinAreaUnit()] == 0)
+            if ((int)destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] == 0)
             {
-                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultFinAreaUnit()] = 11;
+                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = 11;
             }
             else
             {
-                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultFinAreaUnit()] = 15;
+                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = 15;
             }
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultFinLengthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultFinLengthUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinLengthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultFinLengthUnit()];
             // The new foil-related unit settings have no source in 3.3, so they get fixed starting
             // codes.
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultMastLengthUnit()] = 13;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultFuselageLengthUnit()] = 13;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultWingAreaUnit()] = 11;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultWingSpanUnit()] = 13;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultSessionDistanceUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionDistanceUnit()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultSessionSwellHeightUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionSwellHeightUnit()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getDefaultSessionWindSpeedUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionWindSpeedUnit()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getE0()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE0()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultMastLengthUnit()] = 13;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFuselageLengthUnit()] = 13;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultWingAreaUnit()] = 11;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultWingSpanUnit()] = 13;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultSessionDistanceUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionDistanceUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultSessionSwellHeightUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionSwellHeightUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultSessionWindSpeedUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionWindSpeedUnit()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getE0()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE0()];
             // E1 is reset to an empty string instead of being copied.
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getE1()] = "";
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getE2()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE2()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getE3()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE3()];
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getE4()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE4()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getE1()] = "";
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getE2()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE2()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getE3()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE3()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getE4()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getE4()];
 
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getComment()] = "Push loop Edition";
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getComment()] = "Push loop Edition";
 
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getNotify()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getNotify()];
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getNotify()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getNotify()];
             int notify = (int)srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getNotify()];
             notify |= UPDATEPAGE1;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getNotify()] = notify;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getNotify()] = notify;
 
             //Rider
             for (int i = 1; i < srcDS.Tables[STDB330.dbaR.TableName].Rows.Count; i++)
@@ -1070,7 +1070,7 @@ namespace Ixlano.ST
                     newRow[dc.ColumnName] = srcDS.Tables[STDB330.dbaSesh.TableName].Rows[i][dc.ColumnName];
                 }
                 // Every migrated session gets FoilID "1", the same default given to boards.
-                newRow[DBASession340.getFoilID()] = "1";
+                newRow[DBASession.getFoilID()] = "1";
                 destDS.Tables[STDB340.dbaSesh.TableName].Rows.Add(newRow);
             }
         }
@@ -1147,7 +1147,7 @@ namespace Ixlano.ST
 
                 // The version column is read using the 3.4 column name. This works only while
                 // every older schema uses that same column name.
-                currDBVers = (decimal)dba.Rows[0][DBASessionTrackerCfg340.getVersion()];
+                currDBVers = (decimal)dba.Rows[0][DBASessionTrackerCfg.getVersion()];
                 tbx.AppendText(Properties.Resources.Str_Current + " " + Properties.Resources.Str_Msg_DBVers.Replace("@VER", currDBVers.ToString("F2")) + "\n\r\n\r\n\r");
                 dba = null;
 
@@ -1222,7 +1222,7 @@ namespace Ixlano.ST
                     STDB340.ReadDB(true);
                     // newDBVers is read from the reopened file, so the version reported to the
                     // user is the one actually stored on disk.
-                    newDBVers = (decimal)STDB340.GetDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg340.getVersion()];
+                    newDBVers = (decimal)STDB340.GetDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getVersion()];
 
                 }
                 catch (Exception ex)

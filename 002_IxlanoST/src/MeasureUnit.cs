@@ -120,7 +120,7 @@ namespace Ixlano.ST
                     return Properties.Resources.Str_Unit_MillmSq_Name;
 
                 case UnitType.inchDSq:
-                    return Properties.Resources.Str_Unit_InDSQ_Name;
+                    return Properties.Resources.Str_Unit_InDSq_Name;
                     
                 default:
                     return (string.Empty);
@@ -188,7 +188,7 @@ namespace Ixlano.ST
                     return Properties.Resources.Str_Unit_MillmSq;
 
                 case UnitType.inchDSq:
-                    return Properties.Resources.Str_Unit_InDSQ;
+                    return Properties.Resources.Str_Unit_InDSq;
 
                 default:
                     return (string.Empty);

@@ -13,7 +13,7 @@ namespace Ixlano.ST
     {
         private DataSet JDS;
 
-        public DBASessionTrackerCfg340 dbaSTC;
+        public DBASessionTrackerCfg dbaSTC;
         public DBAImageCategory340 dbaIC;
         public DBAImage340 dbaI;
         public DBARider340 dbaR;
@@ -27,7 +27,7 @@ namespace Ixlano.ST
         public DBASessionCategory340 dbaSC;
         public DBASessionRating340 dbaSR;
         public DBAWindDirection340 dbaWD;
-        public DBASession340 dbaSesh;
+        public DBASession dbaSesh;
         
         /// <summary>
         /// Static, so these are shared by every TrackerDB340; constructing any instance resets both
@@ -38,7 +38,7 @@ namespace Ixlano.ST
 
         public TrackerDB340(string ConnectionString)
         {
-            dbaSTC = new DBASessionTrackerCfg340(ConnectionString);
+            dbaSTC = new DBASessionTrackerCfg(ConnectionString);
             dbaIC = new DBAImageCategory340(ConnectionString);
             dbaI = new DBAImage340(ConnectionString);
             dbaR = new DBARider340(ConnectionString);
@@ -52,7 +52,7 @@ namespace Ixlano.ST
             dbaSC = new DBASessionCategory340(ConnectionString);
             dbaSR = new DBASessionRating340(ConnectionString);
             dbaWD = new DBAWindDirection340(ConnectionString);
-            dbaSesh = new DBASession340(ConnectionString);
+            dbaSesh = new DBASession(ConnectionString);
 
             IsDBLoaded = false;
             IsPrimaryKeysSet = false;
