@@ -468,8 +468,9 @@ namespace Ixlano.ST {
 
         private void dgv_RowEnter(object sender, DataGridViewCellEventArgs e) {
             // Returning during the first fill, or while a row is being added or edited, keeps
-            // RowEnter from overwriting the fields the user is typing into.
-            if (dgvFinFoil.Rows[e.RowIndex] == null || DGVInitialising || RowAdding || RowEditing)
+            // RowEnter from overwriting the fields the user is typing into. A row whose data has
+            // just been deleted can still raise it, with empty cells.
+            if (dgvFinFoil.Rows[e.RowIndex] == null || dgvFinFoil.Rows[e.RowIndex].Cells[ffdb.GetFinFoilIDColumn()].Value == null || DGVInitialising || RowAdding || RowEditing)
                 return;
             
             DataGridViewRow Row = dgvFinFoil.Rows[e.RowIndex];

@@ -31,6 +31,7 @@ namespace Ixlano.ST
             SetupDataSources();
             // The name box starts disabled until Edit is pressed.
             ToggleAllControls(false);
+            SetToolTips();
             SetDelegates();
 
             dgvSessionRating.Focus();

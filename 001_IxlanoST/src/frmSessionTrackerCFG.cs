@@ -109,7 +109,7 @@ namespace Ixlano.ST
             cbxDefWingSpanUnit.Text = stcdb.MeasureUnitDS[MeasureUnit.UnitType.millm];
             cbxDefSessionSwellHeightUnit.Text = stcdb.MeasureUnitDS[MeasureUnit.UnitType.foot];
             cbxDefSessionWindSpeedUnit.Text = stcdb.MeasureUnitDS[MeasureUnit.UnitType.knt];
-            cbxDefMastLengthUnit.Text = stcdb.MeasureUnitDS[MeasureUnit.UnitType.millm];
+            cbxDefBoardThickUnit.Text = stcdb.MeasureUnitDS[MeasureUnit.UnitType.cent];
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -572,6 +572,8 @@ namespace Ixlano.ST
                 this.ToggleMenuButtons(false);
             }
             this.HideWorking();
+            // HideWorking re-enables every button, so the menu buttons are set again to match.
+            this.ToggleMenuButtons(Program.DBFileExists);
         }
 
         private void bgwCSV_DoWork(object sender, DoWorkEventArgs e)
