@@ -22,8 +22,9 @@ namespace Ixlano.ST
 
         public frmChartKey(frmChartViewer ChartForm, ChartTagData ChartData)
         {
-            InitializeComponent();
+            // frmCV is assigned first: pnlKey_SizeChanged reads it when the layout scales.
             frmCV = ChartForm;
+            InitializeComponent();
             SetToolTips();
         }
 
