@@ -45,7 +45,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
-        /// Draws the chart at its present size onto a picture and writes it to the file.
+        /// Draws the chart at its present size onto a picture and writes it to the file (JPEG, the
+        /// only format the program asks for).
         /// </summary>
         public void SaveImage(string imageFileName, ChartImageFormat format)
         {
@@ -70,6 +71,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private void Draw(Graphics g)
         {
+            foreach (var drawn in drawnElements)
+                drawn.Key.Dispose();
             drawnElements.Clear();
             if (ChartAreas.Count == 0 || Series.Count == 0)
                 return;
