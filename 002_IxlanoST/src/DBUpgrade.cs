@@ -225,7 +225,7 @@ namespace Ixlano.ST
             }
 
             //Session
-            for (int i = 1; i < srcDS.Tables[STDB100.dbaSesh.TableName].Rows.Count; i++)
+            for (int i = 0; i < srcDS.Tables[STDB100.dbaSesh.TableName].Rows.Count; i++)
             {
                 DataRow newRow = destDS.Tables[STDB200.dbaSesh.TableName].NewRow();
                 foreach (DataColumn dc in srcDS.Tables[STDB100.dbaSesh.TableName].Columns)
@@ -405,7 +405,7 @@ namespace Ixlano.ST
             }
 
             //Session
-            for (int i = 1; i < srcDS.Tables[STDB200.dbaSesh.TableName].Rows.Count; i++)
+            for (int i = 0; i < srcDS.Tables[STDB200.dbaSesh.TableName].Rows.Count; i++)
             {
                 DataRow newRow = destDS.Tables[STDB210.dbaSesh.TableName].NewRow();
                 foreach (DataColumn dc in srcDS.Tables[STDB200.dbaSesh.TableName].Columns)
@@ -614,7 +614,7 @@ namespace Ixlano.ST
             }
 
             //Session
-            for (int i = 1; i < srcDS.Tables[STDB210.dbaSesh.TableName].Rows.Count; i++)
+            for (int i = 0; i < srcDS.Tables[STDB210.dbaSesh.TableName].Rows.Count; i++)
             {
                 DataRow newRow = destDS.Tables[STDB330.dbaSesh.TableName].NewRow();
                 foreach (DataColumn dc in srcDS.Tables[STDB210.dbaSesh.TableName].Columns)
@@ -1062,7 +1062,7 @@ namespace Ixlano.ST
             }
 
             //Session
-            for (int i = 1; i < srcDS.Tables[STDB330.dbaSesh.TableName].Rows.Count; i++)
+            for (int i = 0; i < srcDS.Tables[STDB330.dbaSesh.TableName].Rows.Count; i++)
             {
                 DataRow newRow = destDS.Tables[STDB340.dbaSesh.TableName].NewRow();
                 foreach (DataColumn dc in srcDS.Tables[STDB330.dbaSesh.TableName].Columns)
@@ -1194,6 +1194,9 @@ namespace Ixlano.ST
                     {
                         Do200Upgrade();
                         currDBVers = (decimal)2.1;
+                        // As after the 1.0 step, the next step reads the file now under newDBName.
+                        oldDBName = Program.DBPath + "\\" + Properties.Resources.DB_DefaultDBName;
+                        oldConnectionString = Properties.Resources.DB_ConnectionString.Replace("@FN", oldDBName);
                     }
                     // The test is <= rather than ==, so any version from 2.1 up to 3.2 goes
                     // through the 2.1 -> 3.3 migration.
@@ -1201,6 +1204,8 @@ namespace Ixlano.ST
                     {
                         Do210Upgrade();
                         currDBVers = (decimal)3.3;
+                        oldDBName = Program.DBPath + "\\" + Properties.Resources.DB_DefaultDBName;
+                        oldConnectionString = Properties.Resources.DB_ConnectionString.Replace("@FN", oldDBName);
                     }
                     // Every path that reaches this point ends with Do330Upgrade. That leaves
                     // STDB340 set, which the code after this block relies on.
