@@ -92,8 +92,7 @@ namespace Ixlano.ST
             int BoardTypeID = btdb.GetBoardTypeID(dgvBoardType.CurrentRow);
 
             // No is the default button, so pressing Enter does not delete.
-            if (MessageBox.Show(Resources.Str_Msg_DeleteType.Replace("@ITEM1", btdb.GetBoardTypeName(BoardTypeID))
-                    .Replace("@ITEM2", Resources.Str_Board + " " + Resources.Str_Type),
+            if (MessageBox.Show(Resources.Str_Msg_DeleteType,
                 Resources.Str_Cap_ActionRequired, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 btdb.DeleteRow(BoardTypeID);

@@ -90,8 +90,7 @@ namespace Ixlano.ST
             int FinFoilBoxTypeID = ffbtdb.GetFinFoilBoxTypeID(dgvFinFoilBoxType.CurrentRow);
 
             // No is the default button, so pressing Enter does not delete.
-            if (MessageBox.Show(Resources.Str_Msg_DeleteType.Replace("@ITEM1", ffbtdb.GetFinFoilBoxTypeName(FinFoilBoxTypeID))
-                    .Replace("@ITEM2", Resources.Str_FinFoilBox + " " + Resources.Str_Type),
+            if (MessageBox.Show(Resources.Str_Msg_DeleteType,
                 Resources.Str_Cap_ActionRequired, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 ffbtdb.DeleteRow(FinFoilBoxTypeID);

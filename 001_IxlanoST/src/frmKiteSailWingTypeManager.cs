@@ -92,8 +92,7 @@ namespace Ixlano.ST
             int KiteSailWingTypeID = kswtdb.GetKiteSailWingTypeID(dgvKiteSailWingType.CurrentRow);
 
             // No is the default button, so pressing Enter does not delete.
-            if (MessageBox.Show(Resources.Str_Msg_DeleteType.Replace("@ITEM1", kswtdb.GetKiteSailWingTypeName(KiteSailWingTypeID))
-                    .Replace("@ITEM2", Resources.Str_KiteSailWing + " " + Resources.Str_Type),
+            if (MessageBox.Show(Resources.Str_Msg_DeleteType,
                 Resources.Str_Cap_ActionRequired, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 kswtdb.DeleteRow(KiteSailWingTypeID);

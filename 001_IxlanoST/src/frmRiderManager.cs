@@ -102,8 +102,7 @@ namespace Ixlano.ST
             int RiderID = rdb.GetRiderRiderID(dgvRider.CurrentRow);
 
             // No is the default button, so pressing Enter does not delete.
-            if (MessageBox.Show(Resources.Str_Msg_DeleteRider.Replace("@ITEM1", rdb.GetRiderName(RiderID))
-                    .Replace("@ITEM2", Resources.Str_Rider),
+            if (MessageBox.Show(Resources.Str_Msg_DeleteRider,
                 Resources.Str_Cap_ActionRequired, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 rdb.DeleteRow(RiderID);
