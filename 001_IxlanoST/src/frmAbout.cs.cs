@@ -102,6 +102,7 @@ namespace Ixlano.ST
             this.Text = Properties.Resources.Str_About;
             this.btnOK.Text = Properties.Resources.Str_OK;
             this.btnRegisterInfo.Text = Properties.Resources.Str_ClickHereRegister;
+            this.lblReg.Text = Properties.Resources.Str_Msg_Freeware;
 
             // The version is filled in before the app name, so a "0.0" inside the name is never
             // replaced.
