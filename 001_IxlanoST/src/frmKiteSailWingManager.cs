@@ -198,7 +198,7 @@ namespace Ixlano.ST {
         private void dgv_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
             if (e.RowIndex < 0)
                 return;
-            if (btnEdit.Visible == true && btnEdit.Enabled == true)
+            if (btnEdit.Visible == true)
                 btnEdit.PerformClick();
         }
 
