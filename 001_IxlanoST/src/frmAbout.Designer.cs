@@ -57,7 +57,7 @@ namespace Ixlano.ST
             this.lblAbout1.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAbout1.Location = new System.Drawing.Point(12, 9);
             this.lblAbout1.Name = "lblAbout1";
-            this.lblAbout1.Size = new System.Drawing.Size(260, 16);
+            this.lblAbout1.Size = new System.Drawing.Size(260, 18);
             this.lblAbout1.TabIndex = 2;
             this.lblAbout1.Text = "@APPNAME v0.0";
             this.lblAbout1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
