@@ -163,7 +163,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private ChartDetailsData TotalGPSAlphaAvg()
         {
-            return new ChartDetailsData { Name = Properties.Resources.Str_Chart_TotalGPSAlphaAvg, ChartName = ChartNameEnum.TotalGPSAlphaAvg, ChartMeasurement = ChartMeasurementType.Average | ChartMeasurementType.GPS, ChartType = ChartTypeType.Column, AxisYName = Properties.Resources.Str_SpeedAvgU, SetupChart = new SetupChartsFunc(SetupTotalAvgHighCharts), IDList = GetYearIDs(), HiColumn = new GetHiLoColumn(sth.GetSessionGPSAlphaColumn), LoColumn = new GetHiLoColumn(sth.GetSessionGPSAlphaColumn) };
+            return new ChartDetailsData { Name = Properties.Resources.Str_Chart_TotalGPSAlphaAvg, ChartName = ChartNameEnum.TotalGPSAlphaAvg, ChartMeasurement = ChartMeasurementType.Average | ChartMeasurementType.GPS, ChartType = ChartTypeType.Column, AxisYName = Properties.Resources.Str_SpeedAvgU, SeriesByDay = new SumChartDataD(CalcAveragesForDay), SeriesByDayOfWeek = new SumChartDataD(CalcAveragesForDayOfWeek), SeriesByMonth = new SumChartDataD(CalcAveragesForMonth), SeriesByYear = new SumChartDataD(CalcAveragesForYear), SetupChart = new SetupChartsFunc(SetupTotalAvgHighCharts), IDList = GetYearIDs(), HiColumn = new GetHiLoColumn(sth.GetSessionGPSAlphaColumn), LoColumn = new GetHiLoColumn(sth.GetSessionGPSAlphaColumn) };
         }
         private ChartDetailsData TotalGPSAlphaHi()
         {

@@ -240,6 +240,7 @@ namespace Ixlano.ST.Charting
                 case ChartNameEnum.LocationByDurationHi: ccd.ChartDetails = LocationByDurationHi(); break;
                 case ChartNameEnum.LocationBySessions: ccd.ChartDetails = LocationBySessions(); break;
                 case ChartNameEnum.LocationBySessionsCalendar: ccd.ChartDetails = LocationBySessionsCalendar(); break;
+                case ChartNameEnum.LocationByDurationCalendar: ccd.ChartDetails = LocationByDurationCalendar(); break;
                 case ChartNameEnum.LocationBySwellHeightAvg: ccd.ChartDetails = LocationBySwellAvg(); break;
                 case ChartNameEnum.LocationBySwellHeightHi: ccd.ChartDetails = LocationBySwellHi(); break;
                 case ChartNameEnum.LocationByWindSpeedAvg: ccd.ChartDetails = LocationByWindAvg(); break;

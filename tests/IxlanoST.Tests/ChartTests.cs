@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Ixlano.ST.Charting;
+using Xunit;
+
+namespace Ixlano.ST.Tests
+{
+    /// <summary>
+    /// Charts built through ChartController.CreateChart on the tracker's table of the seeded
+    /// sessions (TrackerTests.SeedSessions), as the chart selector hands it to the viewer.
+    /// </summary>
+    public class ChartTests
+    {
+        private static List<Series> Build(ChartNameEnum Chart, ChartScopeType Scope, bool IsCombined)
+        {
+            TrackerDB tdb = new TrackerDB();
+            using (Form form = new Form())
+            {
+                DataGridView dgv = new DataGridView() { AllowUserToAddRows = false };
+                form.Controls.Add(dgv);
+                tdb.ResetTrackerDGVDataSource(ref dgv);
+                DataTable table = tdb.ExtractToTable(dgv, true);
+                ChartControllerData ccd = new ChartControllerData(Chart, table, new List<long>());
+                return new ChartController().CreateChart(ccd, Scope, null, -1, IsCombined).seriesCollection;
+            }
+        }
+
+        private static double Y(List<Series> Series, string Name, string Label)
+        {
+            return Series.Single(s => s.Name == Name).Points.Single(p => p.AxisLabel == Label).YValues[0];
+        }
+
+        [Fact]
+        public void SumCombinedByWeekdayAddsTheSameWeekdayOfEveryYear()
+        {
+            using (new TestDatabase())
+            {
+                TrackerTests.SeedSessions();
+                List<Series> series = Build(ChartNameEnum.LocationBySessions, ChartScopeType.DayOfWeek, true);
+
+                Assert.Equal(new[] { 7, 7 }, series.Select(s => s.Points.Count));
+                // Leucate: Saturday 20 Jul 2024 and Saturday 11 Jan 2025.
+                Assert.Equal(2, Y(series, "Leucate", "Saturday"));
+                Assert.Equal(2, Y(series, "Tarifa", "Tuesday"));
+                Assert.Equal(1, Y(series, "Tarifa", "Sunday"));
+                Assert.Equal(0, Y(series, "Tarifa", "Saturday"));
+            }
+        }
+
+        [Fact]
+        public void SumCombinedByDayUsesOneSlotPerCalendarDay()
+        {
+            using (new TestDatabase())
+            {
+                TrackerTests.SeedSessions();
+                List<Series> series = Build(ChartNameEnum.LocationByDuration, ChartScopeType.Day, true);
+
+                Assert.Equal(366, series[0].Points.Count);
+                Assert.Equal(150, Y(series, "Tarifa", new DateTime(2012, 3, 5).ToString("d MMM")));
+                Assert.Equal(45, Y(series, "Leucate", new DateTime(2012, 1, 11).ToString("d MMM")));
+                Assert.Equal(0, Y(series, "Leucate", new DateTime(2012, 2, 29).ToString("d MMM")));
+            }
+        }
+
+        [Fact]
+        public void AverageCombinedByYearIsOnePointPerItem()
+        {
+            using (new TestDatabase())
+            {
+                TrackerTests.SeedSessions();
+                List<Series> series = Build(ChartNameEnum.LocationByDistanceAvg, ChartScopeType.Year, true);
+
+                // Tarifa (20 + 10 + 40) / 3, Leucate (30 + 5 + 15) / 3, each reading counted low and high.
+                Assert.Equal(23.3, Y(series, "Tarifa", Properties.Resources.Str_Total));
+                Assert.Equal(16.7, Y(series, "Leucate", Properties.Resources.Str_Total));
+                DataPoint dp = series.Single(s => s.Name == "Tarifa").Points[0];
+                Assert.Equal(new[] { "140", "6", "40" }, new[] { dp["AvgValue"], dp[ChartController.AVGVALCOUNT], dp[ChartController.HIGHVAL] });
+            }
+        }
+
+        [Fact]
+        public void HighSeparatedByMonthHasOnePointPerMonth()
+        {
+            using (new TestDatabase())
+            {
+                TrackerTests.SeedSessions();
+                List<Series> series = Build(ChartNameEnum.BoardByDurationHi, ChartScopeType.Month, false);
+
+                // March 2024 to June 2025 is 16 months for each board.
+                Assert.Equal(new[] { 16, 16 }, series.Select(s => s.Points.Count));
+                Assert.Equal(120, Y(series, "Starboard", new DateTime(2024, 7, 1).ToString("Y")));
+                Assert.Equal(150, Y(series, "Starboard", new DateTime(2025, 6, 1).ToString("Y")));
+                Assert.Equal(75, Y(series, "Fanatic", new DateTime(2025, 6, 1).ToString("Y")));
+                Assert.Equal(0, Y(series, "Fanatic", new DateTime(2024, 4, 1).ToString("Y")));
+            }
+        }
+
+        /// <summary>
+        /// Two charts the selector lists that had no details or no series delegates.
+        /// </summary>
+        [Fact]
+        public void EveryListedChartHasItsDetails()
+        {
+            using (new TestDatabase())
+            {
+                TrackerTests.SeedSessions();
+                List<Series> series = Build(ChartNameEnum.LocationByDurationCalendar, ChartScopeType.Month, true);
+                // The calendar opens on the first session's month, March 2024.
+                Assert.Equal(150, series.Single(s => s.Name == "Tarifa").Points.Sum(p => p.YValues[0]));
+
+                series = Build(ChartNameEnum.TotalGPSAlphaAvg, ChartScopeType.Year, true);
+                Assert.Equal(30, Y(series, "2024", Properties.Resources.Str_Total));
+                Assert.Equal(22, Y(series, "2025", Properties.Resources.Str_Total));
+            }
+        }
+    }
+}
