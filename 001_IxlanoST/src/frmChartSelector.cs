@@ -57,8 +57,9 @@ namespace Ixlano.ST
         }
 
         /// <summary>
-        /// Opens the viewer modally on a new ChartControllerData, so each chart starts from its
-        /// own settings. The viewer activates this form again when it closes.
+        /// Opens the viewer on a new ChartControllerData, so each chart starts from its own
+        /// settings. The viewer is not modal: its buttons carry DialogResult.OK, which would close
+        /// a modal viewer, and it activates this form again when it closes.
         /// </summary>
         private void ShowChart()
         {
@@ -75,8 +76,7 @@ namespace Ixlano.ST
             {
                 ChartControllerData ccd = new ChartControllerData((ChartNameEnum)item.ChartID, sessions, dates);
                 frmChartViewer viewer = new frmChartViewer(ccd, this);
-                viewer.ShowDialog();
-                viewer.Dispose();
+                viewer.Show();
             }
             catch (Exception)
             {

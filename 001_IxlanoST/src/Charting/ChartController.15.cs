@@ -245,7 +245,7 @@ namespace Ixlano.ST.Charting
             foreach ( DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where( row =>
             {
                 // Here -1 means no filter. Every row passes, and the ID column is not read.
-                if (FilterID == -1 || (int)row[ccd.ChartDetails.IDColumn] == FilterID)
+                if (FilterID == -1 || FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                 {
                     return true;
                 }
@@ -293,7 +293,7 @@ namespace Ixlano.ST.Charting
             }
             foreach (DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where(row =>
             {
-                if (FilterID == -1 || (int)row[ccd.ChartDetails.IDColumn] == FilterID)
+                if (FilterID == -1 || FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                 {
                     return true;
                 }
@@ -337,7 +337,7 @@ namespace Ixlano.ST.Charting
                     }
                 }
             }
-            // The filtering is done by FilterComparison here, unlike the inline -1 check in the
+            // The filtering is done by FilterComparison here, without the -1 shortcut of the
             // per-day and per-weekday versions.
             foreach ( DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
             {

@@ -541,9 +541,10 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private ChartDetailsData FinFoilByDays()
         {
-            // The ID list comes from GetUniqueFinFoilIDs(), not GetUniqueIDs(IDColumn) as in the
-            // fin/foil average and high charts. Keep this pairing when adding a fin/foil sum
-            // chart, so it offers the same fin/foil set as its siblings.
+            // The ID list comes from GetUniqueFinFoilIDs(), not GetUniqueIDs(IDColumn): the
+            // session table has no fin/foil ID column, only the four fin and foil slots. Keep this
+            // pairing when adding a fin/foil chart, so it offers the same fin/foil set as its
+            // siblings.
             return new ChartDetailsData
             {
                 Name = Ixlano.ST.Properties.Resources.Str_Chart_FinFoilByDays,
@@ -652,7 +653,7 @@ namespace Ixlano.ST.Charting
                 SeriesByYear = new SumChartDataD(this.CalcAveragesForYear),
                 SetupChart = new SetupChartsFunc(SetupAvgHighCharts),
                 IDColumn = sth.GetFinFoilIDColumn(),
-                IDList = GetUniqueIDs(sth.GetFinFoilIDColumn()),
+                IDList = GetUniqueFinFoilIDs(),
                 NameFromID = new GetNameFromID(sth.GetFinFoilName),
                 HiColumn = new GetHiLoColumn(sth.GetSessionDistanceColumn),
                 LoColumn = new GetHiLoColumn(sth.GetSessionDistanceColumn),
@@ -678,7 +679,7 @@ namespace Ixlano.ST.Charting
                 SeriesByYear = new SumChartDataD(this.CalcAveragesForYear),
                 SetupChart = new SetupChartsFunc(SetupAvgHighCharts),
                 IDColumn = sth.GetFinFoilIDColumn(),
-                IDList = GetUniqueIDs(sth.GetFinFoilIDColumn()),
+                IDList = GetUniqueFinFoilIDs(),
                 NameFromID = new GetNameFromID(sth.GetFinFoilName),
                 HiColumn = new GetHiLoColumn(sth.GetSessionDistanceColumn),
                 LoColumn = new GetHiLoColumn(sth.GetSessionDistanceColumn),
@@ -704,7 +705,7 @@ namespace Ixlano.ST.Charting
                 SeriesByYear = new SumChartDataD(this.CalcAveragesForYear),
                 SetupChart = new SetupChartsFunc(SetupAvgHighCharts),
                 IDColumn = sth.GetFinFoilIDColumn(),
-                IDList = GetUniqueIDs(sth.GetFinFoilIDColumn()),
+                IDList = GetUniqueFinFoilIDs(),
                 NameFromID = new GetNameFromID(sth.GetFinFoilName),
                 HiColumn = new GetHiLoColumn(sth.GetSessionDurationColumn),
                 LoColumn = new GetHiLoColumn(sth.GetSessionDurationColumn),
@@ -729,7 +730,7 @@ namespace Ixlano.ST.Charting
                 SeriesByYear = new SumChartDataD(this.CalcAveragesForYear),
                 SetupChart = new SetupChartsFunc(SetupAvgHighCharts),
                 IDColumn = sth.GetFinFoilIDColumn(),
-                IDList = GetUniqueIDs(sth.GetFinFoilIDColumn()),
+                IDList = GetUniqueFinFoilIDs(),
                 NameFromID = new GetNameFromID(sth.GetFinFoilName),
                 HiColumn = new GetHiLoColumn(sth.GetSessionDurationColumn),
                 LoColumn = new GetHiLoColumn(sth.GetSessionDurationColumn),
