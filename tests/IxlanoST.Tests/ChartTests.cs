@@ -100,7 +100,9 @@ namespace Ixlano.ST.Tests
         }
 
         /// <summary>
-        /// Two charts the selector lists that had no details or no series delegates.
+        /// Charts the selector lists that had no details or no series delegates, that read a
+        /// fin/foil ID column the session table lacks, or whose day and weekday averages read an
+        /// empty ID column for the year charts.
         /// </summary>
         [Fact]
         public void EveryListedChartHasItsDetails()
@@ -115,6 +117,13 @@ namespace Ixlano.ST.Tests
                 series = Build(ChartNameEnum.TotalGPSAlphaAvg, ChartScopeType.Year, true);
                 Assert.Equal(30, Y(series, "2024", Properties.Resources.Str_Total));
                 Assert.Equal(22, Y(series, "2025", Properties.Resources.Str_Total));
+
+                series = Build(ChartNameEnum.FinFoilByDistanceAvg, ChartScopeType.Year, true);
+                Assert.Equal(20, Y(series, "---", Properties.Resources.Str_Total));
+
+                // Tuesday 5 Mar 2024: 90 and 60 minutes.
+                series = Build(ChartNameEnum.TotalDurationAvg, ChartScopeType.DayOfWeek, true);
+                Assert.Equal(75, Y(series, "2024", "Tuesday"));
             }
         }
     }
