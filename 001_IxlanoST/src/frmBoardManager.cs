@@ -607,6 +607,9 @@ namespace Ixlano.ST {
         /// </summary>
         private void SetupDataSources() {
             try {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvBoard.Handle;
                 bdb.SetDGV(ref dgvBoard);
                 bdb.FillBoardDGV();
                 bdb.SetupBoardDGV();

@@ -372,6 +372,9 @@ namespace Ixlano.ST {
         /// </summary>
         private void SetupDataSources() {
             try {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvKiteSailWing.Handle;
                 kswdb.SetDGV(ref dgvKiteSailWing);
                 kswdb.FillKiteSailWingDGV();
                 kswdb.SetupKiteSailWingDGV();

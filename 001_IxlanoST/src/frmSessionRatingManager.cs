@@ -230,6 +230,9 @@ namespace Ixlano.ST
         {
             try
             {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvSessionRating.Handle;
                 srdb.SetDGV(ref dgvSessionRating);
                 srdb.FillSessionRatingDGV(ref dgvSessionRating);
                 srdb.SetupRatingDGV(ref dgvSessionRating);
