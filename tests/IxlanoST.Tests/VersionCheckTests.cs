@@ -23,9 +23,23 @@ namespace Ixlano.ST.Tests
             }
             byte[] body = Encoding.UTF8.GetBytes(File.ReadAllText(Path.Combine(dir, "stubs", "versionserver", "version.xml")).Replace("@VERSION", "3.41"));
 
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://" + Properties.Resources.App_MyWebPri + "/");
-            listener.Start();
+            // The port is App_MyWebPri's: a running stand-in holds it, and another test run may
+            // hold it for a moment.
+            HttpListener listener = null;
+            for (int tries = 0; listener == null; tries++)
+            {
+                try
+                {
+                    listener = new HttpListener();
+                    listener.Prefixes.Add("http://" + Properties.Resources.App_MyWebPri + "/");
+                    listener.Start();
+                }
+                catch (Exception) when (tries < 20)
+                {
+                    listener = null;
+                    Thread.Sleep(250);
+                }
+            }
             // Serves every request until the listener closes, as the stand-in does.
             Thread server = new Thread(() =>
             {
