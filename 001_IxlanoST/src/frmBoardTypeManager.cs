@@ -42,6 +42,11 @@ namespace Ixlano.ST
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvBoardType.CurrentRow != null)
+            {
+                dgv_RowEnter(dgvBoardType, new DataGridViewCellEventArgs(0, dgvBoardType.CurrentRow.Index));
+            }
 
             dgvBoardType.Focus();
         }
@@ -278,6 +283,9 @@ namespace Ixlano.ST
         {
             try
             {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvBoardType.Handle;
                 btdb.SetDGV(ref dgvBoardType);
                 btdb.FillBoardTypeDGV();
                 btdb.SetupBoardTypeDGV();

@@ -40,6 +40,11 @@ namespace Ixlano.ST
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvFinFoilBoxType.CurrentRow != null)
+            {
+                dgv_RowEnter(dgvFinFoilBoxType, new DataGridViewCellEventArgs(0, dgvFinFoilBoxType.CurrentRow.Index));
+            }
 
             dgvFinFoilBoxType.Focus();
         }
@@ -271,6 +276,9 @@ namespace Ixlano.ST
         {
             try
             {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvFinFoilBoxType.Handle;
                 ffbtdb.SetDGV(ref dgvFinFoilBoxType);
                 ffbtdb.FillFinFoilBoxTypeDGV();
                 ffbtdb.SetupFinFoilBoxTypeDGV();

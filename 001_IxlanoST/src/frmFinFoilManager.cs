@@ -49,6 +49,9 @@ namespace Ixlano.ST {
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvFinFoil.CurrentRow != null)
+                dgv_RowEnter(dgvFinFoil, new DataGridViewCellEventArgs(0, dgvFinFoil.CurrentRow.Index));
             dgvFinFoil.Focus();
         }
         #endregion Constructor(s)

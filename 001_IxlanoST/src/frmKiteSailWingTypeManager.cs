@@ -42,6 +42,11 @@ namespace Ixlano.ST
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvKiteSailWingType.CurrentRow != null)
+            {
+                dgv_RowEnter(dgvKiteSailWingType, new DataGridViewCellEventArgs(0, dgvKiteSailWingType.CurrentRow.Index));
+            }
 
             dgvKiteSailWingType.Focus();
         }
@@ -278,6 +283,9 @@ namespace Ixlano.ST
         {
             try
             {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvKiteSailWingType.Handle;
                 kswtdb.SetDGV(ref dgvKiteSailWingType);
                 kswtdb.FillKiteSailWingTypeDGV();
                 kswtdb.SetupKiteSailWingTypeDGV();

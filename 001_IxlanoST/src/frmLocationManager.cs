@@ -56,6 +56,11 @@ namespace Ixlano.ST
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvLocation.CurrentRow != null)
+            {
+                dgv_RowEnter(dgvLocation, new DataGridViewCellEventArgs(0, dgvLocation.CurrentRow.Index));
+            }
 
             dgvLocation.Focus();
         }
@@ -367,6 +372,9 @@ namespace Ixlano.ST
         {
             try
             {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvLocation.Handle;
                 ldb.SetDGV(ref dgvLocation);
                 ldb.FillLocationDGV();
                 ldb.SetupLocationDGV();

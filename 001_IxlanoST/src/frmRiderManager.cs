@@ -50,6 +50,11 @@ namespace Ixlano.ST
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvRider.CurrentRow != null)
+            {
+                dgv_RowEnter(dgvRider, new DataGridViewCellEventArgs(0, dgvRider.CurrentRow.Index));
+            }
 
             dgvRider.Focus();
         }
@@ -326,6 +331,9 @@ namespace Ixlano.ST
         {
             try
             {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvRider.Handle;
                 rdb.SetDGV(ref dgvRider);
                 rdb.FillRiderDGV();
                 rdb.SetupRiderDGV();
