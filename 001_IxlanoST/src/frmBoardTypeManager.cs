@@ -128,23 +128,20 @@ namespace Ixlano.ST
         {
             if (!ValidateControls()) { return; }
 
-            // Both stay 0 when adding; AddUpdateRow then hands back the new ID.
+            // Stays 0 when adding; AddUpdateRow then hands back the new ID.
             int RowID = 0;
-            int RowIndex = 0;
             if (RowEditing)
             {
                 RowID = btdb.GetBoardTypeID(dgvBoardType.CurrentRow);
-                RowIndex = dgvBoardType.CurrentRow.Index;
             }
 
             RowID = btdb.AddUpdateRow(RowAdding, RowID, tbxName.Text, (int)cbxSessionCategory.SelectedValue);
 
             bgwDB_DoWork(Resources.Str_Msg_Saving);
 
-            if (RowAdding)
-            {
-                RowIndex = btdb.FindRowIndexFromID(ref dgvBoardType, btdb.GetBoardTypeIDColumn(), RowID);
-            }
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = btdb.FindRowIndexFromID(ref dgvBoardType, btdb.GetBoardTypeIDColumn(), RowID);
 
             // The flags are cleared only after the view has moved, so RowEnter does not reload the
             // fields on the way.

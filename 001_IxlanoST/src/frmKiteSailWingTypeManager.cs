@@ -128,23 +128,20 @@ namespace Ixlano.ST
         {
             if (!ValidateControls()) { return; }
 
-            // Both stay 0 when adding; AddUpdateRow then hands back the new ID.
+            // Stays 0 when adding; AddUpdateRow then hands back the new ID.
             int RowID = 0;
-            int RowIndex = 0;
             if (RowEditing)
             {
                 RowID = kswtdb.GetKiteSailWingTypeID(dgvKiteSailWingType.CurrentRow);
-                RowIndex = dgvKiteSailWingType.CurrentRow.Index;
             }
 
             RowID = kswtdb.AddUpdateRow(RowAdding, RowID, tbxName.Text, (int)cbxSessionCategory.SelectedValue);
 
             bgwDB_DoWork(Resources.Str_Msg_Saving);
 
-            if (RowAdding)
-            {
-                RowIndex = kswtdb.FindRowIndexFromID(ref dgvKiteSailWingType, kswtdb.GetKiteSailWingTypeIDColumn(), RowID);
-            }
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = kswtdb.FindRowIndexFromID(ref dgvKiteSailWingType, kswtdb.GetKiteSailWingTypeIDColumn(), RowID);
 
             // The flags are cleared only after the view has moved, so RowEnter does not reload the
             // fields on the way.
