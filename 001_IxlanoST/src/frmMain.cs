@@ -66,6 +66,7 @@ namespace Ixlano.ST
             frmSessionManager fSessionManager = new frmSessionManager();
             fSessionManager.ShowDialog();
             fSessionManager.Dispose();
+            ToggleMenuButtons(Program.DBFileExists);
             Visible = true;
         }
 
@@ -165,10 +166,14 @@ namespace Ixlano.ST
         /// Setup and Exit are left out so that a database can always be created and the program
         /// left.
         /// </summary>
+        /// <summary>
+        /// The tracker opens on its newest session (TrackerDB.ResetTrackerDGVView), so it also waits
+        /// for the first session.
+        /// </summary>
         private void ToggleMenuButtons(bool state)
         {
             btnSessions.Enabled = state;
-            btnTracker.Enabled = state;
+            btnTracker.Enabled = state && Program.dbh.GetDS.Tables[Program.dbh.dbaSesh.TableName].Rows.Count > 0;
             btnAbout.Enabled = state;
         }
         #endregion
