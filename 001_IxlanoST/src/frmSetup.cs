@@ -792,6 +792,7 @@ namespace Ixlano.ST
                     if (expReadDB.Message == "read")
                     {
                         strTmp = Properties.Resources.Str_Err_CannotReadDB.Replace("@FN", Properties.Resources.DB_DefaultDBName);
+                        MessageBox.Show(strTmp, Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
             }
