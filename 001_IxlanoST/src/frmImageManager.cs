@@ -29,6 +29,7 @@ namespace Ixlano.ST {
             SetupDataSources();
             // Detail fields stay read-only until Add or Edit enables them.
             ToggleAllControls(false);
+            ToggleFileControls(false);
             SetToolTips();
             SetDelegates();
             dgvImage.Focus();
@@ -122,6 +123,9 @@ namespace Ixlano.ST {
                             MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
+                // No row is current while the row goes, so RowEnter is not raised for a row that is
+                // being removed.
+                dgvImage.CurrentCell = null;
                 idb.DeleteRow(RowID);
                 bgwDB_DoWork(Properties.Resources.Str_Msg_Deleting);
                 // Select last one
@@ -301,14 +305,16 @@ namespace Ixlano.ST {
             ImageID = idb.GetImageImageID(Row);
             tbxName.Text = idb.GetImageName(ImageID);
             cbxImageCategory.SelectedValue = idb.GetImageCategoryID(ImageID);
-            tbxFilename.Text = idb.GetImageFullFilename(ImageID);
+            tbxFilename.Text = string.Empty;
+            if (idb.GetImageFilename(ImageID) != string.Empty)
+                tbxFilename.Text = idb.GetImageFullFilename(ImageID);
             tbxComment.Text = idb.GetImageComment(ImageID);
             rbLinkToImage.Checked = idb.IsLinkedImage(ImageID);
             rbUploadImage.Checked = !rbLinkToImage.Checked;
             lblLinkedImage.Visible = rbLinkToImage.Checked;
             lblFileSize.Text = Properties.Resources.Str_FileSize + ": " + idb.GetFileSize(ImageID);
             // View stays available for any image with a file name, so a missing file is reported.
-            btnViewImage.Enabled = idb.GetImageFilename(ImageID) != string.Empty;
+            btnViewImage.Enabled = tbxFilename.Text != string.Empty;
         }
 
         private void SetControlsText() {
