@@ -414,18 +414,20 @@ namespace Ixlano.ST {
         }
 
         /// <summary>
-        /// Copies the chosen file into the image folder. An existing file of that name is replaced
-        /// only when the user agrees.
+        /// Copies the chosen file into the image folder. A file of that name already there is left
+        /// alone and the image is not saved.
         /// </summary>
         private bool UploadImage(string SourceFilename, string Filename) {
             string DestFilename = idb.GetSTImagePath() + Filename;
 
-            if (File.Exists(DestFilename) && MessageBox.Show(Properties.Resources.Str_Msg_IMGFileExists.Replace(
-                    "@FN", DestFilename), Properties.Resources.Str_Cap_Attention, MessageBoxButtons.YesNo,
-                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (File.Exists(DestFilename)) {
+                MessageBox.Show(Properties.Resources.Str_Msg_IMGFileExists.Replace("@FN", DestFilename),
+                    Properties.Resources.Str_Cap_Attention, MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                    MessageBoxDefaultButton.Button1);
                 return false;
+            }
             try {
-                File.Copy(SourceFilename, DestFilename, true);
+                File.Copy(SourceFilename, DestFilename);
             } catch (Exception) {
                 MessageBox.Show(Properties.Resources.Str_Err_CannotWriteIMG.Replace("@FN", DestFilename),
                     Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Error,
