@@ -354,12 +354,19 @@ namespace Ixlano.ST {
 
         private void SetupDataSources() {
             try {
+                // Mono's grid rebuilds its columns when its window handle is made, which would
+                // drop the set-up below, so the handle is made first.
+                IntPtr GridHandle = dgvImage.Handle;
                 idb.SetDGV(ref dgvImage);
                 idb.FillImageDGV();
                 idb.SetupImageDGV();
                 idb.FillImageCategoryCB(ref cbxImageCategory);
                 idb.HideColumns();
                 DGVInitialising = false;
+                // The grid entered its first row while it was being set up, so that row's
+                // details are filled in now.
+                if (dgvImage.CurrentRow != null)
+                    dgv_RowEnter(dgvImage, new DataGridViewCellEventArgs(0, dgvImage.CurrentRow.Index));
             } catch (Exception) {
                 MessageBox.Show(Properties.Resources.Str_Err_CannotReadDB.Replace("@FN", Program.DBPathFile),
                     Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Error,
