@@ -100,6 +100,25 @@ namespace Ixlano.ST.Tests
         }
 
         /// <summary>
+        /// A location's wind rose keeps to the scope: Leucate in 2024 had only the southerly
+        /// session of 20 Jul, and the combined rose counts each session once, not once per year.
+        /// </summary>
+        [Fact]
+        public void WindDirRoseKeepsToTheScope()
+        {
+            using (new TestDatabase())
+            {
+                TrackerTests.SeedSessions();
+                // No scope given: the first year, 2024, and the first location by name, Leucate.
+                List<Series> series = Build(ChartNameEnum.LocationWindDirBySessions, ChartScopeType.Year, false);
+                Assert.Equal(new[] { "S=1" }, series.Single().Points.Where(p => p.YValues[0] != 0).Select(p => p.AxisLabel + "=" + p.YValues[0]));
+
+                series = Build(ChartNameEnum.LocationWindDirBySessions, ChartScopeType.Year, true);
+                Assert.Equal(new[] { "NNE=1", "E=1", "S=1" }, series.Single().Points.Where(p => p.YValues[0] != 0).Select(p => p.AxisLabel + "=" + p.YValues[0]));
+            }
+        }
+
+        /// <summary>
         /// Charts the selector lists that had no details or no series delegates, that read a
         /// fin/foil ID column the session table lacks, or whose day and weekday averages read an
         /// empty ID column for the year charts.

@@ -490,7 +490,7 @@ namespace Ixlano.ST.Charting
             foreach (KeyValuePair<DateTime, Dictionary<WindDirections, AvgObj>> kvp1 in (Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>)ccd.ChartDetails.SeriesByDayOfWeek(id))
                 foreach (KeyValuePair<WindDirections, AvgObj> kvp2 in kvp1.Value)
                 {
-                    // Only one SeriesByDayOfWeek call is made for the id, with no year filtering.
+                    // Only one SeriesByDayOfWeek call is made for the id, with no filter test.
                     winDirAvgDict[kvp2.Key].ItemCount += kvp2.Value.ItemCount;
                     winDirAvgDict[kvp2.Key].ItemTotal += kvp2.Value.ItemTotal;
                     winDirAvgDict[kvp2.Key].ItemHigh = STHelper.HighValue(winDirAvgDict[kvp2.Key].ItemHigh, kvp2.Value.ItemHigh);
@@ -558,8 +558,7 @@ namespace Ixlano.ST.Charting
             foreach (KeyValuePair<DateTime, Dictionary<WindDirections, AvgObj>> kvp1 in (Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>)ccd.ChartDetails.SeriesByMonth(id))
                 foreach (KeyValuePair<WindDirections, AvgObj> kvp2 in kvp1.Value)
                 {
-                    // Only one SeriesByMonth call is made for the id, with no year or month
-                    // filtering.
+                    // Only one SeriesByMonth call is made for the id, with no filter test.
                     winDirAvgDict[kvp2.Key].ItemCount += kvp2.Value.ItemCount;
                     winDirAvgDict[kvp2.Key].ItemTotal += kvp2.Value.ItemTotal;
                     winDirAvgDict[kvp2.Key].ItemHigh = STHelper.HighValue(winDirAvgDict[kvp2.Key].ItemHigh, kvp2.Value.ItemHigh);
@@ -628,7 +627,7 @@ namespace Ixlano.ST.Charting
             foreach (KeyValuePair<DateTime, Dictionary<WindDirections, AvgObj>> kvp1 in (Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>)ccd.ChartDetails.SeriesByYear(id))
                 foreach (KeyValuePair<WindDirections, AvgObj> kvp2 in kvp1.Value)
                 {
-                    // Only one SeriesByYear call is made for the id, with no year filtering.
+                    // Only one SeriesByYear call is made for the id, with no filter test.
                     winDirAvgDict[kvp2.Key].ItemCount += kvp2.Value.ItemCount;
                     winDirAvgDict[kvp2.Key].ItemTotal += kvp2.Value.ItemTotal;
                     winDirAvgDict[kvp2.Key].ItemHigh = STHelper.HighValue(winDirAvgDict[kvp2.Key].ItemHigh, kvp2.Value.ItemHigh);

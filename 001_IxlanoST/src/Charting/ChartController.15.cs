@@ -391,14 +391,15 @@ namespace Ixlano.ST.Charting
 
 
         /// <summary>
-        /// Duration per date per wind direction. No year or month scope is applied, so every
-        /// filtered row in cdt is included. Rows are sorted by date so the dictionary is filled in
-        /// date order, and the chart series depend on that order.
+        /// Duration per date per wind direction for the filtered rows on the scope day. Rows are
+        /// sorted by date so the dictionary is filled in date order, and the chart series depend on
+        /// that order.
         /// </summary>
         private object CalcDurationWindDirsForDay( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 // The stored direction ID is cast straight to the enum. An int value outside the
@@ -422,12 +423,13 @@ namespace Ixlano.ST.Charting
         }
 
         /// <summary>
-        /// This has the same body as the per-day version; it does no weekday grouping of its own.
+        /// Same as the per-day version, for the scope weekday in the scope year.
         /// </summary>
         private object CalcDurationWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -447,7 +449,8 @@ namespace Ixlano.ST.Charting
         private object CalcDurationWindDirsForMonth( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -467,7 +470,8 @@ namespace Ixlano.ST.Charting
         private object CalcDurationWindDirsForYear( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -495,7 +499,8 @@ namespace Ixlano.ST.Charting
             // HasFlag tests a bit, so a combined measurement that includes Day also switches on
             // de-duplication.
             bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -514,13 +519,14 @@ namespace Ixlano.ST.Charting
         }
 
         /// <summary>
-        /// This has the same logic as the per-day version, over every filtered row.
+        /// This has the same logic as the per-day version, for the scope weekday in the scope year.
         /// </summary>
         private object CalcSumWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
             bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -541,7 +547,8 @@ namespace Ixlano.ST.Charting
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
             bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -562,7 +569,8 @@ namespace Ixlano.ST.Charting
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
             bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -579,7 +587,7 @@ namespace Ixlano.ST.Charting
         }
 
         /// <summary>
-        /// Per-date, per-direction lo/hi accumulators over every filtered row, with no year scope.
+        /// Per-date, per-direction lo/hi accumulators for the filtered rows on the scope day.
         /// Each inner AvgObj begins with the same 0, 0, -1, 0 seed as in the plain averages.
         /// </summary>
         private object CalcAverageWindDirsForDay( int FilterID )
@@ -587,7 +595,8 @@ namespace Ixlano.ST.Charting
             Dictionary<DateTime, Dictionary<WindDirections, AvgObj>> directions = new Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>();
             string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
             string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
@@ -612,14 +621,16 @@ namespace Ixlano.ST.Charting
         }
 
         /// <summary>
-        /// This has the same body as the per-day version and returns raw per-date entries.
+        /// Same as the per-day version, for the scope weekday in the scope year; it returns raw
+        /// per-date entries.
         /// </summary>
         private object CalcAverageWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, AvgObj>> directions = new Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>();
             string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
             string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+                        && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
                 DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];

@@ -22,7 +22,7 @@ namespace Ixlano.ST.Charting
             // affects the order in which buckets are first added to the dictionary.
             foreach (DataRow row in cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn())).Cast<System.Data.DataRow>().
                         Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year 
-                        && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month))
+                        && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)))
             {
                 DateTime myDate = ((DateTime)row[sth.GetSessionDateColumn()]);
                 // The direction ID column is cast directly to the enum, so it must hold a boxed
@@ -64,7 +64,8 @@ namespace Ixlano.ST.Charting
 
             // Rows are limited to the year of scopeDate and grouped by their exact date value.
             foreach (DataRow row in cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year))
+                                                .Cast<System.Data.DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
+                                                && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)))
             {
                 DateTime myDate = ((DateTime)row[sth.GetSessionDateColumn()]);
                 WindDirections myMainCatRat = ((WindDirections)row[sth.GetSessionWindDirectionIDColumn()]);
