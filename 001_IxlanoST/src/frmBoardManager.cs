@@ -36,6 +36,9 @@ namespace Ixlano.ST {
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvBoard.CurrentRow != null)
+                dgv_RowEnter(dgvBoard, new DataGridViewCellEventArgs(0, dgvBoard.CurrentRow.Index));
             dgvBoard.Focus();
         }
         #endregion Constructor(s)
@@ -297,7 +300,8 @@ namespace Ixlano.ST {
         }
 
         private void dgv_RowEnter(object sender, DataGridViewCellEventArgs e) {
-            if (dgvBoard.Rows[e.RowIndex] == null || DGVInitialising || RowAdding || RowEditing)
+            // A row whose data has just been deleted can still raise RowEnter, with empty cells.
+            if (dgvBoard.Rows[e.RowIndex] == null || dgvBoard.Rows[e.RowIndex].Cells[bdb.GetBoardIDColumn()].Value == null || DGVInitialising || RowAdding || RowEditing)
                 return;
 
             DataGridViewRow Row = dgvBoard.Rows[e.RowIndex];

@@ -26,6 +26,9 @@ namespace Ixlano.ST {
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvKiteSailWing.CurrentRow != null)
+                dgv_RowEnter(dgvKiteSailWing, new DataGridViewCellEventArgs(0, dgvKiteSailWing.CurrentRow.Index));
             dgvKiteSailWing.Focus();
         }
         #endregion Constructor(s)
@@ -210,7 +213,8 @@ namespace Ixlano.ST {
         }
 
         private void dgv_RowEnter(object sender, DataGridViewCellEventArgs e) {
-            if (dgvKiteSailWing.Rows[e.RowIndex] == null || DGVInitialising || RowAdding || RowEditing)
+            // A row whose data has just been deleted can still raise RowEnter, with empty cells.
+            if (dgvKiteSailWing.Rows[e.RowIndex] == null || dgvKiteSailWing.Rows[e.RowIndex].Cells[kswdb.GetKiteSailWingIDColumn()].Value == null || DGVInitialising || RowAdding || RowEditing)
                 return;
 
             DataGridViewRow Row = dgvKiteSailWing.Rows[e.RowIndex];
