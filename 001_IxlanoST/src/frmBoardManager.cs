@@ -191,11 +191,9 @@ namespace Ixlano.ST {
                 return;
 
             int RowID = 0;
-            int RowIndex = 0;
 
             if (RowEditing) {
                 RowID = bdb.GetBoardBoardID(dgvBoard.CurrentRow);
-                RowIndex = dgvBoard.CurrentRow.Index;
             }
             int StatusID = 0;
 
@@ -212,8 +210,9 @@ namespace Ixlano.ST {
 
             bgwDB_DoWork(Properties.Resources.Str_Msg_Saving);
 
-            if (RowAdding)
-                RowIndex = bdb.FindRowIndexFromID(ref dgvBoard, bdb.GetBoardIDColumn(), RowID);
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = bdb.FindRowIndexFromID(ref dgvBoard, bdb.GetBoardIDColumn(), RowID);
 
             bdb.SetViewToSpecifiedRow(ref dgvBoard, RowIndex);
             RowAdding = false;

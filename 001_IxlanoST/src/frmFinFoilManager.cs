@@ -319,13 +319,10 @@ namespace Ixlano.ST {
                 return;
 
             int RowID = 0;
-            int RowIndex = 0;
 
             if (RowEditing) {
-                // Column 0 holds the ID the update is written to. The index is kept so the same
-                // row can be selected again after saving.
+                // Column 0 holds the ID the update is written to.
                 RowID = (int)dgvFinFoil.CurrentRow.Cells[0].Value;
-                RowIndex = dgvFinFoil.CurrentRow.Index;
             } // We need to re-use the ID for the Editing record.
             int StatusID = 0;
 
@@ -351,9 +348,9 @@ namespace Ixlano.ST {
             // grid after the save rather than before it.
             bgwDB_DoWork(Properties.Resources.Str_Msg_Saving);
 
-                        // We need the Index for the newly added row.
-            if (RowAdding)
-                RowIndex = ffdb.FindRowIndexFromID(ref dgvFinFoil, ffdb.GetFinFoilIDColumn(), RowID);
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = ffdb.FindRowIndexFromID(ref dgvFinFoil, ffdb.GetFinFoilIDColumn(), RowID);
 
             // Restore the view to the row being added or edited.
             ffdb.SetViewToSpecifiedRow(ref dgvFinFoil, RowIndex);

@@ -114,11 +114,9 @@ namespace Ixlano.ST {
                 return;
 
             int RowID = 0;
-            int RowIndex = 0;
 
             if (RowEditing) {
                 RowID = kswdb.GetKiteSailWingKiteSailWingID(dgvKiteSailWing.CurrentRow);
-                RowIndex = dgvKiteSailWing.CurrentRow.Index;
             }
             int StatusID = 0;
 
@@ -131,8 +129,9 @@ namespace Ixlano.ST {
 
             bgwDB_DoWork(Properties.Resources.Str_Msg_Saving);
 
-            if (RowAdding)
-                RowIndex = kswdb.FindRowIndexFromID(ref dgvKiteSailWing, kswdb.GetKiteSailWingIDColumn(), RowID);
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = kswdb.FindRowIndexFromID(ref dgvKiteSailWing, kswdb.GetKiteSailWingIDColumn(), RowID);
 
             kswdb.SetViewToSpecifiedRow(ref dgvKiteSailWing, RowIndex);
             RowAdding = false;
