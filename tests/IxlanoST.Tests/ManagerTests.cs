@@ -222,6 +222,29 @@ namespace Ixlano.ST.Tests
             }
         }
 
+        /// <summary>
+        /// Mono enters the first row while the grid is still being set up; the board and
+        /// kite/sail/wing managers must still open on row 1's details, with Edit and Delete off.
+        /// </summary>
+        [Fact]
+        public void GearManagersOpenOnRowOneWithEditAndDeleteOff()
+        {
+            using (new TestDatabase())
+            {
+                using (Form f = new frmBoardManager())
+                    AssertOpensOnRowOne(f, new BoardDB().GetBoardName(1));
+                using (Form f = new frmKiteSailWingManager())
+                    AssertOpensOnRowOne(f, new KiteSailWingDB().GetKiteSailWingName(1));
+            }
+        }
+
+        private static void AssertOpensOnRowOne(Form f, string RowOneName)
+        {
+            Assert.Equal(RowOneName, f.Controls.Find("tbxName", true)[0].Text);
+            Assert.False(f.Controls.Find("btnEdit", true)[0].Enabled);
+            Assert.False(f.Controls.Find("btnDelete", true)[0].Enabled);
+        }
+
         [Fact]
         public void CreateNewReplacesTheDatabaseAndEmptiesTheImageFolder()
         {
