@@ -36,6 +36,9 @@ namespace Ixlano.ST {
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvBoard.CurrentRow != null)
+                dgv_RowEnter(dgvBoard, new DataGridViewCellEventArgs(0, dgvBoard.CurrentRow.Index));
             dgvBoard.Focus();
         }
         #endregion Constructor(s)
@@ -188,11 +191,9 @@ namespace Ixlano.ST {
                 return;
 
             int RowID = 0;
-            int RowIndex = 0;
 
             if (RowEditing) {
                 RowID = bdb.GetBoardBoardID(dgvBoard.CurrentRow);
-                RowIndex = dgvBoard.CurrentRow.Index;
             }
             int StatusID = 0;
 
@@ -209,8 +210,9 @@ namespace Ixlano.ST {
 
             bgwDB_DoWork(Properties.Resources.Str_Msg_Saving);
 
-            if (RowAdding)
-                RowIndex = bdb.FindRowIndexFromID(ref dgvBoard, bdb.GetBoardIDColumn(), RowID);
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = bdb.FindRowIndexFromID(ref dgvBoard, bdb.GetBoardIDColumn(), RowID);
 
             bdb.SetViewToSpecifiedRow(ref dgvBoard, RowIndex);
             RowAdding = false;
@@ -297,7 +299,8 @@ namespace Ixlano.ST {
         }
 
         private void dgv_RowEnter(object sender, DataGridViewCellEventArgs e) {
-            if (dgvBoard.Rows[e.RowIndex] == null || DGVInitialising || RowAdding || RowEditing)
+            // A row whose data has just been deleted can still raise RowEnter, with empty cells.
+            if (dgvBoard.Rows[e.RowIndex] == null || dgvBoard.Rows[e.RowIndex].Cells[bdb.GetBoardIDColumn()].Value == null || DGVInitialising || RowAdding || RowEditing)
                 return;
 
             DataGridViewRow Row = dgvBoard.Rows[e.RowIndex];

@@ -26,6 +26,9 @@ namespace Ixlano.ST {
             ToggleAllControls(false);
             SetToolTips();
             SetDelegates();
+            // The first row was entered while DGVInitialising was still set, so it is loaded now.
+            if (dgvKiteSailWing.CurrentRow != null)
+                dgv_RowEnter(dgvKiteSailWing, new DataGridViewCellEventArgs(0, dgvKiteSailWing.CurrentRow.Index));
             dgvKiteSailWing.Focus();
         }
         #endregion Constructor(s)
@@ -111,11 +114,9 @@ namespace Ixlano.ST {
                 return;
 
             int RowID = 0;
-            int RowIndex = 0;
 
             if (RowEditing) {
                 RowID = kswdb.GetKiteSailWingKiteSailWingID(dgvKiteSailWing.CurrentRow);
-                RowIndex = dgvKiteSailWing.CurrentRow.Index;
             }
             int StatusID = 0;
 
@@ -128,8 +129,9 @@ namespace Ixlano.ST {
 
             bgwDB_DoWork(Properties.Resources.Str_Msg_Saving);
 
-            if (RowAdding)
-                RowIndex = kswdb.FindRowIndexFromID(ref dgvKiteSailWing, kswdb.GetKiteSailWingIDColumn(), RowID);
+            // The row is found by its ID, as the sorted grid moves an edited row as well as a new
+            // one.
+            int RowIndex = kswdb.FindRowIndexFromID(ref dgvKiteSailWing, kswdb.GetKiteSailWingIDColumn(), RowID);
 
             kswdb.SetViewToSpecifiedRow(ref dgvKiteSailWing, RowIndex);
             RowAdding = false;
@@ -210,7 +212,8 @@ namespace Ixlano.ST {
         }
 
         private void dgv_RowEnter(object sender, DataGridViewCellEventArgs e) {
-            if (dgvKiteSailWing.Rows[e.RowIndex] == null || DGVInitialising || RowAdding || RowEditing)
+            // A row whose data has just been deleted can still raise RowEnter, with empty cells.
+            if (dgvKiteSailWing.Rows[e.RowIndex] == null || dgvKiteSailWing.Rows[e.RowIndex].Cells[kswdb.GetKiteSailWingIDColumn()].Value == null || DGVInitialising || RowAdding || RowEditing)
                 return;
 
             DataGridViewRow Row = dgvKiteSailWing.Rows[e.RowIndex];
