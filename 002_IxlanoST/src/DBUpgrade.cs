@@ -63,7 +63,7 @@ namespace Ixlano.ST
         {
             //SessionTrackerCfg
             destDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getSTID()] = srcDS.Tables[STDB100.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg100.getSJID()];
-            destDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getStartupRiderID()] = srcDS.Tables[STDB100.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg100.getStartupRiderID()];
+            destDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getStartupRiderID()] = (int)srcDS.Tables[STDB100.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg100.getStartupRiderID()] + 1;
             destDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getDefaultBoardLengthUnit()] = srcDS.Tables[STDB100.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg100.getDefaultBoardLengthUnit()];
             destDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getDefaultBoardThickUnit()] = srcDS.Tables[STDB100.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg100.getDefaultBoardThickUnit()];
             destDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getDefaultBoardWidthUnit()] = srcDS.Tables[STDB100.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg100.getDefaultBoardWidthUnit()];
@@ -97,8 +97,8 @@ namespace Ixlano.ST
                 {
                     if (dc.ColumnName == DBARider100.getRiderID())
                     {
-                        // Adds one to every RiderID. Session rows get the same shift below, so
-                        // each session still points at its rider.
+                        // Adds one to every RiderID. Session rows and StartupRiderID get the same
+                        // shift, so each still points at its rider.
                         newRow[dc.ColumnName] = (int)srcDS.Tables[STDB100.dbaR.TableName].Rows[i][dc.ColumnName] + 1;
                     }
                     else

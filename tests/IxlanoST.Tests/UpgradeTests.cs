@@ -62,8 +62,9 @@ namespace Ixlano.ST.Tests
         /// <summary>
         /// Runs DoUpgrade on the old file, answering the "OK to upgrade?" box with Yes, and checks
         /// that the file under the default name is 3.40 with both sessions and their board.
+        /// Returns the name of the startup rider.
         /// </summary>
-        private void UpgradeAndCheck()
+        private string UpgradeAndCheck()
         {
             TextBox tbx = new TextBox();
             Button btn = new Button();
@@ -86,7 +87,10 @@ namespace Ixlano.ST.Tests
             Assert.Equal(new[] { "first", "second" }, sessions.Select(r => r[DBASession.getComment()].ToString()));
             Assert.All(sessions, r => Assert.Equal(2, (int)r[DBABoard.getBoardID()]));
             Assert.Equal("Wave 85", ds.Tables[v340.dbaB.TableName].Rows.Find(2)[DBABoard.getName()]);
+            object startupRiderID = ds.Tables[v340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getStartupRiderID()];
+            string startupRider = ds.Tables[v340.dbaR.TableName].Rows.Find(startupRiderID)[DBARider.getName()].ToString();
             v340.ClearDataSet();
+            return startupRider;
         }
 
         [Fact]
@@ -97,9 +101,13 @@ namespace Ixlano.ST.Tests
             v100.CreateNewDB(oldCS);
             v100.ReadDB(true);
             AddBoardAndSessions(v100.GetDS, v100.dbaB.TableName, v100.dbaSesh.TableName);
+            AddRow(v100.GetDS.Tables[v100.dbaR.TableName], "RiderID", 2, "Name", "Anna Berg");
+            v100.GetDS.Tables[v100.dbaSTC.TableName].Rows[0][U.DBASessionTrackerCfg100.getStartupRiderID()] = 2;
             v100.UpdateDB();
+            v100.UpdateSTC();
 
-            UpgradeAndCheck();
+            // Rider IDs move up by one, and the startup rider moves with them.
+            Assert.Equal("Anna Berg", UpgradeAndCheck());
 
             // The upgraded file is current, so it is left as it is.
             TextBox tbx = new TextBox();
