@@ -96,9 +96,8 @@ namespace Ixlano.ST
         }
 
         /// <summary>
-        /// Doubles embedded quotes, then wraps the field in quotes only when it holds a comma or a
-        /// line break. A value with quotes but none of those stays unwrapped, e.g. a"b becomes
-        /// a""b.
+        /// Doubles embedded quotes, then wraps the field in quotes when it holds a quote, a comma
+        /// or a line break, e.g. a"b becomes "a""b".
         /// </summary>
         private string FormatString(string varchar)
         {
@@ -108,7 +107,7 @@ namespace Ixlano.ST
             }
             // The check looks for a literal comma, not the Delim passed to Exporter, so with
             // another delimiter a field holding that delimiter goes out unquoted.
-            if (varchar.Contains(",") || varchar.Contains("\n") || varchar.Contains("\r"))
+            if (varchar.Contains('"') || varchar.Contains(",") || varchar.Contains("\n") || varchar.Contains("\r"))
             {
                 varchar = varchar.Insert(0, "\""); //Prepend '"'
                 varchar = varchar + "\""; //Append '"'
@@ -237,10 +236,15 @@ namespace Ixlano.ST
                     {
                         if (InQuote)
                         {
-                            // A quote counts as closing only if followed by a delimiter or EOF;
-                            // any other quote, including the second of a doubled pair, stays in
-                            // the value, so "" is not collapsed back to ".
-                            if (c == '"' && (SR.Peek() == Delim || SR.Peek() == -1)) //We will always be using a Delim character and, thus, not have to wait a cycle...
+                            // A doubled quote is read as one quote. Otherwise a quote counts as
+                            // closing only if followed by a delimiter or EOF; any other quote
+                            // stays in the value.
+                            if (c == '"' && SR.Peek() == '"')
+                            {
+                                SR.Read();
+                                W += c;
+                            }
+                            else if (c == '"' && (SR.Peek() == Delim || SR.Peek() == -1)) //We will always be using a Delim character and, thus, not have to wait a cycle...
                             {//This quote is located at the end of the field, so disregard, add the field value to the list, and move on...
                                 InQuote = false;
                                 // With InField false, the delimiter that follows is consumed by

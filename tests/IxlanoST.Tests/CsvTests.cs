@@ -10,7 +10,7 @@ namespace Ixlano.ST.Tests
         /// <summary>
         /// Export a rider and a session, then import them into a fresh database the way the import
         /// manager does: once with Overwrite (IDs kept), then sessions again with Append on the
-        /// conflicting ID and riders with Skip.
+        /// conflicting ID and riders with Skip. The session comment holds quotes and a comma.
         /// </summary>
         [Fact]
         public void ExportThenImportIntoFreshDatabase()
@@ -26,7 +26,7 @@ namespace Ixlano.ST.Tests
                 foreach (string col in Program.dbh.dbaSesh.ColumnHeaders)
                     if (col != DBASession.getDate()) s[col] = "1";
                 s[DBASession.getDate()] = new DateTime(2024, 5, 6);
-                s[DBASession.getComment()] = "windy";
+                s[DBASession.getComment()] = "say \"hi\", then go";
                 s[DBARider.getRiderID()] = 2;
                 sessions.Rows.Add(s);
                 Program.dbh.UpdateDBSession();
@@ -54,7 +54,7 @@ namespace Ixlano.ST.Tests
                 foreach (int id in new[] { 1, 2 })
                 {
                     DataRow s = Program.dbh.GetDS.Tables[Program.dbh.dbaSesh.TableName].Rows.Find(id);
-                    Assert.Equal("windy", s[DBASession.getComment()]);
+                    Assert.Equal("say \"hi\", then go", s[DBASession.getComment()]);
                     Assert.Equal(2, s[DBARider.getRiderID()]);
                     Assert.Equal(new DateTime(2024, 5, 6), s[DBASession.getDate()]);
                 }
