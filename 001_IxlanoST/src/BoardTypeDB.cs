@@ -193,6 +193,7 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBBoardType();
+            Program.dbh.UpdateDBBoard();
         }
 
         public void RevertTableChanges()

@@ -121,6 +121,7 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBFinFoilBoxType();
+            Program.dbh.UpdateDBFinFoil();
         }
 
         public void RevertTableChanges()

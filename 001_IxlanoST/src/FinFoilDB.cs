@@ -302,10 +302,13 @@ namespace Ixlano.ST
 
         /// <summary>
         /// Writes all pending adds, edits and deletes of the fin and foil table to the database.
+        /// Sessions and boards are written too, since DeleteRow resets their fin/foil IDs.
         /// </summary>
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBFinFoil();
+            Program.dbh.UpdateDBSession();
+            Program.dbh.UpdateDBBoard();
         }
        
         /// <summary>

@@ -200,6 +200,12 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             dbh.UpdateDBImage();
+            dbh.UpdateDBRider();
+            dbh.UpdateDBLocation();
+            dbh.UpdateDBBoard();
+            dbh.UpdateDBFinFoil();
+            dbh.UpdateDBKiteSailWing();
+            dbh.UpdateDBSession();
         }
 
         private string FormatFileSize(long l)

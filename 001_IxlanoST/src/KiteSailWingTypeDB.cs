@@ -158,6 +158,7 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBKiteSailWingType();
+            Program.dbh.UpdateDBKiteSailWing();
         }
 
         public int GetKiteSailWingTypeIDColumn(ref DataGridView dgv)

@@ -149,6 +149,7 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBLocation();
+            Program.dbh.UpdateDBSession();
         }
         public string GetCountryColumn() { return DBALocation.getCountry(); }
         public int GetImageIDIndex()

@@ -163,8 +163,8 @@ namespace Ixlano.ST
                 ResetID(RiderID, Program.dbh.dbaSTC.TableName, DBASessionTrackerCfg.getStartupRiderID(), 1);
 
                 // Delete only marks the row as deleted in the DataSet. It is removed from the
-                // database when CommitTableChanges runs, and RevertTableChanges can still restore
-                // it.
+                // database, with the sessions and setting reset above, when CommitTableChanges
+                // runs, and RevertTableChanges can still restore it.
                 RowToBeDeleted.Delete();
 
                 dgv.CurrentCell = null;
@@ -183,6 +183,8 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBRider();
+            Program.dbh.UpdateDBSession();
+            Program.dbh.UpdateDBSTC();
         }
 
         /// <summary>

@@ -291,6 +291,7 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBBoard();
+            Program.dbh.UpdateDBSession();
         }
         public int GetBoardTypeIDIndex()
         {

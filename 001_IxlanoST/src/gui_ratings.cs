@@ -328,6 +328,7 @@ namespace Ixlano.ST
         public void CommitTableChanges()
         {
             Program.dbh.UpdateDBKiteSailWing();
+            Program.dbh.UpdateDBSession();
         }
 
         public int getKiteSailWingTypeIDIndex()

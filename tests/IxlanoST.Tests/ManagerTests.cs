@@ -169,7 +169,8 @@ namespace Ixlano.ST.Tests
 
         /// <summary>
         /// Deleting a type, or a rider, that something uses puts that user back on row 1, the
-        /// entry the managers keep from being edited or deleted.
+        /// entry the managers keep from being edited or deleted. The delete is saved as the forms
+        /// save it, and the users' reset is read back from the file.
         /// </summary>
         [Fact]
         public void DeletingARowInUseResetsItsUsersToRowOne()
@@ -185,8 +186,9 @@ namespace Ixlano.ST.Tests
                 btdb.CommitTableChanges();
                 ds = Program.dbh.GetDS;
                 ds.Tables[Program.dbh.dbaB.TableName].Rows.Find(1)[DBABoardType.getBoardTypeID()] = bt;
+                Program.dbh.UpdateDBBoard();
                 btdb.DeleteRow(bt);
-                Assert.Equal(1, btdb.GetBoardTypeID(1));
+                btdb.CommitTableChanges();
 
                 dgv = Grid();
                 KiteSailWingTypeDB kswtdb = new KiteSailWingTypeDB();
@@ -196,8 +198,9 @@ namespace Ixlano.ST.Tests
                 kswtdb.CommitTableChanges();
                 ds = Program.dbh.GetDS;
                 ds.Tables[Program.dbh.dbaKSW.TableName].Rows.Find(1)[DBAKiteSailWingType.getKiteSailWingTypeID()] = kt;
+                Program.dbh.UpdateDBKiteSailWing();
                 kswtdb.DeleteRow(kt);
-                Assert.Equal(1, kswtdb.GetKiteSailWingTypeID(1));
+                kswtdb.CommitTableChanges();
 
                 dgv = Grid();
                 FinFoilBoxTypeDB ffbtdb = new FinFoilBoxTypeDB();
@@ -207,8 +210,9 @@ namespace Ixlano.ST.Tests
                 ffbtdb.CommitTableChanges();
                 ds = Program.dbh.GetDS;
                 ds.Tables[Program.dbh.dbaFF.TableName].Rows.Find(1)[DBAFinFoilBoxType.getFinFoilBoxTypeID()] = ft;
+                Program.dbh.UpdateDBFinFoil();
                 ffbtdb.DeleteRow(ft);
-                Assert.Equal(1, ffbtdb.GetFinFoilBoxTypeID(1));
+                ffbtdb.CommitTableChanges();
 
                 dgv = Grid();
                 RiderDB rdb = new RiderDB();
@@ -217,8 +221,14 @@ namespace Ixlano.ST.Tests
                 int r = rdb.AddUpdateRow(true, 0, "Robby", 1);
                 rdb.CommitTableChanges();
                 Program.dbh.GetDS.Tables[Program.dbh.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getStartupRiderID()] = r;
+                Program.dbh.UpdateDBSTC();
                 rdb.DeleteRow(r);
-                Assert.Equal(1, rdb.GetSTDefRider(1));
+                rdb.CommitTableChanges();
+
+                Assert.Equal(1, ReadBack(Program.dbh.dbaB.TableName).Rows.Find(1)[DBABoardType.getBoardTypeID()]);
+                Assert.Equal(1, ReadBack(Program.dbh.dbaKSW.TableName).Rows.Find(1)[DBAKiteSailWingType.getKiteSailWingTypeID()]);
+                Assert.Equal(1, ReadBack(Program.dbh.dbaFF.TableName).Rows.Find(1)[DBAFinFoilBoxType.getFinFoilBoxTypeID()]);
+                Assert.Equal(1, ReadBack(Program.dbh.dbaSTC.TableName).Rows[0][DBASessionTrackerCfg.getStartupRiderID()]);
             }
         }
 
