@@ -121,9 +121,9 @@ namespace Ixlano.ST
                 dtpDayOfYear.Value = new DateTime((int)cbxYear.SelectedValue, (int)cbxMonth.SelectedValue, day);
             }
 
-            // Each assignment to the picker below raises dtpDayOfYear_ValueChanged. That moves the
-            // dropdowns to the clamped date, for example to minDate's year and month when the
-            // choice was earlier.
+            // An assignment to the picker below raises dtpDayOfYear_ValueChanged only when the date
+            // changes, so the dropdowns are then moved to the clamped date by hand as well, for
+            // example to minDate's year and month when the choice was earlier.
             if (new DateTime((int)cbxYear.SelectedValue, (int)cbxMonth.SelectedValue, dtpDayOfYear.Value.Day) < minDate)
             {
                 dtpDayOfYear.Value = minDate;
@@ -134,6 +134,7 @@ namespace Ixlano.ST
             }
             else
                 dtpDayOfYear.Value = new DateTime((int)cbxYear.SelectedValue, (int)cbxMonth.SelectedValue, dtpDayOfYear.Value.Day);
+            dtpDayOfYear_ValueChanged(dtpDayOfYear, EventArgs.Empty);
 
             
         }

@@ -181,11 +181,13 @@ namespace Ixlano.ST
                             ChartControllerHelper.GetLastDate(frmCV.ccd.TrackerDataTable).Year);
                     }
                     pnlScope.FillDayOfWeekCB();
-                    pnlScope.SetMinDate(ctd.FirstDate, true);
-                    pnlScope.SetMaxDate(ctd.LastDate);
                     pnlScope.FillChartCB(ChartsList.ToList());
                     pnlScope.FillYearCB(YearList.ToList());
                     pnlScope.FillMonthCB();
+                    // The dates come after the boxes are filled, so that the picker moves the
+                    // year and month boxes to the first date.
+                    pnlScope.SetMinDate(ctd.FirstDate, true);
+                    pnlScope.SetMaxDate(ctd.LastDate);
                 }
             }
             if (!frmCV.ccd.IsSingleChart || frmCV.ccd.IsCalendarChart)

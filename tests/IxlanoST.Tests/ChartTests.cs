@@ -145,5 +145,51 @@ namespace Ixlano.ST.Tests
                 Assert.Equal(75, Y(series, "2024", "Tuesday"));
             }
         }
+
+        private static void Pump(Func<bool> Done, int Tries = 500)
+        {
+            for (int i = 0; i < Tries && !Done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// The chart key's year and month boxes follow its date once the viewer has set it up, so
+        /// Update builds the month shown; a month past the last date is held at the last date.
+        /// </summary>
+        [Fact]
+        public void ScopePanelKeepsItsBoxesOnTheChartsDate()
+        {
+            using (new TestDatabase())
+            using (Form parent = new Form())
+            {
+                TrackerTests.SeedSessions();
+                TrackerDB tdb = new TrackerDB();
+                DataGridView dgv = new DataGridView() { AllowUserToAddRows = false };
+                parent.Controls.Add(dgv);
+                tdb.ResetTrackerDGVDataSource(ref dgv);
+                ChartControllerData ccd = new ChartControllerData(ChartNameEnum.LocationByDurationCalendar, tdb.ExtractToTable(dgv, true), new List<long>());
+                frmChartViewer viewer = new frmChartViewer(ccd, parent);
+                viewer.Show();
+                Pump(() => Application.OpenForms.OfType<frmChartKey>().Any(k => k.pnlScope != null));
+                ScopePanel scope = Application.OpenForms.OfType<frmChartKey>().Single().pnlScope;
+
+                // The calendar opens on the first session, March 2024.
+                Assert.Equal(2024, scope.GetYear());
+                Assert.Equal(3, scope.GetMonth());
+
+                // "]" goes to the last session, June 2025; August is held at June.
+                viewer.Controls.Find("btnScrollEnd", true).OfType<Button>().Single().PerformClick();
+                Pump(() => false, 50);
+                ComboBox month = scope.Controls.Find("cbxMonth", true).OfType<ComboBox>().Single();
+                month.SelectedValue = 8;
+                scope.CheckDateCBs();
+                Assert.Equal(2025, scope.GetYear());
+                Assert.Equal(6, scope.GetMonth());
+                viewer.Close();
+            }
+        }
     }
 }
