@@ -15,7 +15,10 @@ namespace Ixlano.ST.Tests
     /// </summary>
     public class ChartTests
     {
-        private static List<Series> Build(ChartNameEnum Chart, ChartScopeType Scope, bool IsCombined)
+        /// <summary>
+        /// The tracker's table, as the tracker hands it to the chart selector.
+        /// </summary>
+        private static ChartControllerData TrackerData(ChartNameEnum Chart)
         {
             TrackerDB tdb = new TrackerDB();
             using (Form form = new Form())
@@ -23,10 +26,13 @@ namespace Ixlano.ST.Tests
                 DataGridView dgv = new DataGridView() { AllowUserToAddRows = false };
                 form.Controls.Add(dgv);
                 tdb.ResetTrackerDGVDataSource(ref dgv);
-                DataTable table = tdb.ExtractToTable(dgv, true);
-                ChartControllerData ccd = new ChartControllerData(Chart, table, new List<long>());
-                return new ChartController().CreateChart(ccd, Scope, null, -1, IsCombined).seriesCollection;
+                return new ChartControllerData(Chart, tdb.ExtractToTable(dgv, true), new List<long>());
             }
+        }
+
+        private static List<Series> Build(ChartNameEnum Chart, ChartScopeType Scope, bool IsCombined)
+        {
+            return new ChartController().CreateChart(TrackerData(Chart), Scope, null, -1, IsCombined).seriesCollection;
         }
 
         private static double Y(List<Series> Series, string Name, string Label)
@@ -166,12 +172,7 @@ namespace Ixlano.ST.Tests
             using (Form parent = new Form())
             {
                 TrackerTests.SeedSessions();
-                TrackerDB tdb = new TrackerDB();
-                DataGridView dgv = new DataGridView() { AllowUserToAddRows = false };
-                parent.Controls.Add(dgv);
-                tdb.ResetTrackerDGVDataSource(ref dgv);
-                ChartControllerData ccd = new ChartControllerData(ChartNameEnum.LocationByDurationCalendar, tdb.ExtractToTable(dgv, true), new List<long>());
-                frmChartViewer viewer = new frmChartViewer(ccd, parent);
+                frmChartViewer viewer = new frmChartViewer(TrackerData(ChartNameEnum.LocationByDurationCalendar), parent);
                 viewer.Show();
                 Pump(() => Application.OpenForms.OfType<frmChartKey>().Any(k => k.pnlScope != null));
                 ScopePanel scope = Application.OpenForms.OfType<frmChartKey>().Single().pnlScope;
