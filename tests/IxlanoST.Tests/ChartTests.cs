@@ -172,6 +172,8 @@ namespace Ixlano.ST.Tests
             using (Form parent = new Form())
             {
                 TrackerTests.SeedSessions();
+                // As under Application.Run, the chart worker hands its result back to this thread.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 frmChartViewer viewer = new frmChartViewer(TrackerData(ChartNameEnum.LocationByDurationCalendar), parent);
                 viewer.Show();
                 Pump(() => Application.OpenForms.OfType<frmChartKey>().Any(k => k.pnlScope != null));
