@@ -152,11 +152,26 @@ namespace Ixlano.ST.Tests
             }
         }
 
-        private static void Pump(Func<bool> Done, int Tries = 500)
+        /// <summary>
+        /// Mono hands a worker's result to the thread that made the first control, which need not
+        /// be the test's; this context queues it for Pump to run here, as the message loop would.
+        /// </summary>
+        private sealed class QueuedContext : System.Threading.SynchronizationContext
         {
-            for (int i = 0; i < Tries && !Done(); i++)
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                Posted.Enqueue(() => d(state));
+            }
+        }
+
+        private static void Pump(QueuedContext Context, Func<bool> Done)
+        {
+            for (int i = 0; i < 500 && !Done(); i++)
             {
                 Application.DoEvents();
+                while (Context.Posted.TryDequeue(out Action a)) a();
                 System.Threading.Thread.Sleep(10);
             }
         }
@@ -168,30 +183,38 @@ namespace Ixlano.ST.Tests
         [Fact]
         public void ScopePanelKeepsItsBoxesOnTheChartsDate()
         {
-            using (new TestDatabase())
-            using (Form parent = new Form())
+            QueuedContext context = new QueuedContext();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            try
             {
-                TrackerTests.SeedSessions();
-                // As under Application.Run, the chart worker hands its result back to this thread.
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                frmChartViewer viewer = new frmChartViewer(TrackerData(ChartNameEnum.LocationByDurationCalendar), parent);
-                viewer.Show();
-                Pump(() => Application.OpenForms.OfType<frmChartKey>().Any(k => k.pnlScope != null));
-                ScopePanel scope = Application.OpenForms.OfType<frmChartKey>().Single().pnlScope;
+                using (new TestDatabase())
+                using (Form parent = new Form())
+                {
+                    TrackerTests.SeedSessions();
+                    frmChartViewer viewer = new frmChartViewer(TrackerData(ChartNameEnum.LocationByDurationCalendar), parent);
+                    viewer.Show();
+                    Pump(context, () => Application.OpenForms.OfType<frmChartKey>().Any(k => k.pnlScope != null));
+                    ScopePanel scope = Application.OpenForms.OfType<frmChartKey>().Single().pnlScope;
 
-                // The calendar opens on the first session, March 2024.
-                Assert.Equal(2024, scope.GetYear());
-                Assert.Equal(3, scope.GetMonth());
+                    // The calendar opens on the first session, March 2024.
+                    Assert.Equal(2024, scope.GetYear());
+                    Assert.Equal(3, scope.GetMonth());
 
-                // "]" goes to the last session, June 2025; August is held at June.
-                viewer.Controls.Find("btnScrollEnd", true).OfType<Button>().Single().PerformClick();
-                Pump(() => false, 50);
-                ComboBox month = scope.Controls.Find("cbxMonth", true).OfType<ComboBox>().Single();
-                month.SelectedValue = 8;
-                scope.CheckDateCBs();
-                Assert.Equal(2025, scope.GetYear());
-                Assert.Equal(6, scope.GetMonth());
-                viewer.Close();
+                    // "]" goes to the last session, June 2025; August is held at June.
+                    viewer.Controls.Find("btnScrollEnd", true).OfType<Button>().Single().PerformClick();
+                    Pump(context, () => viewer.Controls.Find("btnUpdate", true).Single().Enabled);
+                    ComboBox month = scope.Controls.Find("cbxMonth", true).OfType<ComboBox>().Single();
+                    month.SelectedValue = 8;
+                    scope.CheckDateCBs();
+                    Assert.Equal(2025, scope.GetYear());
+                    Assert.Equal(6, scope.GetMonth());
+                    viewer.Close();
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
         }
     }
