@@ -50,11 +50,11 @@ namespace Ixlano.ST.Charting {
                             dataPoint1["AvgValue"] = itemTotal.ToString();
                             dataPoint1[AVGVALCOUNT] = itemCount.ToString();
                             dataPoint1[HIGHVAL] = itemHigh.ToString();
-                            // The division runs only for a positive total, so a month with no
+                            // The division runs only when there are readings, so a month with no
                             // readings keeps 0 instead of dividing by a zero count. With a total
                             // of 25.5 over 4 readings the average is 6.375, rounded to one place
                             // by RoundZ.
-                            if (itemTotal > 0.0M) {
+                            if (itemCount > 0) {
                                 itemTotal /= (decimal)itemCount;
                                 itemTotal = MathHelper.RoundZ(itemTotal, 1);
                             }
@@ -117,9 +117,9 @@ namespace Ixlano.ST.Charting {
                     point["AvgValue"] = itemTotal.ToString();
                     point[AVGVALCOUNT] = itemCount.ToString();
                     point[HIGHVAL] = itemHigh.ToString();
-                    // As in the monthly case, a zero total skips the division so a year with no
+                    // As in the monthly case, a zero count skips the division so a year with no
                     // readings does not divide by a zero count.
-                    if (itemTotal > 0.0M) {
+                    if (itemCount > 0) {
                         itemTotal /= (decimal)itemCount;
                         itemTotal = MathHelper.RoundZ(itemTotal, 1);
                     }
@@ -154,6 +154,7 @@ namespace Ixlano.ST.Charting {
                     Series series1;
                     decimal num1 = 0.0M;
                     decimal num2 = 0.0M;
+                    int feb29Index = 0;
                     string legendText = yearID.ToString();
                     // scopeDate starts at 1 January so the first SeriesByDay call reads that day
                     // before the loop begins updating it.
@@ -177,6 +178,7 @@ namespace Ixlano.ST.Charting {
                             dataPoint1.ToolTip = legendText;
                             dataPoint1.Tag = InitTag(num3, 0);
                             series1.Points.Add(dataPoint1);
+                            if (dateItem.Month < 3) feb29Index++;
                         }
                         dateItem = dateItem.AddDays(1.0);
                         scopeDate.Month = dateItem.Month;
@@ -193,10 +195,9 @@ namespace Ixlano.ST.Charting {
                         dataPoint2.LegendText = legendText;
                         dataPoint2.ToolTip = legendText;
                         dataPoint2.Tag = InitTag(0);
-                        // FEB29INDEX is assumed to be the position of 29 February in a full-year
-                        // series; this holds only when no earlier day was filtered out, otherwise
-                        // the placeholder lands at a different day.
-                        series1.Points.Insert(FEB29INDEX, dataPoint2);
+                        // The placeholder goes right after the points kept for January and
+                        // February, which is 29 February's position whatever days were filtered out.
+                        series1.Points.Insert(feb29Index, dataPoint2);
                     }
                     series1.Tag = InitTag(num1, 0);
                     series1[HIGHVAL] = num2.ToString();
@@ -470,7 +471,7 @@ namespace Ixlano.ST.Charting {
             while (date.Year <= ccd.LastDate.Year) {
                 scopeDate.Year = date.Year;
                 if (ChartControllerHelper.IsYearFiltered(date, ccd.FilteredDates) && 
-                    ChartControllerHelper.IsDayOfYearFiltered(date, ccd.FilteredDates)) {
+                    ChartControllerHelper.IsDayOfYearFiltered(new DateTime(date.Year, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(date.Year, scopeDate.Month))), ccd.FilteredDates)) {
                         Dictionary<DateTime, Dictionary<WindDirections, decimal>> series;
                     
                         if (ccd.ChartDetails.IDColumn == string.Empty)

@@ -47,7 +47,7 @@ namespace Ixlano.ST.Charting
 				scopeDate.Year = iterationDate.Year;
 				if (ChartControllerHelper.IsYearFiltered(iterationDate, ccd.FilteredDates))
 				{
-					if (ChartControllerHelper.IsDayOfYearFiltered(iterationDate, ccd.FilteredDates))
+					if (ChartControllerHelper.IsDayOfYearFiltered(new DateTime(iterationDate.Year, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(iterationDate.Year, scopeDate.Month))), ccd.FilteredDates))
 					{
 						#region Add catRatScores to combined
 
@@ -70,8 +70,8 @@ namespace Ixlano.ST.Charting
 						#endregion Add catRatScores to combined
 					}
 				}
-				// Later passes start on 1 January, so the day and month of FirstDate only affect
-				// the first year tested.
+				// Later passes start on 1 January. Only the year is read from iterationDate; the
+				// day filter tests the scope day in that year.
 				iterationDate = new DateTime(iterationDate.Year + 1, 1, 1);
 			}
 
@@ -580,7 +580,7 @@ namespace Ixlano.ST.Charting
 				scopeDate.Year = iterationDate.Year;
 				if (ChartControllerHelper.IsYearFiltered(iterationDate, ccd.FilteredDates))
 				{
-					if (ChartControllerHelper.IsDayOfYearFiltered(iterationDate, ccd.FilteredDates))
+					if (ChartControllerHelper.IsDayOfYearFiltered(new DateTime(iterationDate.Year, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(iterationDate.Year, scopeDate.Month))), ccd.FilteredDates))
 					{
 						#region Add catRatCount to combined
 
