@@ -357,9 +357,9 @@ namespace Ixlano.ST.Charting
 
             Dictionary<WindDirections, decimal> windDirNumbers = InitWindDirDictionary();
 
-            // Only the first pass starts on FirstDate's own day. Each later pass starts on 1
-            // January, set at the end of the loop.
-            DateTime date = new DateTime(ccd.FirstDate.Year, ccd.FirstDate.Month, ccd.FirstDate.Day);
+            // Every pass uses the scope day and month, so the day filter always tests the scope
+            // day. A day past the month's end, such as 29 February, falls back to the last day.
+            DateTime date = new DateTime(ccd.FirstDate.Year, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(ccd.FirstDate.Year, scopeDate.Month)));
 
             // The loop compares years only. If FirstDate's year is after LastDate's year it never
             // runs, and every direction is charted as zero.
@@ -402,9 +402,9 @@ namespace Ixlano.ST.Charting
                     }
                 }
 
-                // This steps to 1 January of the next year. For example, a FirstDate of 14 June
-                // 2019 is followed by 1 January 2020.
-                date = new DateTime(date.Year + 1, 1, 1);
+                // This keeps the scope day and month while moving to the next year. For example,
+                // 14 June 2019 is followed by 14 June 2020.
+                date = new DateTime(date.Year + 1, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(date.Year + 1, scopeDate.Month)));
             }
 
             // scopeDate.Year now holds the final year from the loop, not necessarily the year it
