@@ -44,9 +44,9 @@ namespace Ixlano.ST.Charting
             Dictionary<WindDirections, AvgObj> winDirAvgDict = InitWindDirAvgDictionary();
 
             //by day series of with whole value of years
-            DateTime currentDay = new DateTime(ccd.FirstDate.Year, ccd.FirstDate.Month, ccd.FirstDate.Day);
-            // The walk covers every year from FirstDate to LastDate, inclusive. Only the first
-            // pass starts on FirstDate's own day; later passes start on 1 January. The filters
+            DateTime currentDay = new DateTime(ccd.FirstDate.Year, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(ccd.FirstDate.Year, scopeDate.Month)));
+            // The walk covers every year from FirstDate to LastDate, inclusive. Every pass uses
+            // the scope day and month in that year. The filters
             // decide whether a year's data is counted at all.
             while (currentDay.Year <= ccd.LastDate.Year)
             {
@@ -75,9 +75,9 @@ namespace Ixlano.ST.Charting
                             winDirAvgDict[kvp2.Key].ItemHigh = STHelper.HighValue(winDirAvgDict[kvp2.Key].ItemHigh, kvp2.Value.ItemHigh);
                         }
                 }
-                // This jumps to 1 January of the next year, so the loop runs once per calendar
-                // year whatever day it started on.
-                currentDay = new DateTime(currentDay.Year + 1, 1, 1);
+                // This jumps to the scope day of the next year, so the loop runs once per calendar
+                // year.
+                currentDay = new DateTime(currentDay.Year + 1, scopeDate.Month, Math.Min(scopeDate.Day, DateTime.DaysInMonth(currentDay.Year + 1, scopeDate.Month)));
             }
 
             // The name uses scopeDate after the loop has rewritten its year.
