@@ -70,7 +70,7 @@ namespace Ixlano.ST.Charting
         // Day Of Week
         static public bool IsDayOfWeekFiltered(int dayOfWeek, List<string> FilteredDates) //ddd
         {
-            DateTimeFormatInfo d = new DateTimeFormatInfo();
+            DateTimeFormatInfo d = DateTimeFormatInfo.CurrentInfo;
             return (FilteredDates.Count == 0 || FilteredDates.Contains(d.GetAbbreviatedDayName((DayOfWeek)dayOfWeek)));
         }
 
