@@ -82,6 +82,7 @@ namespace Ixlano.ST {
             Graphics g = this.CreateGraphics();
             g.PageUnit = GraphicsUnit.Pixel;
             SizeF textSize = g.MeasureString(this.Text, this.Font);
+            g.Dispose();
 
             textSize.Width = textSize.Width + this.markerPos.X + this.MarkerSize.Width + this.markerMargin + this.MarkerBorderSize + this.MarkerBorderSize + 2;
             if (textSize.Height < this.MarkerSize.Height + this.MarkerBorderSize + this.MarkerBorderSize + 2) {
@@ -99,6 +100,7 @@ namespace Ixlano.ST {
             Graphics g = this.CreateGraphics();
             g.PageUnit = GraphicsUnit.Pixel;
             SizeF textSize = g.MeasureString(labelString, this.Font);
+            g.Dispose();
 
             textSize.Width = textSize.Width + this.markerPos.X + this.MarkerSize.Width + this.markerMargin + this.MarkerBorderSize + this.MarkerBorderSize + 2;
             if (textSize.Height < this.MarkerSize.Height + this.MarkerBorderSize + this.MarkerBorderSize + 2) {
@@ -155,7 +157,8 @@ namespace Ixlano.ST {
             e.Graphics.FillRectangle(MarkerFill, x, y, width, height);
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
-            e.Graphics.DrawString(Text, this.Font, new SolidBrush(this.LegendColor),
+            SolidBrush TextFill = new SolidBrush(this.LegendColor);
+            e.Graphics.DrawString(Text, this.Font, TextFill,
                 new PointF(markerPos.X + MarkerSize.Width + markerMargin, lablelSize.Height / 2 - textSize.Height / 2));
 
             // A hidden entry gets a white cross over the marker in the border pen's width.
@@ -167,6 +170,7 @@ namespace Ixlano.ST {
 
             MarkerBorder.Dispose();
             MarkerFill.Dispose();
+            TextFill.Dispose();
         }
 
         /// <summary>
