@@ -69,7 +69,7 @@ namespace Ixlano.ST
             System.Data.DataSet myds = Program.dbh.GetDS;
 
             // The cast to int throws if the column value is DBNull.
-            foreach (System.Data.DataRow dr in myds.Tables[TableName].Rows)
+            foreach (System.Data.DataRow dr in myds.Tables[TableName].Select())
             {
                 if ((int)dr[ColumnName] == IDtoRemove)
                 { dr.Delete(); }
@@ -81,9 +81,9 @@ namespace Ixlano.ST
             // Called on row delete to ensure valid ID after deletion
             System.Data.DataSet myds = Program.dbh.GetDS;
 
-            // Rows already marked deleted are not skipped here; reading a column of such a row
+            // Rows already marked deleted are skipped here, since reading a column of such a row
             // throws.
-            foreach (System.Data.DataRow dr in myds.Tables[TableName].Rows)
+            foreach (System.Data.DataRow dr in myds.Tables[TableName].Select())
             {
                 if ((int)dr[ColumnName] == IDtoReset)
                 { dr[ColumnName] = ResetTo; }
