@@ -2117,9 +2117,9 @@ namespace Ixlano.ST
         /// </summary>
         public void UpdateSTI()
         {
-            // The version resource must parse as a decimal in the current culture, otherwise this
+            // The version resource must parse as a decimal in the invariant culture, otherwise this
             // throws before anything is saved.
-            Decimal stVersion = Decimal.Parse(Properties.Resources.App_Version);
+            Decimal stVersion = Decimal.Parse(Properties.Resources.App_Version, System.Globalization.CultureInfo.InvariantCulture);
             Decimal dbVersion = GetDBVersion();
 
             if (stVersion > dbVersion)

@@ -525,9 +525,9 @@ namespace Ixlano.ST
                 return;
             }
             VersionCheck.VersionCheckResult VCResult = (e.Result as bgwVersionCheckResult).VCR;
-            // App_Version must parse as a decimal in the current culture, or decimal.Parse throws
+            // App_Version must parse as a decimal in the invariant culture, or decimal.Parse throws
             // here on the UI thread.
-            decimal CurrentVersion = decimal.Parse(Properties.Resources.App_Version);
+            decimal CurrentVersion = decimal.Parse(Properties.Resources.App_Version, System.Globalization.CultureInfo.InvariantCulture);
             decimal NewestVersion = VCResult.Version;
             STHelper SingleHelper = new STHelper();
             string sMessage;

@@ -121,7 +121,7 @@ namespace Ixlano.ST
 
             try
             {
-                if (mHelp.GetDBVersion() < Decimal.Parse(Properties.Resources.App_Version))
+                if (mHelp.GetDBVersion() < Decimal.Parse(Properties.Resources.App_Version, System.Globalization.CultureInfo.InvariantCulture))
                 {
                     MessageBox.Show(Properties.Resources.Str_Msg_DBUpgNeeded.Replace("@FN", Program.DBPathFile).Replace("@NAME", Properties.Resources.App_STDBUpgName), Properties.Resources.Str_Cap_ActionRequired, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Environment.Exit(0);

@@ -1153,7 +1153,7 @@ namespace Ixlano.ST
 
                 // Compares with the application's own version. An equal file needs no upgrade, and
                 // the user is told so.
-                if (currDBVers == decimal.Parse(Properties.Resources.App_Version))
+                if (currDBVers == decimal.Parse(Properties.Resources.App_Version, System.Globalization.CultureInfo.InvariantCulture))
                 {
                     tbx.AppendText(Properties.Resources.Str_Msg_AlreadyCurrent);
                     btn.Enabled = true;
