@@ -118,7 +118,11 @@ namespace Ixlano.ST
                 // Falls back to the month's last day. For example, 31 March switched to April
                 // gives DaysInMonth = 30, so 30 April.
                 int day = DateTime.DaysInMonth((int)cbxYear.SelectedValue, (int)cbxMonth.SelectedValue);
-                dtpDayOfYear.Value = new DateTime((int)cbxYear.SelectedValue, (int)cbxMonth.SelectedValue, day);
+                DateTime last = new DateTime((int)cbxYear.SelectedValue, (int)cbxMonth.SelectedValue, day);
+                if (last < minDate) last = minDate;
+                else if (last > maxDate) last = maxDate;
+                dtpDayOfYear.Value = last;
+                dtpDayOfYear_ValueChanged(dtpDayOfYear, EventArgs.Empty);
             }
 
             // An assignment to the picker below raises dtpDayOfYear_ValueChanged only when the date
@@ -146,7 +150,9 @@ namespace Ixlano.ST
         public void FillChartCB(List<ChartIDItem> ChartNames)
         {
             // GetScopeID casts the selected item to ChartIDItem, so this list must hold only
-            // ChartIDItem objects.
+            // ChartIDItem objects. They are sorted by name here, since a bound combo box is not
+            // sorted.
+            ChartNames.Sort();
             cbxChartID.DataSource = ChartNames;
             // "IDName" and "IDValue" are looked up by name on ChartIDItem at binding time.
             // Renaming those properties breaks the dropdown without a compile error.
@@ -344,7 +350,7 @@ namespace Ixlano.ST
             this.cbxChartID.Location = new System.Drawing.Point(0, 16);
             this.cbxChartID.Name = "cbxChart";
             this.cbxChartID.Size = new System.Drawing.Size(208, 21);
-            this.cbxChartID.Sorted = true;
+            this.cbxChartID.Sorted = false;
             this.cbxChartID.TabIndex = 1;
 
             // 
