@@ -40,9 +40,9 @@ namespace Ixlano.ST {
                         if ((xmlReader.NodeType == XmlNodeType.Text) && (xmlReader.HasValue)) {
                             switch (sElementName) {
                                 case "version":
-                                    // Parses with the current culture, so a bad or differently
-                                    // formatted value throws and the whole check fails.
-                                    result.Version = decimal.Parse(xmlReader.Value);
+                                    // Parses with the invariant culture, so a bad value
+                                    // throws and the whole check fails.
+                                    result.Version = decimal.Parse(xmlReader.Value, System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case "releasedate":
                                     result.Date = DateTime.Parse(xmlReader.Value);
