@@ -30,11 +30,14 @@ namespace Ixlano.ST
 
         private void frmChartKey_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The viewer's key button handler is called to hide the window, and the close is
-            // cancelled, so the form and the panels it built stay alive for the next time it is
-            // shown.
-            frmCV.btnChartKey_Click(null, null);
-            e.Cancel = true;
+            // When the user closes the window, the viewer's key button handler is called to hide
+            // it, and the close is cancelled, so the form and the panels it built stay alive for
+            // the next time it is shown.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                frmCV.btnChartKey_Click(null, null);
+                e.Cancel = true;
+            }
         }
 
         private void frmChartKey_Load(object sender, EventArgs e)
