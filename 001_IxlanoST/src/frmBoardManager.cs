@@ -72,6 +72,10 @@ namespace Ixlano.ST {
             RowEditing = false;
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvBoard.CurrentRow != null) {
+                ClearControls();
+                FillControls(dgvBoard.CurrentRow);
+            }
             ShowViewImageButton();
             dgvBoard.Focus();
         }

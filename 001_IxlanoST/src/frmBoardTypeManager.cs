@@ -86,6 +86,11 @@ namespace Ixlano.ST
 
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvBoardType.CurrentRow != null)
+            {
+                ClearControls();
+                FillControls(dgvBoardType.CurrentRow);
+            }
 
             dgvBoardType.Focus();
         }

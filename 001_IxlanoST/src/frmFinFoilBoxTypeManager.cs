@@ -84,6 +84,11 @@ namespace Ixlano.ST
 
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvFinFoilBoxType.CurrentRow != null)
+            {
+                ClearControls();
+                FillControls(dgvFinFoilBoxType.CurrentRow);
+            }
 
             dgvFinFoilBoxType.Focus();
         }

@@ -97,6 +97,10 @@ namespace Ixlano.ST {
             RowEditing = false;
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvFinFoil.CurrentRow != null) {
+                ClearControls();
+                FillControls(dgvFinFoil.CurrentRow);
+            }
             ShowViewImageButton();
             dgvFinFoil.Focus();
         }

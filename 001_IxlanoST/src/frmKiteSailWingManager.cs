@@ -62,6 +62,10 @@ namespace Ixlano.ST {
             RowEditing = false;
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvKiteSailWing.CurrentRow != null) {
+                ClearControls();
+                FillControls(dgvKiteSailWing.CurrentRow);
+            }
             ShowViewImageButton();
             dgvKiteSailWing.Focus();
         }

@@ -86,6 +86,11 @@ namespace Ixlano.ST
 
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvKiteSailWingType.CurrentRow != null)
+            {
+                ClearControls();
+                FillControls(dgvKiteSailWingType.CurrentRow);
+            }
 
             dgvKiteSailWingType.Focus();
         }

@@ -102,6 +102,11 @@ namespace Ixlano.ST
 
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvLocation.CurrentRow != null)
+            {
+                ClearControls();
+                FillControls(dgvLocation.CurrentRow);
+            }
             ShowViewImageButton();
 
             dgvLocation.Focus();

@@ -95,6 +95,11 @@ namespace Ixlano.ST
 
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvRider.CurrentRow != null)
+            {
+                ClearControls();
+                FillControls(dgvRider.CurrentRow);
+            }
             ShowViewImageButton();
 
             dgvRider.Focus();

@@ -61,6 +61,7 @@ namespace Ixlano.ST
 
             ShowOKCancelButtons(false);
             ToggleAllControls(false);
+            if (dgvSessionRating.CurrentRow != null) { FillControls(dgvSessionRating.CurrentRow); }
 
             dgvSessionRating.Focus();
         }
