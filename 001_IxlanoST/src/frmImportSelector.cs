@@ -224,6 +224,7 @@ namespace Ixlano.ST
 
             // An empty file name with type AllInOne marks a folder import. The files to use are
             // taken from the folder and the entries in IsCSVProcessed.
+            if (Cancelled) return;
             ImportFilename = "";
             ImportFoldername = fbdImport.SelectedPath + @"\";
             CSVType = ImportSTDB.ImportType.AllInOne;
@@ -271,6 +272,7 @@ namespace Ixlano.ST
         {
             // The entry starts as true and turns false only when the file is missing and the user
             // agrees to proceed.
+            if (Cancelled) return;
             bool I = true;
             if (File.Exists(CSVPath + CSVFile) == false)
             {
@@ -279,7 +281,10 @@ namespace Ixlano.ST
                 if (MessageBox.Show(
                     Properties.Resources.Str_Err_CannotReadCSV.Replace("@FN", CSVFile) + "\n\rOk to proceed ?",
                     Properties.Resources.Str_Cap_Attention, MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+                {
                     btnCancel.PerformClick();
+                    return;
+                }
                 else I = false;
             }
             // A true value means the file is present. False means it is missing and the user chose
