@@ -33,11 +33,10 @@ namespace Ixlano.ST
         public DBASession330 dbaSesh;
 
         /// <summary>
-        /// These flags are static, so every TrackerDB330 instance shares them, and constructing a
-        /// new instance resets them for all.
+        /// These flags belong to each TrackerDB330 instance and track the state of its own data set.
         /// </summary>
-        private static Boolean IsDBLoaded;
-        private static Boolean IsPrimaryKeysSet;
+        private Boolean IsDBLoaded;
+        private Boolean IsPrimaryKeysSet;
 
         /// <summary>
         /// Initializing a new instance of the <see cref="TrackerDB330"/> class.
@@ -77,9 +76,9 @@ namespace Ixlano.ST
             JDS.Clear();
             JDS = null;
 
-            // IsPrimaryKeysSet is left as it is here; ReadDB with ForceReload sets the keys again
-            // itself after refilling.
+            // Both flags are reset so the next ReadDB refills the set and sets the keys again.
             IsDBLoaded = false;
+            IsPrimaryKeysSet = false;
         }
 
         /// <summary>
