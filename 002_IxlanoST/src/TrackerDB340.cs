@@ -30,11 +30,11 @@ namespace Ixlano.ST
         public DBASession dbaSesh;
         
         /// <summary>
-        /// Static, so these are shared by every TrackerDB340; constructing any instance resets both
+        /// Per instance, so each tracks its own JDS; constructing an instance resets both
         /// to false.
         /// </summary>
-        private static bool IsDBLoaded;
-        private static bool IsPrimaryKeysSet;
+        private bool IsDBLoaded;
+        private bool IsPrimaryKeysSet;
 
         public TrackerDB340(string ConnectionString)
         {
@@ -60,7 +60,7 @@ namespace Ixlano.ST
 
         /// <summary>
         /// Does nothing when no DataSet exists. Otherwise the next FillDataSet builds a fresh one.
-        /// IsPrimaryKeysSet is left as it was.
+        /// IsPrimaryKeysSet is reset as well.
         /// </summary>
         public override void ClearDataSet()
         {
@@ -69,6 +69,7 @@ namespace Ixlano.ST
                 JDS.Clear();
                 JDS = null;
                 IsDBLoaded = false;
+                IsPrimaryKeysSet = false;
             }
         }
 
@@ -161,7 +162,7 @@ namespace Ixlano.ST
         
         /// <summary>
         /// With ForceReload, the cache and keys are always rebuilt. Without it, loading and keying
-        /// happen only when the static flags say they have not.
+        /// happen only when this instance's flags say they have not.
         /// </summary>
         public override void ReadDB(bool ForceReload = true)
         {
