@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -20,7 +21,7 @@ namespace Ixlano.ST.Tests
         /// Builds the main menu on its own thread, so that a start-up failure, which stops at a
         /// message box, fails the test instead of hanging it.
         /// </summary>
-        private static void StartMainMenu()
+        private static void StartMainMenu(CultureInfo Culture = null)
         {
             Exception error = null;
             Thread start = new Thread(() =>
@@ -29,6 +30,7 @@ namespace Ixlano.ST.Tests
             });
             start.IsBackground = true;
             start.SetApartmentState(ApartmentState.STA);
+            if (Culture != null) start.CurrentCulture = Culture;
             start.Start();
             Assert.True(start.Join(20000), "start-up stopped at a message");
             Assert.Null(error);
@@ -51,6 +53,25 @@ namespace Ixlano.ST.Tests
                 help.ReadDB();
                 Assert.Equal("2", help.GetRunCount());
                 Assert.Equal(createRun, help.GetSTLastRun());
+            }
+        }
+
+        /// <summary>
+        /// Where the dot groups thousands, the version "3.40" must still read as 3.40, or the
+        /// start-up asks for an upgrade and the saved version grows to 340.
+        /// </summary>
+        [Fact]
+        public void StartUnderACultureWithADecimalCommaKeepsTheVersion()
+        {
+            using (new TestDatabase())
+            {
+                NewDBHelper();
+                StartMainMenu(new CultureInfo("de-DE"));
+
+                NewDBHelper();
+                STHelper help = new STHelper();
+                help.ReadDB();
+                Assert.Equal(3.40m, help.GetDBVersion());
             }
         }
 
