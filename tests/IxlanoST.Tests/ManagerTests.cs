@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -246,6 +247,43 @@ namespace Ixlano.ST.Tests
                 using (Form f = new frmKiteSailWingManager())
                     AssertOpensOnRowOne(f, new KiteSailWingDB().GetKiteSailWingName(1));
             }
+        }
+
+        /// <summary>
+        /// Cancel shows the saved item again, so an edit that was cancelled is not saved by the
+        /// next Edit and OK.
+        /// </summary>
+        [Fact]
+        public void FinFoilManagerCancelShowsTheSavedItemAgain()
+        {
+            using (new TestDatabase())
+            {
+                DataTable ff = Program.dbh.GetDS.Tables[Program.dbh.dbaFF.TableName];
+                DataRow fin = ff.NewRow();
+                fin.ItemArray = ff.Rows.Find(1).ItemArray;
+                fin[DBAFinFoil.getFinFoilID()] = 2;
+                fin[DBAFinFoil.getName()] = "FCS Performer";
+                ff.Rows.Add(fin);
+                Program.dbh.UpdateDBFinFoil();
+
+                using (Form f = new frmFinFoilManager())
+                {
+                    f.Show();
+                    DataGridView dgv = (DataGridView)f.Controls.Find("dgvFinFoil", true)[0];
+                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[0].Value == 2).Cells[0];
+                    Click(f, "btnEdit");
+                    f.Controls.Find("tbxName", true)[0].Text = "Cancelled";
+                    Click(f, "btnCancel");
+                    Click(f, "btnEdit");
+                    Click(f, "btnOK");
+                }
+                Assert.Equal("FCS Performer", ReadBack(Program.dbh.dbaFF.TableName).Rows.Find(2)[DBAFinFoil.getName()]);
+            }
+        }
+
+        private static void Click(Form f, string ButtonName)
+        {
+            ((Button)f.Controls.Find(ButtonName, true)[0]).PerformClick();
         }
 
         private static void AssertOpensOnRowOne(Form f, string RowOneName)
