@@ -18,7 +18,7 @@ namespace Ixlano.ST.Tests
         /// <summary>
         /// The tracker's table, as the tracker hands it to the chart selector.
         /// </summary>
-        private static ChartControllerData TrackerData(ChartNameEnum Chart)
+        private static ChartControllerData TrackerData(ChartNameEnum Chart, List<long> SelectedDates = null)
         {
             TrackerDB tdb = new TrackerDB();
             using (Form form = new Form())
@@ -26,7 +26,7 @@ namespace Ixlano.ST.Tests
                 DataGridView dgv = new DataGridView() { AllowUserToAddRows = false };
                 form.Controls.Add(dgv);
                 tdb.ResetTrackerDGVDataSource(ref dgv);
-                return new ChartControllerData(Chart, tdb.ExtractToTable(dgv, true), new List<long>());
+                return new ChartControllerData(Chart, tdb.ExtractToTable(dgv, true), SelectedDates ?? new List<long>());
             }
         }
 
@@ -69,6 +69,12 @@ namespace Ixlano.ST.Tests
                 Assert.Equal(150, Y(series, "Tarifa", new DateTime(2012, 3, 5).ToString("d MMM")));
                 Assert.Equal(45, Y(series, "Leucate", new DateTime(2012, 1, 11).ToString("d MMM")));
                 Assert.Equal(0, Y(series, "Leucate", new DateTime(2012, 2, 29).ToString("d MMM")));
+
+                // With selected dates, 2025's empty 29 February follows the days kept before it.
+                List<long> dates = new List<long> { new DateTime(2024, 2, 29).Ticks, new DateTime(2025, 1, 11).Ticks };
+                series = new ChartController().CreateChart(TrackerData(ChartNameEnum.TotalDuration, dates), ChartScopeType.Day, null, -1, true).seriesCollection;
+                Assert.Equal(new[] { new DateTime(2025, 1, 11).ToString("d MMM"), "29 Feb" }, series.Single(s => s.Name == "2025").Points.Select(p => p.AxisLabel));
+                Assert.Equal(45, Y(series, "2025", new DateTime(2025, 1, 11).ToString("d MMM")));
             }
         }
 
@@ -209,6 +215,12 @@ namespace Ixlano.ST.Tests
                     scope.CheckDateCBs();
                     Assert.Equal(2025, scope.GetYear());
                     Assert.Equal(6, scope.GetMonth());
+
+                    // From 31 March, June's last day lies past the last date, so June 9 is shown.
+                    scope.SetDateDTP(new DateTime(2025, 3, 31));
+                    month.SelectedValue = 6;
+                    scope.CheckDateCBs();
+                    Assert.Equal(new DateTime(2025, 6, 9), scope.GetDTPDate());
                     viewer.Close();
                 }
             }
