@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace Ixlano.ST
-{
-    public partial class frmTracker : FormHelper
-    {
-    }
-}
