@@ -419,7 +419,7 @@ namespace Ixlano.ST.Charting
         private DataPoint InitAvgPoint(string Label, string SeriesLegend, AvgObj Item, AvgObj SeriesTotal)
         {
             DataPoint dp = new DataPoint();
-            dp["AvgValue"] = Item.ItemTotal.ToString();
+            dp[AVGVAL] = Item.ItemTotal.ToString();
             dp[AVGVALCOUNT] = Item.ItemCount.ToString();
             dp[HIGHVAL] = Item.ItemHigh.ToString();
 

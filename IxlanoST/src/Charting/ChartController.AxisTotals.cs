@@ -15,40 +15,40 @@ namespace Ixlano.ST.Charting
             Dictionary<DateTime, Dictionary<WindDirections, AvgObj>> tmpDictAverageWindDirs = new Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>();
 
             //Filter Details
-            string myLoFilter = ccd.ChartDetails.LoColumn();
-            string myHiFilter = ccd.ChartDetails.HiColumn();
+            string loColumn = ccd.ChartDetails.LoColumn();
+            string hiColumn = ccd.ChartDetails.HiColumn();
 
             // Rows are limited to the year and month of scopeDate. The ordering by date only
             // affects the order in which buckets are first added to the dictionary.
-            foreach (DataRow row in cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn())).Cast<System.Data.DataRow>().
+            foreach (DataRow row in cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn())).
                         Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year 
                         && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)))
             {
                 DateTime myDate = ((DateTime)row[sth.GetSessionDateColumn()]);
                 // The direction ID column is cast directly to the enum, so it must hold a boxed
                 // value of the enum's underlying type, or the cast throws.
-                WindDirections myMainCatRat = ((WindDirections)row[sth.GetSessionWindDirectionIDColumn()]);
-                decimal myLoValue = Convert.ToDecimal(row[myLoFilter]);
-                decimal myHiValue = Convert.ToDecimal(row[myHiFilter]);
+                WindDirections windDirection = ((WindDirections)row[sth.GetSessionWindDirectionIDColumn()]);
+                decimal myLoValue = Convert.ToDecimal(row[loColumn]);
+                decimal myHiValue = Convert.ToDecimal(row[hiColumn]);
 
                 if (!tmpDictAverageWindDirs.ContainsKey(myDate))
                 {
                     tmpDictAverageWindDirs.Add(myDate, new Dictionary<WindDirections, AvgObj>());
                 }
-                if (!tmpDictAverageWindDirs[myDate].ContainsKey(myMainCatRat))
+                if (!tmpDictAverageWindDirs[myDate].ContainsKey(windDirection))
                 {
-                    tmpDictAverageWindDirs[myDate].Add(myMainCatRat, new AvgObj(0, 0, -1, 0));
+                    tmpDictAverageWindDirs[myDate].Add(windDirection, new AvgObj(0, 0, -1, 0));
                 }
 
                 // Each row adds both its low and its high value and counts as two readings, so the
                 // average covers both ends. For example, rows with 2/6 and 4/8 give a total of 20
                 // over a count of 4, an average of 5.
-                tmpDictAverageWindDirs[myDate][myMainCatRat].ItemTotal += myLoValue + myHiValue;
+                tmpDictAverageWindDirs[myDate][windDirection].ItemTotal += myLoValue + myHiValue;
                 // This must stay in step with the two values added just above, or the average will
                 // be skewed.
-                tmpDictAverageWindDirs[myDate][myMainCatRat].ItemCount += 2;
-                tmpDictAverageWindDirs[myDate][myMainCatRat].ItemHigh =
-                            STHelper.HighValue(tmpDictAverageWindDirs[myDate][myMainCatRat].ItemHigh, myHiValue);
+                tmpDictAverageWindDirs[myDate][windDirection].ItemCount += 2;
+                tmpDictAverageWindDirs[myDate][windDirection].ItemHigh =
+                            STHelper.HighValue(tmpDictAverageWindDirs[myDate][windDirection].ItemHigh, myHiValue);
             }
 
             return tmpDictAverageWindDirs;
@@ -59,34 +59,34 @@ namespace Ixlano.ST.Charting
             Dictionary<DateTime, Dictionary<WindDirections, AvgObj>> tmpDictAverageWindDirs = new Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>();
 
             //Filter Details
-            string myLoFilter = ccd.ChartDetails.LoColumn();
-            string myHiFilter = ccd.ChartDetails.HiColumn();
+            string loColumn = ccd.ChartDetails.LoColumn();
+            string hiColumn = ccd.ChartDetails.HiColumn();
 
             // Rows are limited to the year of scopeDate and grouped by their exact date value.
             foreach (DataRow row in cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
+                                                .Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)))
             {
                 DateTime myDate = ((DateTime)row[sth.GetSessionDateColumn()]);
-                WindDirections myMainCatRat = ((WindDirections)row[sth.GetSessionWindDirectionIDColumn()]);
-                decimal myLoValue = Convert.ToDecimal(row[myLoFilter]);
-                decimal myHiValue = Convert.ToDecimal(row[myHiFilter]);
+                WindDirections windDirection = ((WindDirections)row[sth.GetSessionWindDirectionIDColumn()]);
+                decimal myLoValue = Convert.ToDecimal(row[loColumn]);
+                decimal myHiValue = Convert.ToDecimal(row[hiColumn]);
 
                 if (!tmpDictAverageWindDirs.ContainsKey(myDate))
                 {
                     tmpDictAverageWindDirs.Add(myDate, new Dictionary<WindDirections, AvgObj>());
                 }
-                if (!tmpDictAverageWindDirs[myDate].ContainsKey(myMainCatRat))
+                if (!tmpDictAverageWindDirs[myDate].ContainsKey(windDirection))
                 {
-                    tmpDictAverageWindDirs[myDate].Add(myMainCatRat, new AvgObj(0, 0, -1, 0));
+                    tmpDictAverageWindDirs[myDate].Add(windDirection, new AvgObj(0, 0, -1, 0));
                 }
 
                 // Each row adds both its low and its high value and counts as two readings; this
                 // has to match the increment of 2 on the next line.
-                tmpDictAverageWindDirs[myDate][myMainCatRat].ItemTotal += myLoValue + myHiValue;
-                tmpDictAverageWindDirs[myDate][myMainCatRat].ItemCount += 2;
-                tmpDictAverageWindDirs[myDate][myMainCatRat].ItemHigh =
-                            STHelper.HighValue(tmpDictAverageWindDirs[myDate][myMainCatRat].ItemHigh, myHiValue);
+                tmpDictAverageWindDirs[myDate][windDirection].ItemTotal += myLoValue + myHiValue;
+                tmpDictAverageWindDirs[myDate][windDirection].ItemCount += 2;
+                tmpDictAverageWindDirs[myDate][windDirection].ItemHigh =
+                            STHelper.HighValue(tmpDictAverageWindDirs[myDate][windDirection].ItemHigh, myHiValue);
             }
 
             return tmpDictAverageWindDirs;
@@ -99,7 +99,7 @@ namespace Ixlano.ST.Charting
             // Only sessions on the exact day of scopeDate that also pass the chart filter are
             // kept.
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row => 
+                                                .Where(row => 
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month
                                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Day == scopeDate.Day
@@ -141,7 +141,7 @@ namespace Ixlano.ST.Charting
                     tmpDictDurationCatRats = new Dictionary<DateTime, Dictionary<SessionCatRats, decimal>>();
 
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row =>
+                                                .Where(row =>
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && (int)((DateTime)row[sth.GetSessionDateColumn()]).DayOfWeek == scopeDate.DayOfWeek
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID));
@@ -180,7 +180,7 @@ namespace Ixlano.ST.Charting
             // Sessions in scopeDate's month that pass the filter are kept, summed per date and per
             // category or rating.
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row => 
+                                                .Where(row => 
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year 
                                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month 
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID));
@@ -219,7 +219,7 @@ namespace Ixlano.ST.Charting
             // Sessions in scopeDate's year that pass the filter are kept, summed per date and per
             // category or rating.
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row => 
+                                                .Where(row => 
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID));
 
@@ -258,7 +258,7 @@ namespace Ixlano.ST.Charting
             bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
 
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row =>
+                                                .Where(row =>
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month
                                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Day == scopeDate.Day
@@ -299,7 +299,7 @@ namespace Ixlano.ST.Charting
             bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
 
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row =>
+                                                .Where(row =>
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && (int)((DateTime)row[sth.GetSessionDateColumn()]).DayOfWeek == scopeDate.DayOfWeek
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID));
@@ -336,7 +336,7 @@ namespace Ixlano.ST.Charting
             bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
 
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row =>
+                                                .Where(row =>
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID));
@@ -373,7 +373,7 @@ namespace Ixlano.ST.Charting
             bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
 
             var mySelection = cdt.AsEnumerable().OrderBy(r => r.Field<DateTime>(sth.GetSessionDateColumn()))
-                                                .Cast<System.Data.DataRow>().Where(row => 
+                                                .Where(row => 
                                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                                 && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID));
 
@@ -402,7 +402,7 @@ namespace Ixlano.ST.Charting
 
         private object CalcHiForDay(int FilterID)
         {
-            object myHighest = cdt.AsEnumerable().Cast<System.Data.DataRow>().Where(row => 
+            object myHighest = cdt.AsEnumerable().Where(row => 
                                     ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                     && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month
                                     && ((DateTime)row[sth.GetSessionDateColumn()]).Day == scopeDate.Day
@@ -445,7 +445,7 @@ namespace Ixlano.ST.Charting
 
         private object CalcHiForMonth(int FilterID)
         {
-            object myHighest = cdt.AsEnumerable().Cast<System.Data.DataRow>().Where(row => 
+            object myHighest = cdt.AsEnumerable().Where(row => 
                                 ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year
                                 //takes the basic month
                                 && ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month
@@ -461,7 +461,7 @@ namespace Ixlano.ST.Charting
 
         private object CalcHiForYear(int FilterID)
         {
-            object myHighest = cdt.AsEnumerable().Cast<System.Data.DataRow>().
+            object myHighest = cdt.AsEnumerable().
                                 Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)).
                                 Select(row => row[ccd.ChartDetails.HiColumn()]).OrderByDescending(g => g).FirstOrDefault();
 
@@ -493,16 +493,16 @@ namespace Ixlano.ST.Charting
                 // Axis labels are taken from the first series, so every point index must exist in
                 // that series. The labels also become dictionary keys, so a repeated label makes
                 // Add throw.
-                string myKey = cba.seriesCollection.First().Points[i].AxisLabel.ToString();
+                string myKey = cba.seriesCollection.First().Points[i].AxisLabel;
                 string myToolTip;
                 // The tooltip columns are 1 for high, 2 for average and 0 for the plain total,
                 // matching the arrays filled by CalcAxisPoints and CalcAxisPointsAvg.
                 if (ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.High))
-                    myToolTip = InitTag(myPointArray[i, 1], myPointArray[i, 2]);
+                    myToolTip = InitTag(myPointArray[i, AXISHIGHVAL], myPointArray[i, AXISAVGVAL]);
                 else if (ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Average))
-                    myToolTip = InitTag(myPointArray[i, 2], 0);
+                    myToolTip = InitTag(myPointArray[i, AXISAVGVAL], 0);
                 else
-                    myToolTip = InitTag(myPointArray[i, 0], 0);
+                    myToolTip = InitTag(myPointArray[i, AXISSUMVAL], 0);
 
                 chartTagData.ChartDictionary.Add(myKey, myToolTip);
             }
@@ -511,7 +511,7 @@ namespace Ixlano.ST.Charting
         public void SetupCalendarTotals()
         {
             decimal seriesTotal = 0;
-            string WeekDayTotalTag;
+            string monthTotalTag;
             string[] calWeekDayTotalTags = new string[7];
             decimal[] calDOWTotalsLocal = new decimal[7];
 
@@ -548,9 +548,9 @@ namespace Ixlano.ST.Charting
             {
                 calWeekDayTotalTags[i] = InitTag(calDOWTotalsLocal[i], 0);
             }
-            WeekDayTotalTag = InitTag(seriesTotal, 0);
+            monthTotalTag = InitTag(seriesTotal, 0);
 
-            chartTagData.SetCalTag(WeekDayTotalTag, calWeekDayTotalTags);
+            chartTagData.SetCalTag(monthTotalTag, calWeekDayTotalTags);
         }
 
         private decimal[,] CalcAxisPoints(List<Series> seriesCollection)
@@ -558,14 +558,14 @@ namespace Ixlano.ST.Charting
             // The array is sized to the longest series, so shorter series simply leave the later
             // rows untouched.
             decimal[,] myArray = new decimal[ChartControllerHelper.GetMaxPointCount(seriesCollection), 3];
-            for (int i = 0; i < myArray.GetLength(0); i++) { myArray[i, 0] = 0; myArray[i, 1] = 0; myArray[i, 2] = 0; }
+            for (int i = 0; i < myArray.GetLength(0); i++) { myArray[i, AXISSUMVAL] = 0; myArray[i, 1] = 0; myArray[i, 2] = 0; }
             for (int i = 0; i < seriesCollection.Count(); i++)
             {
                 // Disabled series are left out of the totals, so hiding a series changes the
                 // tooltip values.
                 if (seriesCollection[i].Enabled == true)
                     for (int j = 0; j < seriesCollection[i].Points.Count(); j++)
-                        myArray[j, 0] += (decimal)seriesCollection[i].Points[j].YValues.First();
+                        myArray[j, AXISSUMVAL] += (decimal)seriesCollection[i].Points[j].YValues.First();
             }
             
             return myArray;
@@ -582,9 +582,9 @@ namespace Ixlano.ST.Charting
             {
                 // Column 0 starts at -1 and is passed through LowValueZero after the loop; columns
                 // 1 and 2 start at 0 so that highs and average sums can build up from nothing.
-                myArray[i, 0] = -1;
-                myArray[i, 1] = 0;
-                myArray[i, 2] = 0;
+                myArray[i, AXISLOWVAL] = -1;
+                myArray[i, AXISHIGHVAL] = 0;
+                myArray[i, AXISAVGVAL] = 0;
                 tmpAvgCount[i] = 0;
             }
             for (int i = 0; i < seriesCollection.Count(); i++)
@@ -595,7 +595,7 @@ namespace Ixlano.ST.Charting
                     {
                         // The average and count come from the point's custom properties, and they
                         // must parse as numbers or decimal.Parse and int.Parse throw.
-                        myArray[j, 2] += decimal.Parse(seriesCollection[i].Points[j]["AvgValue"]);
+                        myArray[j, AXISAVGVAL] += decimal.Parse(seriesCollection[i].Points[j][AVGVAL]);
                         // Counts are summed across series rather than the number of series being
                         // counted, so a point holding 3 readings in one series and 1 in another is
                         // divided by 4, not by 2.
@@ -604,8 +604,8 @@ namespace Ixlano.ST.Charting
                         {
                             // The high is kept only when isHigh is set; otherwise column 1 stays
                             // 0.
-                            myArray[j, 1] =
-                                STHelper.HighValue(myArray[j, 1],
+                            myArray[j, AXISHIGHVAL] =
+                                STHelper.HighValue(myArray[j, AXISHIGHVAL],
                                 decimal.Parse(seriesCollection[i].Points[j][HIGHVAL]));
                         }
                     }
@@ -614,19 +614,19 @@ namespace Ixlano.ST.Charting
 
             for (int i = 0; i < myArray.GetLength(0); i++)
             {
-                if (myArray[i, 2] > 0)
+                if (myArray[i, AXISAVGVAL] > 0)
                 {
                     // The quotient is taken only when the summed average is above zero, so a point
                     // with no data, or with a zero sum, stays at zero and never divides by a zero
                     // count. The value is then rounded to one decimal place, so a sum of 17 over a
                     // count of 4 gives 4.25, shown as 4.3 or 4.2 depending on the rounding that
                     // RoundZ applies.
-                    myArray[i, 2] = myArray[i, 2] / tmpAvgCount[i];
-                    myArray[i, 2] = MathHelper.RoundZ(myArray[i, 2], 1);
+                    myArray[i, AXISAVGVAL] = myArray[i, AXISAVGVAL] / tmpAvgCount[i];
+                    myArray[i, AXISAVGVAL] = MathHelper.RoundZ(myArray[i, AXISAVGVAL], 1);
                 }
                 // This is applied to every row, including rows no series reached, which still hold
                 // the initial -1.
-                myArray[i, 0] = STHelper.LowValueZero(myArray[i, 0]);
+                myArray[i, AXISLOWVAL] = STHelper.LowValueZero(myArray[i, AXISLOWVAL]);
             }
 
             return myArray;
@@ -634,15 +634,15 @@ namespace Ixlano.ST.Charting
 
         private List<int> GetRatingIDs()
         {
-            List<int> myrtnAL = new List<int>();
+            List<int> ratingIDs = new List<int>();
             // Distinct removes repeated rating IDs, and each value must be a boxed int for the
             // cast below.
-            foreach (var myItem in Program.dbh.GetDS.Tables[Program.dbh.dbaSR.TableName].AsEnumerable()
+            foreach (var ratingID in Program.dbh.GetDS.Tables[Program.dbh.dbaSR.TableName].AsEnumerable()
                                     .Select(row => row[DBASessionRating.getSessionRatingID()]).Distinct())
             {
-                myrtnAL.Add(((int)myItem));
+                ratingIDs.Add(((int)ratingID));
             }
-            return myrtnAL;
+            return ratingIDs;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Ixlano.ST.Charting
             // Sums the durations of filtered sessions on the exact scope day. Day, month and year
             // must all match; a day number alone would pick up the same day in every month. An
             // empty table gives 0.
-            int result = cdt.AsEnumerable().Cast<DataRow>().Where(
+            int result = cdt.AsEnumerable().Where(
                 row =>
                 {
                     // A boxed DateTime cast to DateTime is never null, so each null test here is
@@ -53,7 +53,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcDurationForDayOfWeek( int FilterID )
         {
-            DateTime tmpdate;
+            DateTime sessionDate;
             // All seven slots start at zero so that weekdays with no sessions still appear. For
             // example, 30 and 45 on two Mondays give slot 1 = 75.
             decimal[] result = new decimal[] { 0, 0, 0, 0, 0, 0, 0 };
@@ -62,12 +62,12 @@ namespace Ixlano.ST.Charting
                 // The date goes through ToString and Parse here, while the other calculations cast
                 // the cell to DateTime. The result depends on the current culture reading back
                 // what it wrote.
-                tmpdate = DateTime.Parse(row[sth.GetSessionDateColumn()].ToString());
-                if ( scopeDate.Year == tmpdate.Year && FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) )
+                sessionDate = DateTime.Parse(row[sth.GetSessionDateColumn()].ToString());
+                if ( scopeDate.Year == sessionDate.Year && FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) )
                 {
                     // DayOfWeek casts to 0 for Sunday through 6 for Saturday, so the seven slots
                     // run Sunday first. A new bucket order has to remap this index.
-                    result[ (int)tmpdate.DayOfWeek] += (int)row[ sth.GetSessionDurationColumn() ];
+                    result[ (int)sessionDate.DayOfWeek] += (int)row[ sth.GetSessionDurationColumn() ];
                 }
             }
             return result;
@@ -79,7 +79,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcDurationForMonth( int FilterID )
         {
-            int result = cdt.AsEnumerable().Cast<DataRow>().Where(
+            int result = cdt.AsEnumerable().Where(
                 row =>
                 {
 
@@ -107,7 +107,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcDurationForYear( int FilterID )
         {
-            int result = cdt.AsEnumerable().Cast<DataRow>().Where(
+            int result = cdt.AsEnumerable().Where(
                 row =>
                 {
 
@@ -125,7 +125,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcSessionsForDay( int FilterID )
         {
-            int result = cdt.AsEnumerable().Cast<DataRow>().Where(
+            int result = cdt.AsEnumerable().Where(
                 row =>
                 {
                     if ((DateTime)row[sth.GetSessionDateColumn()] != null
@@ -156,14 +156,14 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcSessionsForDayOfWeek( int FilterID )
         {
-            DateTime tmpdate;
+            DateTime sessionDate;
             decimal[] result = new decimal[] { 0, 0, 0, 0, 0, 0, 0 };
             foreach (DataRow row in cdt.Rows)
             {
-                tmpdate = DateTime.Parse(row[sth.GetSessionDateColumn()].ToString());
-                if (scopeDate.Year == tmpdate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
+                sessionDate = DateTime.Parse(row[sth.GetSessionDateColumn()].ToString());
+                if (scopeDate.Year == sessionDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                 {
-                    result[(int)tmpdate.DayOfWeek] += 1;
+                    result[(int)sessionDate.DayOfWeek] += 1;
                 }
             }
             return result;
@@ -175,7 +175,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcSessionsForMonth( int FilterID )
         {
-            int result = cdt.AsEnumerable().Cast<DataRow>().Where(
+            int result = cdt.AsEnumerable().Where(
                 row =>
                 {
                     if ((DateTime)row[sth.GetSessionDateColumn()] != null
@@ -201,7 +201,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcSessionsForYear( int FilterID )
         {
-            int result = cdt.AsEnumerable().Cast<DataRow>().Where(
+            int result = cdt.AsEnumerable().Where(
                 row =>
                 {
 
@@ -216,33 +216,30 @@ namespace Ixlano.ST.Charting
         /// <summary>
         /// Builds per-date lo/hi accumulators for the scope year. The first pass seeds a zeroed
         /// AvgObj for every date in the year, even for rows the filter later drops. This lets the
-        /// second pass index averages[from] without a key check, and it leaves unfiltered dates
+        /// second pass index averages[sessionDate] without a key check, and it leaves unfiltered dates
         /// with ItemCount 0.
         /// </summary>
         private object CalcAveragesForDay( int FilterID)
         {
-            // startoftime is never read after this line.
-            DateTime startoftime = new DateTime(scopeDate.Year, 1, 1);
-
             Dictionary<DateTime, AvgObj> averages = new Dictionary<DateTime, AvgObj>();
-            string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
-            string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
+            string loColumn = ccd.ChartDetails.LoColumn.Invoke();
+            string hiColumn = ccd.ChartDetails.HiColumn.Invoke();
             foreach (DataRow row in cdt.AsEnumerable())
             {
-                var from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if ( from.Year == scopeDate.Year)
+                var sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if ( sessionDate.Year == scopeDate.Year)
                 {
 
-                    if ( !averages.ContainsKey( from ) )
+                    if ( !averages.ContainsKey( sessionDate ) )
                     {
                         // The -1 ItemHigh seed sits below any real reading, so the first HighValue
                         // call takes the session's value. That holds only as long as readings are
                         // never below -1.
-                        averages.Add( from, new AvgObj( 0, 0, -1, 0 ) ); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
+                        averages.Add( sessionDate, new AvgObj( 0, 0, -1, 0 ) ); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
                     }
                 }
             }
-            foreach ( DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where( row =>
+            foreach ( DataRow row in cdt.AsEnumerable().Where( row =>
             {
                 // Here -1 means no filter. Every row passes, and the ID column is not read.
                 if (FilterID == -1 || FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
@@ -252,19 +249,19 @@ namespace Ixlano.ST.Charting
                 return false;
             } ) )
             {
-                decimal valuelo = Convert.ToDecimal( row[loinvoke]);
-                decimal valuehi = Convert.ToDecimal( row[hiinvoke]);
-                var from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                // This year check must match the seeding pass, or averages[from] throws
+                decimal valuelo = Convert.ToDecimal( row[loColumn]);
+                decimal valuehi = Convert.ToDecimal( row[hiColumn]);
+                var sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                // This year check must match the seeding pass, or averages[sessionDate] throws
                 // KeyNotFoundException for a date that was never seeded.
-                if ( from.Year == scopeDate.Year)
+                if ( sessionDate.Year == scopeDate.Year)
                 {
                     // The lo and hi values both go into one total and ItemCount grows by 2, so the
                     // average covers both readings. For example, lo 4 and hi 10 give ItemTotal 14
                     // and ItemCount 2, which averages to 7.
-                    averages[ from ].ItemTotal += ( valuelo + valuehi );
-                    averages[ from ].ItemCount += 2;
-                    averages[ from ].ItemHigh = STHelper.HighValue( averages[ from ].ItemHigh, valuehi);
+                    averages[ sessionDate ].ItemTotal += ( valuelo + valuehi );
+                    averages[ sessionDate ].ItemCount += 2;
+                    averages[ sessionDate ].ItemHigh = STHelper.HighValue( averages[ sessionDate ].ItemHigh, valuehi);
                 }
             }
             return averages;
@@ -277,21 +274,21 @@ namespace Ixlano.ST.Charting
         private object CalcAveragesForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, AvgObj> averages = new Dictionary<DateTime, AvgObj>();
-            string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
-            string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
+            string loColumn = ccd.ChartDetails.LoColumn.Invoke();
+            string hiColumn = ccd.ChartDetails.HiColumn.Invoke();
             foreach (DataRow row in cdt.AsEnumerable())
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if (from.Year == scopeDate.Year)
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if (sessionDate.Year == scopeDate.Year)
                 {
 
-                    if (!averages.ContainsKey(from))
+                    if (!averages.ContainsKey(sessionDate))
                     {
-                        averages.Add(from, new AvgObj(0, 0, -1, 0)); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
+                        averages.Add(sessionDate, new AvgObj(0, 0, -1, 0)); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
                     }
                 }
             }
-            foreach (DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where(row =>
+            foreach (DataRow row in cdt.AsEnumerable().Where(row =>
             {
                 if (FilterID == -1 || FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                 {
@@ -300,14 +297,14 @@ namespace Ixlano.ST.Charting
                 return false;
             }))
             {
-                decimal valuelo = Convert.ToDecimal(row[loinvoke]);
-                decimal valuehi = Convert.ToDecimal(row[hiinvoke]);
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if (from.Year == scopeDate.Year)
+                decimal valuelo = Convert.ToDecimal(row[loColumn]);
+                decimal valuehi = Convert.ToDecimal(row[hiColumn]);
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if (sessionDate.Year == scopeDate.Year)
                 {
-                    averages[from].ItemTotal += (valuelo + valuehi);
-                    averages[from].ItemCount += 2;
-                    averages[from].ItemHigh = STHelper.HighValue(averages[from].ItemHigh, valuehi);
+                    averages[sessionDate].ItemTotal += (valuelo + valuehi);
+                    averages[sessionDate].ItemCount += 2;
+                    averages[sessionDate].ItemHigh = STHelper.HighValue(averages[sessionDate].ItemHigh, valuehi);
                 }
             }
             return averages;
@@ -319,36 +316,33 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcAveragesForMonth( int FilterID )
         {
-            // startoftime is never read after this line.
-            DateTime startoftime = new DateTime(scopeDate.Year, scopeDate.Month, 1);
-
             Dictionary<DateTime, AvgObj> averages = new Dictionary<DateTime, AvgObj>();
-            string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
-            string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
+            string loColumn = ccd.ChartDetails.LoColumn.Invoke();
+            string hiColumn = ccd.ChartDetails.HiColumn.Invoke();
             foreach (DataRow row in cdt.AsEnumerable())
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if ( from.Year == scopeDate.Year && from.Month == scopeDate.Month)
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if ( sessionDate.Year == scopeDate.Year && sessionDate.Month == scopeDate.Month)
                 {
 
-                    if ( !averages.ContainsKey( from ) )
+                    if ( !averages.ContainsKey( sessionDate ) )
                     {
-                        averages.Add( from, new AvgObj( 0, 0, -1, 0 ) ); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
+                        averages.Add( sessionDate, new AvgObj( 0, 0, -1, 0 ) ); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
                     }
                 }
             }
             // The filtering is done by FilterComparison here, without the -1 shortcut of the
             // per-day and per-weekday versions.
-            foreach ( DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
             {
-                decimal valuelo = Convert.ToDecimal( row[loinvoke]);
-                decimal valuehi = Convert.ToDecimal( row[hiinvoke]);
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if ( from.Year == scopeDate.Year && from.Month == scopeDate.Month)
+                decimal valuelo = Convert.ToDecimal( row[loColumn]);
+                decimal valuehi = Convert.ToDecimal( row[hiColumn]);
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if ( sessionDate.Year == scopeDate.Year && sessionDate.Month == scopeDate.Month)
                 {
-                    averages[ from ].ItemTotal += ( valuelo + valuehi );
-                    averages[ from ].ItemCount += 2;
-                    averages[ from ].ItemHigh = STHelper.HighValue( averages[ from ].ItemHigh, valuehi  );
+                    averages[ sessionDate ].ItemTotal += ( valuelo + valuehi );
+                    averages[ sessionDate ].ItemCount += 2;
+                    averages[ sessionDate ].ItemHigh = STHelper.HighValue( averages[ sessionDate ].ItemHigh, valuehi  );
                 }
             }
             return averages;
@@ -360,30 +354,30 @@ namespace Ixlano.ST.Charting
         private object CalcAveragesForYear( int FilterID )
         {
             Dictionary<DateTime, AvgObj> averages = new Dictionary<DateTime, AvgObj>();
-            string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
-            string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
+            string loColumn = ccd.ChartDetails.LoColumn.Invoke();
+            string hiColumn = ccd.ChartDetails.HiColumn.Invoke();
             foreach (DataRow row in cdt.AsEnumerable())
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if ( from.Year == scopeDate.Year)
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if ( sessionDate.Year == scopeDate.Year)
                 {
 
-                    if ( !averages.ContainsKey( from ) )
+                    if ( !averages.ContainsKey( sessionDate ) )
                     {
-                        averages.Add( from, new AvgObj( 0, 0, -1, 0 ) ); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
+                        averages.Add( sessionDate, new AvgObj( 0, 0, -1, 0 ) ); // 0 for ItemTotal, 0 For ItemCount, -1 for ItemHigh, 0 for Average
                     }
                 }
             }
-            foreach ( DataRow row in cdt.AsEnumerable().Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
+            foreach ( DataRow row in cdt.AsEnumerable().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID ) ) )
             {
-                decimal valuelo = Convert.ToDecimal( row[loinvoke]);
-                decimal valuehi = Convert.ToDecimal( row[hiinvoke]);
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
-                if ( from.Year == scopeDate.Year)
+                decimal valuelo = Convert.ToDecimal( row[loColumn]);
+                decimal valuehi = Convert.ToDecimal( row[hiColumn]);
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
+                if ( sessionDate.Year == scopeDate.Year)
                 {
-                    averages[ from ].ItemTotal += ( valuelo + valuehi );
-                    averages[ from ].ItemCount += 2;
-                    averages[ from ].ItemHigh = STHelper.HighValue( averages[ from ].ItemHigh, valuehi  );
+                    averages[ sessionDate ].ItemTotal += ( valuelo + valuehi );
+                    averages[ sessionDate ].ItemCount += 2;
+                    averages[ sessionDate ].ItemHigh = STHelper.HighValue( averages[ sessionDate ].ItemHigh, valuehi  );
                 }
             }
             return averages;
@@ -398,26 +392,26 @@ namespace Ixlano.ST.Charting
         private object CalcDurationWindDirsForDay( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 // The stored direction ID is cast straight to the enum. An int value outside the
                 // enum still becomes its own key and is not rejected.
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new Dictionary<WindDirections, decimal>() );
+                    directions.Add( sessionDate, new Dictionary<WindDirections, decimal>() );
                 }
                 // The inner key is created at 0 before the add, because the += would throw on a
                 // missing key.
-                if ( !directions[ from ].ContainsKey( direction ) )
+                if ( !directions[ sessionDate ].ContainsKey( direction ) )
                 {
-                    directions[ from ].Add( direction, 0 );
+                    directions[ sessionDate ].Add( direction, 0 );
                 }
                 // For example, sessions of 20 and 40 minutes, both under one direction on one
                 // date, give that entry 60.
-                directions[ from ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
+                directions[ sessionDate ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
             }
             return directions;
         }
@@ -428,20 +422,20 @@ namespace Ixlano.ST.Charting
         private object CalcDurationWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new Dictionary<WindDirections, decimal>() );
+                    directions.Add( sessionDate, new Dictionary<WindDirections, decimal>() );
                 }
-                if ( !directions[ from ].ContainsKey( direction ) )
+                if ( !directions[ sessionDate ].ContainsKey( direction ) )
                 {
-                    directions[ from ].Add( direction, 0 );
+                    directions[ sessionDate ].Add( direction, 0 );
                 }
-                directions[ from ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
+                directions[ sessionDate ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
             }
             return directions;
         }
@@ -449,20 +443,20 @@ namespace Ixlano.ST.Charting
         private object CalcDurationWindDirsForMonth( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new Dictionary<WindDirections, decimal>() );
+                    directions.Add( sessionDate, new Dictionary<WindDirections, decimal>() );
                 }
-                if ( !directions[ from ].ContainsKey( direction ) )
+                if ( !directions[ sessionDate ].ContainsKey( direction ) )
                 {
-                    directions[ from ].Add( direction, 0 );
+                    directions[ sessionDate ].Add( direction, 0 );
                 }
-                directions[ from ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
+                directions[ sessionDate ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
             }
             return directions;
         }
@@ -470,20 +464,20 @@ namespace Ixlano.ST.Charting
         private object CalcDurationWindDirsForYear( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, decimal>> directions = new Dictionary<DateTime, Dictionary<WindDirections, decimal>>();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new Dictionary<WindDirections, decimal>() );
+                    directions.Add( sessionDate, new Dictionary<WindDirections, decimal>() );
                 }
-                if ( !directions[ from ].ContainsKey( direction ) )
+                if ( !directions[ sessionDate ].ContainsKey( direction ) )
                 {
-                    directions[ from ].Add( direction, 0 );
+                    directions[ sessionDate ].Add( direction, 0 );
                 }
-                directions[ from ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
+                directions[ sessionDate ][ direction ] += (int)row[sth.GetSessionDurationColumn()];
             }
             return directions;
         }
@@ -498,21 +492,21 @@ namespace Ixlano.ST.Charting
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
             // HasFlag tests a bit, so a combined measurement that includes Day also switches on
             // de-duplication.
-            bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new List<WindDirections>() );
+                    directions.Add( sessionDate, new List<WindDirections>() );
                 }
                 // For example, three sessions under one direction on a date give [d] with the Day
                 // flag and [d, d, d] without it.
-                if ( !showsummax || !directions[from].Contains(direction))
+                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
-                    directions[from].Add(direction);
+                    directions[sessionDate].Add(direction);
                 }
             }
             return directions;
@@ -524,19 +518,19 @@ namespace Ixlano.ST.Charting
         private object CalcSumWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
-            bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new List<WindDirections>() );
+                    directions.Add( sessionDate, new List<WindDirections>() );
                 }
-                if ( !showsummax || !directions[from].Contains(direction))
+                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
-                    directions[from].Add(direction);
+                    directions[sessionDate].Add(direction);
                 }
             }
             return directions;
@@ -546,19 +540,19 @@ namespace Ixlano.ST.Charting
         private object CalcSumWindDirsForMonth( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
-            bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new List<WindDirections>() );
+                    directions.Add( sessionDate, new List<WindDirections>() );
                 }
-                if ( !showsummax || !directions[from].Contains(direction))
+                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
-                    directions[from].Add(direction);
+                    directions[sessionDate].Add(direction);
                 }
             }
             return directions;
@@ -568,19 +562,19 @@ namespace Ixlano.ST.Charting
         private object CalcSumWindDirsForYear( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
-            bool showsummax = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                if ( !directions.ContainsKey( from ) )
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new List<WindDirections>() );
+                    directions.Add( sessionDate, new List<WindDirections>() );
                 }
-                if ( !showsummax || !directions[from].Contains(direction))
+                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
-                    directions[from].Add(direction);
+                    directions[sessionDate].Add(direction);
                 }
             }
             return directions;
@@ -593,29 +587,29 @@ namespace Ixlano.ST.Charting
         private object CalcAverageWindDirsForDay( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, AvgObj>> directions = new Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>();
-            string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
-            string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            string loColumn = ccd.ChartDetails.LoColumn.Invoke();
+            string hiColumn = ccd.ChartDetails.HiColumn.Invoke();
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                decimal valuelo = Convert.ToDecimal( row[loinvoke]);
-                decimal valuehi = Convert.ToDecimal( row[hiinvoke]);
-                if ( !directions.ContainsKey( from ) )
+                decimal valuelo = Convert.ToDecimal( row[loColumn]);
+                decimal valuehi = Convert.ToDecimal( row[hiColumn]);
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new Dictionary<WindDirections, AvgObj>() );
+                    directions.Add( sessionDate, new Dictionary<WindDirections, AvgObj>() );
                 }
-                if ( !directions[ from ].ContainsKey( direction ) )
+                if ( !directions[ sessionDate ].ContainsKey( direction ) )
                 {
-                    directions[ from ].Add( direction, new AvgObj( 0, 0, -1, 0 ) );
+                    directions[ sessionDate ].Add( direction, new AvgObj( 0, 0, -1, 0 ) );
                 }
 
                 // Both readings count toward the average and ItemCount grows by 2 for each
                 // session. ItemHigh keeps only the highest hi reading seen.
-                directions[ from ][ direction ].ItemTotal += valuelo + valuehi;
-                directions[ from ][ direction ].ItemCount += 2;
-                directions[ from ][ direction ].ItemHigh = STHelper.HighValue( directions[ from ][ direction ].ItemHigh, valuehi );
+                directions[ sessionDate ][ direction ].ItemTotal += valuelo + valuehi;
+                directions[ sessionDate ][ direction ].ItemCount += 2;
+                directions[ sessionDate ][ direction ].ItemHigh = STHelper.HighValue( directions[ sessionDate ][ direction ].ItemHigh, valuehi );
             }
             return directions;
         }
@@ -627,27 +621,27 @@ namespace Ixlano.ST.Charting
         private object CalcAverageWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, Dictionary<WindDirections, AvgObj>> directions = new Dictionary<DateTime, Dictionary<WindDirections, AvgObj>>();
-            string loinvoke = ccd.ChartDetails.LoColumn.Invoke();
-            string hiinvoke = ccd.ChartDetails.HiColumn.Invoke();
-            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Cast<DataRow>().Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
+            string loColumn = ccd.ChartDetails.LoColumn.Invoke();
+            string hiColumn = ccd.ChartDetails.HiColumn.Invoke();
+            foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
-                DateTime from = (DateTime)row[ sth.GetSessionDateColumn() ];
+                DateTime sessionDate = (DateTime)row[ sth.GetSessionDateColumn() ];
                 WindDirections direction = (WindDirections)row[ sth.GetSessionWindDirectionIDColumn() ];
-                decimal valuelo = Convert.ToDecimal( row[loinvoke]);
-                decimal valuehi = Convert.ToDecimal( row[hiinvoke]);
-                if ( !directions.ContainsKey( from ) )
+                decimal valuelo = Convert.ToDecimal( row[loColumn]);
+                decimal valuehi = Convert.ToDecimal( row[hiColumn]);
+                if ( !directions.ContainsKey( sessionDate ) )
                 {
-                    directions.Add( from, new Dictionary<WindDirections, AvgObj>() );
+                    directions.Add( sessionDate, new Dictionary<WindDirections, AvgObj>() );
                 }
-                if ( !directions[ from ].ContainsKey( direction ) )
+                if ( !directions[ sessionDate ].ContainsKey( direction ) )
                 {
-                    directions[ from ].Add( direction, new AvgObj( 0, 0, -1, 0 ) );
+                    directions[ sessionDate ].Add( direction, new AvgObj( 0, 0, -1, 0 ) );
                 }
 
-                directions[ from ][ direction ].ItemTotal += valuelo + valuehi;
-                directions[ from ][ direction ].ItemCount += 2;
-                directions[ from ][ direction ].ItemHigh = STHelper.HighValue( directions[ from ][ direction ].ItemHigh, valuehi );
+                directions[ sessionDate ][ direction ].ItemTotal += valuelo + valuehi;
+                directions[ sessionDate ][ direction ].ItemCount += 2;
+                directions[ sessionDate ][ direction ].ItemHigh = STHelper.HighValue( directions[ sessionDate ][ direction ].ItemHigh, valuehi );
 
             }
             return directions;

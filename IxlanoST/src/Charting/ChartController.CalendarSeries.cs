@@ -568,7 +568,7 @@ namespace Ixlano.ST.Charting
         private object CalcDaysForDay(int FilterID)
         {
             // filter cdt based on user settings and selected values
-            return (decimal)cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
+            return (decimal)cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
                                                         ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month &&
                                                         ((DateTime)row[sth.GetSessionDateColumn()]).Day == scopeDate.Day &&
                                                         FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
@@ -581,15 +581,15 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcDaysForDayOfWeek(int FilterID)
         {
-            decimal[] DayOfWeek = new decimal[7];  // [sunday, monday, ... , saturday]
+            decimal[] dayOfWeekTotals = new decimal[7];  // [sunday, monday, ... , saturday]
 
             // Count each distinct date of the scope year once, on its day of week.
-            foreach (var item in cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)).Select(row => DateTime.Parse(row[sth.GetSessionDateColumn()].ToString())).Distinct().AsEnumerable())
+            foreach (var item in cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID)).Select(row => DateTime.Parse(row[sth.GetSessionDateColumn()].ToString())).Distinct().AsEnumerable())
             {
-                DayOfWeek[(int)item.DayOfWeek]++;
+                dayOfWeekTotals[(int)item.DayOfWeek]++;
             }
 
-            return DayOfWeek;
+            return dayOfWeekTotals;
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcDaysForMonth(int FilterID)
         {
-            return (decimal)cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month &&
+            return (decimal)cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month &&
                                                         ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
                                                         FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                                         .Select(row => ((DateTime)row[sth.GetSessionDateColumn()]).Day).Distinct().Count();
@@ -610,7 +610,7 @@ namespace Ixlano.ST.Charting
         private object CalcDaysForYear(int FilterID)
         {
             // filter cdt based on user settings and selected values
-            return (decimal)cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
+            return (decimal)cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                                         .Select(row => ((DateTime)row[sth.GetSessionDateColumn()]).Date).Distinct().Count();
         }
 
@@ -621,7 +621,7 @@ namespace Ixlano.ST.Charting
         private object CalcDistanceForDay(int FilterID)
         {
             // filter cdt based on user settings and selected values
-            return (decimal)cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Day == scopeDate.Day &&
+            return cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Day == scopeDate.Day &&
                                                         ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month &&
                                                         ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
                                                         FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
@@ -634,24 +634,24 @@ namespace Ixlano.ST.Charting
         /// </summary>
         private object CalcDistanceForDayOfWeek(int FilterID)
         {
-            decimal[] DayOfWeek = new decimal[7]; // [sunday, monday, ... , saturday]
+            decimal[] dayOfWeekTotals = new decimal[7]; // [sunday, monday, ... , saturday]
 
             // filter cdt based on user settings and selected values
-            DateTime tmpdateTime;
+            DateTime sessionDate;
 
             foreach (DataRow row in cdt.Rows)
             {
-                tmpdateTime = DateTime.Parse(row[sth.GetSessionDateColumn()].ToString());
+                sessionDate = DateTime.Parse(row[sth.GetSessionDateColumn()].ToString());
 
-                if (scopeDate.Year == tmpdateTime.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
+                if (scopeDate.Year == sessionDate.Year && FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                 {
                     // The distance column must hold decimal values, because the unboxing cast
                     // throws otherwise.
-                    DayOfWeek[(int)tmpdateTime.DayOfWeek] += (decimal)row[sth.GetSessionDistanceColumn()];
+                    dayOfWeekTotals[(int)sessionDate.DayOfWeek] += (decimal)row[sth.GetSessionDistanceColumn()];
                 }
             }
 
-            return DayOfWeek;
+            return dayOfWeekTotals;
         }
 
         /// <summary>
@@ -661,7 +661,7 @@ namespace Ixlano.ST.Charting
         private object CalcDistanceForMonth(int FilterID)
         {
             // filter cdt based on user settings and selected values
-            return (decimal)cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month &&
+            return cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Month == scopeDate.Month &&
                                                             ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
                                                             FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                                             .Select(row => (decimal)row[sth.GetSessionDistanceColumn()]).Sum();
@@ -674,7 +674,7 @@ namespace Ixlano.ST.Charting
         private object CalcDistanceForYear(int FilterID)
         {
             // filter cdt based on user settings and selected values
-            return (decimal)cdt.AsEnumerable().Cast<DataRow>().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
+            return cdt.AsEnumerable().Where(row => ((DateTime)row[sth.GetSessionDateColumn()]).Year == scopeDate.Year &&
                                                         FilterComparison(row, ccd.ChartDetails.IDColumn, FilterID))
                                         .Select(row => (decimal)row[sth.GetSessionDistanceColumn()]).Sum();
         }

@@ -340,7 +340,7 @@ namespace Ixlano.ST.Charting
                 if (ccd.IsTotalSeperatedChart)
                 {
                     // For each data point, colour and add to a chart custom legend item
-                    string totalID = "";
+                    string lastLegendText = "";
                     System.Drawing.Color pointColour = new System.Drawing.Color();
                     foreach (DataPoint dp in s.Points)
                     {
@@ -349,9 +349,9 @@ namespace Ixlano.ST.Charting
                         // sharing a total must therefore be next to each other. For example,
                         // legend texts A, A, B give two colours and two items, but A, B, A give
                         // three.
-                        if (totalID != dp.LegendText)
+                        if (lastLegendText != dp.LegendText)
                         {
-                            totalID = dp.LegendText;
+                            lastLegendText = dp.LegendText;
                             pointColour = cp.GetNextColor();
                             dp.Color = pointColour;
                             cli = new ChartCustomLegendItem();

@@ -16,7 +16,7 @@ namespace Ixlano.ST.Charting
 			// HiColumn and LoColumn are assigned as method groups, not calls, so those columns are
 			// looked up later when the delegate is invoked. IDColumn and IDList are evaluated now,
 			// while this object is being built.
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationWindDirByWindSpeedHi,
 				ChartName = ChartNameEnum.LocationWindDirByWindSpeedHi,
@@ -33,7 +33,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionWindSpeedHiColumn,
 				LoColumn = sth.GetSessionWindSpeedLoColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average of the GPS100 value for each location. The four Series delegates and
@@ -45,7 +44,7 @@ namespace Ixlano.ST.Charting
 		{
 			// IDList holds the unique location IDs found when this method runs. Locations added
 			// later are not included until the chart details are built again.
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS100Avg,
 				ChartName = ChartNameEnum.LocationByGPS100Avg,
@@ -63,7 +62,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS100Column,
 				LoColumn = sth.GetSessionGPS100Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// High-value partner of LocationByGPS100Avg. It reuses CalcAveragesForDay and the related
@@ -74,7 +72,7 @@ namespace Ixlano.ST.Charting
 		{
 			// HiColumn and LoColumn both point at the GPS100 column. Any high/low handling that
 			// SetupAvgHighCharts does therefore reads one column for both.
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS100Hi,
 				ChartName = ChartNameEnum.LocationByGPS100Hi,
@@ -92,7 +90,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS100Column,
 				LoColumn = sth.GetSessionGPS100Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average GPS1hr value by location. It has the same shape as the other GPS Avg charts;
@@ -100,7 +97,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPS1hrAvg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS1hrAvg,
 				ChartName = ChartNameEnum.LocationByGPS1hrAvg,
@@ -118,7 +115,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS1hrColumn,
 				LoColumn = sth.GetSessionGPS1hrColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPS1hr value by location. It differs from LocationByGPS1hrAvg only in the High
@@ -126,7 +122,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPS1hrHi()
 		{
-			ChartDetailsData data = new ChartDetailsData
+			return new ChartDetailsData
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS1hrHi,
 				ChartName = ChartNameEnum.LocationByGPS1hrHi,
@@ -144,7 +140,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS1hrColumn,
 				LoColumn = sth.GetSessionGPS1hrColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average GPS250 value by location. Keep the Avg and Hi pairs in step: they share every
@@ -152,7 +147,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPS250Avg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS250Avg,
 				ChartName = ChartNameEnum.LocationByGPS250Avg,
@@ -170,7 +165,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS250Column,
 				LoColumn = sth.GetSessionGPS250Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPS250 value by location. The High flag, not a different Calc delegate, is what
@@ -178,7 +172,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPS250Hi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS250Hi,
 				ChartName = ChartNameEnum.LocationByGPS250Hi,
@@ -196,14 +190,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS250Column,
 				LoColumn = sth.GetSessionGPS250Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average GPS2s value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPS2sAvg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS2sAvg,
 				ChartName = ChartNameEnum.LocationByGPS2sAvg,
@@ -221,7 +214,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS2sColumn,
 				LoColumn = sth.GetSessionGPS2sColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPS2s value by location. It uses the Str_SpeedHiU axis title, while the Avg charts
@@ -229,7 +221,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPS2sHi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS2sHi,
 				ChartName = ChartNameEnum.LocationByGPS2sHi,
@@ -247,14 +239,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS2sColumn,
 				LoColumn = sth.GetSessionGPS2sColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average GPS500 value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPS500Avg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS500Avg,
 				ChartName = ChartNameEnum.LocationByGPS500Avg,
@@ -272,14 +263,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS500Column,
 				LoColumn = sth.GetSessionGPS500Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPS500 value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPS500Hi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS500Hi,
 				ChartName = ChartNameEnum.LocationByGPS500Hi,
@@ -297,14 +287,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS500Column,
 				LoColumn = sth.GetSessionGPS500Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average GPS5x10 value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPS5x10Avg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS5x10Avg,
 				ChartName = ChartNameEnum.LocationByGPS5x10Avg,
@@ -322,14 +311,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS5x10Column,
 				LoColumn = sth.GetSessionGPS5x10Column
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPS5x10 value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPS5x10Hi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPS5x10Hi,
 				ChartName = ChartNameEnum.LocationByGPS5x10Hi,
@@ -347,7 +335,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPS5x10Column,
 				LoColumn = sth.GetSessionGPS5x10Column
 			};
-			return data;
 		}
 		
 		/// <summary>
@@ -355,7 +342,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPSNMAvg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPSNMAvg,
 				ChartName = ChartNameEnum.LocationByGPSNMAvg,
@@ -373,14 +360,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPSNMColumn,
 				LoColumn = sth.GetSessionGPSNMColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPSNM value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPSNMHi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPSNMHi,
 				ChartName = ChartNameEnum.LocationByGPSNMHi,
@@ -398,7 +384,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPSNMColumn,
 				LoColumn = sth.GetSessionGPSNMColumn
 			};
-			return data;
 		}
 		
 		/// <summary>
@@ -406,7 +391,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByGPSAlphaAvg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPSAlphaAvg,
 				ChartName = ChartNameEnum.LocationByGPSAlphaAvg,
@@ -424,14 +409,13 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPSAlphaColumn,
 				LoColumn = sth.GetSessionGPSAlphaColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// High GPSAlpha value by location.
 		/// </summary>
 		private ChartDetailsData LocationByGPSAlphaHi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByGPSAlphaHi,
 				ChartName = ChartNameEnum.LocationByGPSAlphaHi,
@@ -449,7 +433,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionGPSAlphaColumn,
 				LoColumn = sth.GetSessionGPSAlphaColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// Doughnut of days per category for each location. It shares CalcSumCatRats and
@@ -460,7 +443,7 @@ namespace Ixlano.ST.Charting
 		{
 			// No AxisYName, HiColumn or LoColumn is set. Doughnut charts here are built only from
 			// the category or rating sums.
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationDaysByCategory,
 				ChartName = ChartNameEnum.LocationDaysByCategory,
@@ -475,7 +458,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName,
 			};
-			return data;
 		}
 		/// <summary>
 		/// Doughnut of days per rating. It differs from LocationDaysByCategory only by the Rating
@@ -483,7 +465,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationDaysByRating()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationDaysByRating,
 				ChartName = ChartNameEnum.LocationDaysByRating,
@@ -498,7 +480,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName,
 			};
-			return data;
 		}
 		/// <summary>
 		/// Doughnut of total duration per category. It uses the Duration Calc delegates and
@@ -506,7 +487,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationDurationByCategory()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationDurationByCategory,
 				ChartName = ChartNameEnum.LocationDurationByCategory,
@@ -521,7 +502,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName,
 			};
-			return data;
 		}
 		/// <summary>
 		/// Doughnut of total duration per rating. It shares every delegate with
@@ -529,7 +509,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationDurationByRating()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationDurationByRating,
 				ChartName = ChartNameEnum.LocationDurationByRating,
@@ -544,7 +524,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName,
 			};
-			return data;
 		}
 		/// <summary>
 		/// Doughnut of sessions per category. It has the same delegates as LocationDaysByCategory,
@@ -552,7 +531,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationSessionsByCategory()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationSessionsByCategory,
 				ChartName = ChartNameEnum.LocationSessionsByCategory,
@@ -567,7 +546,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName,
 			};
-			return data;
 		}
 		/// <summary>
 		/// Doughnut of sessions per rating. Session | Rating is the one flag combination that
@@ -575,7 +553,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationSessionsByRating()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationSessionsByRating,
 				ChartName = ChartNameEnum.LocationSessionsByRating,
@@ -590,7 +568,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName,
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average session distance by location, drawn with the shared averaging delegates.
@@ -600,7 +577,7 @@ namespace Ixlano.ST.Charting
 			// The axis title replaces the "@UN" token with the abbreviation of the default session
 			// distance unit. The text is fixed when this method runs, so a later unit change shows
 			// up only after the chart details are rebuilt.
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByDistanceAvg,
 				ChartName = ChartNameEnum.LocationByDistanceAvg,
@@ -618,7 +595,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionDistanceColumn,
 				LoColumn = sth.GetSessionDistanceColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// High session distance by location. Its axis title is built the same way as in
@@ -626,7 +602,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByDistanceHi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByDistanceHi,
 				ChartName = ChartNameEnum.LocationByDistanceHi,
@@ -644,7 +620,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionDistanceColumn,
 				LoColumn = sth.GetSessionDistanceColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// Average session duration by location. The axis uses the Str_DurationHM title, not a
@@ -652,7 +627,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByDurationAvg()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByDurationAvg,
 				ChartName = ChartNameEnum.LocationByDurationAvg,
@@ -670,7 +645,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionDurationColumn,
 				LoColumn = sth.GetSessionDurationColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// High session duration by location. It differs from LocationByDurationAvg only in the
@@ -678,7 +652,7 @@ namespace Ixlano.ST.Charting
 		/// </summary>
 		private ChartDetailsData LocationByDurationHi()
 		{
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByDurationHi,
 				ChartName = ChartNameEnum.LocationByDurationHi,
@@ -696,7 +670,6 @@ namespace Ixlano.ST.Charting
 				HiColumn = sth.GetSessionDurationColumn,
 				LoColumn = sth.GetSessionDurationColumn
 			};
-			return data;
 		}
 		/// <summary>
 		/// Calendar of time spent per location. It is the only chart here that leaves
@@ -707,7 +680,7 @@ namespace Ixlano.ST.Charting
 		{
 			// CalcDurationForDay is the only series source. No HiColumn or LoColumn is set, so
 			// SetupSumCalendarCharts works from per-day durations alone.
-			ChartDetailsData data = new ChartDetailsData()
+			return new ChartDetailsData()
 			{
 				Name = Properties.Resources.Str_Chart_LocationByDurationCalendar,
 				ChartName = ChartNameEnum.LocationByDurationCalendar,
@@ -723,7 +696,6 @@ namespace Ixlano.ST.Charting
 				IDList = GetUniqueIDs(sth.GetLocationIDColumn()),
 				NameFromID = sth.GetLocationName
 			};
-			return data;
 		}
 		#endregion
         }

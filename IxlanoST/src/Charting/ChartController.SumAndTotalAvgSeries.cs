@@ -348,7 +348,7 @@ namespace Ixlano.ST.Charting
                                 itemCount = current.ItemCount;
                                 itemHigh = current.ItemHigh;
                             }
-                            dp["AvgValue"] = itemTotal.ToString();
+                            dp[AVGVAL] = itemTotal.ToString();
                             dp[AVGVALCOUNT] = itemCount.ToString();
                             dp[HIGHVAL] = itemHigh.ToString();
                             // The average is only taken when the total is positive. This also
@@ -392,7 +392,7 @@ namespace Ixlano.ST.Charting
                         && ChartControllerHelper.IsDayOfMonthFiltered(new DateTime(2012, 2, 29), ccd.FilteredDates))
                     {
                         DataPoint dp = new DataPoint();
-                        dp["AvgValue"] = 0.ToString();
+                        dp[AVGVAL] = 0.ToString();
                         dp[AVGVALCOUNT] = 0.ToString();
                         dp[HIGHVAL] = 0.ToString();
                         dp.LegendText = seriesLegend;
@@ -471,7 +471,7 @@ namespace Ixlano.ST.Charting
                         if (ChartControllerHelper.IsDayOfWeekFiltered(dow, ccd.FilteredDates))
                         {
                             DataPoint dp = new DataPoint();
-                            dp["AvgValue"] = sums[dow].ToString();
+                            dp[AVGVAL] = sums[dow].ToString();
                             dp[AVGVALCOUNT] = counts[dow].ToString();
                             dp[HIGHVAL] = highs[dow].ToString();
                             // A slot with no positive total keeps a zero average and is left out
@@ -563,7 +563,7 @@ namespace Ixlano.ST.Charting
                                     }
                                 }
                             }
-                            dp["AvgValue"] = itemTotal.ToString();
+                            dp[AVGVAL] = itemTotal.ToString();
                             dp[AVGVALCOUNT] = itemCount.ToString();
                             dp[HIGHVAL] = itemHigh.ToString();
                             if (itemTotal > decimal.Zero)
@@ -647,7 +647,7 @@ namespace Ixlano.ST.Charting
                             itemHigh = STHelper.HighValue(itemHigh, val.Value.ItemHigh);
                         }
                     }
-                    dp["AvgValue"] = itemTotal.ToString();
+                    dp[AVGVAL] = itemTotal.ToString();
                     dp[AVGVALCOUNT] = itemCount.ToString();
                     dp[HIGHVAL] = itemHigh.ToString();
                     if (itemTotal > decimal.Zero)
@@ -737,7 +737,7 @@ namespace Ixlano.ST.Charting
                                 itemCount = current.ItemCount;
                                 itemHigh = current.ItemHigh;
                             }
-                            dp["AvgValue"] = itemTotal.ToString();
+                            dp[AVGVAL] = itemTotal.ToString();
                             dp[AVGVALCOUNT] = itemCount.ToString();
                             dp[HIGHVAL] = itemHigh.ToString();
                             if (itemTotal > decimal.Zero)
@@ -805,7 +805,7 @@ namespace Ixlano.ST.Charting
                             if (ChartControllerHelper.IsDayOfWeekFiltered(dow, ccd.FilteredDates))
                             {
                                 DataPoint dp = new DataPoint();
-                                dp["AvgValue"] = sums[dow].ToString();
+                                dp[AVGVAL] = sums[dow].ToString();
                                 dp[AVGVALCOUNT] = counts[dow].ToString();
                                 dp[HIGHVAL] = highs[dow].ToString();
                                 if (sums[dow] > decimal.Zero)

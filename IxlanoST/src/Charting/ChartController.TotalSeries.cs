@@ -15,8 +15,7 @@ namespace Ixlano.ST.Charting {
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
                     string legendText = yearID.ToString();
-                    DateTime date1 = new DateTime(yearID, 1, 1);
-                    DateTime dateItem = date1;
+                    DateTime dateItem = new DateTime(yearID, 1, 1);
                     while (dateItem.Year == yearID) {
                         // scopeDate is set before SeriesByMonth is called and is also read by the
                         // month-advance loop below, so these assignments have to stay ahead of
@@ -47,7 +46,7 @@ namespace Ixlano.ST.Charting {
                             // The raw total, count and peak are stored on the point before
                             // itemTotal is overwritten by the average below, so these custom
                             // properties always hold unaveraged figures.
-                            dataPoint1["AvgValue"] = itemTotal.ToString();
+                            dataPoint1[AVGVAL] = itemTotal.ToString();
                             dataPoint1[AVGVALCOUNT] = itemCount.ToString();
                             dataPoint1[HIGHVAL] = itemHigh.ToString();
                             // The division runs only when there are readings, so a month with no
@@ -55,7 +54,7 @@ namespace Ixlano.ST.Charting {
                             // of 25.5 over 4 readings the average is 6.375, rounded to one place
                             // by RoundZ.
                             if (itemCount > 0) {
-                                itemTotal /= (decimal)itemCount;
+                                itemTotal /= itemCount;
                                 itemTotal = MathHelper.RoundZ(itemTotal, 1);
                             }
 
@@ -96,31 +95,31 @@ namespace Ixlano.ST.Charting {
         /// </summary>
         private Series FillSeriesByYearTotalAvgSeparated() {
             ccd.IsTotalSeperatedChart = true;
-            Series item1 = InitSeries(string.Empty);
+            Series series = InitSeries(string.Empty);
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
                     string legendText = yearID.ToString();
                     scopeDate.Year = yearID;
-                    Dictionary<DateTime, AvgObj> series = (Dictionary<DateTime, AvgObj>)ccd.ChartDetails.SeriesByYear(yearID);
+                    Dictionary<DateTime, AvgObj> avgByDate = (Dictionary<DateTime, AvgObj>)ccd.ChartDetails.SeriesByYear(yearID);
                     DataPoint point = new DataPoint();
                     decimal itemTotal = 0.0M;
                     int itemCount = 0;
                     decimal itemHigh = 0;
-                    foreach (KeyValuePair<DateTime, AvgObj> index in series) {
-                        if (index.Key.Year == scopeDate.Year) {
-                            itemTotal += index.Value.ItemTotal;
-                            itemCount += index.Value.ItemCount;
-                            itemHigh = STHelper.HighValue(itemHigh, index.Value.ItemHigh);
+                    foreach (KeyValuePair<DateTime, AvgObj> entry in avgByDate) {
+                        if (entry.Key.Year == scopeDate.Year) {
+                            itemTotal += entry.Value.ItemTotal;
+                            itemCount += entry.Value.ItemCount;
+                            itemHigh = STHelper.HighValue(itemHigh, entry.Value.ItemHigh);
                         }
                     }
 
-                    point["AvgValue"] = itemTotal.ToString();
+                    point[AVGVAL] = itemTotal.ToString();
                     point[AVGVALCOUNT] = itemCount.ToString();
                     point[HIGHVAL] = itemHigh.ToString();
                     // As in the monthly case, a zero count skips the division so a year with no
                     // readings does not divide by a zero count.
                     if (itemCount > 0) {
-                        itemTotal /= (decimal)itemCount;
+                        itemTotal /= itemCount;
                         itemTotal = MathHelper.RoundZ(itemTotal, 1);
                     }
 
@@ -134,13 +133,13 @@ namespace Ixlano.ST.Charting {
                         point.Tag = InitTag(itemTotal, 0);
                     }
 
-                    item1.Points.Add(point);
+                    series.Points.Add(point);
                 }
             }
 
             // An empty tag marks the series so no trendline is drawn for it.
-            item1.Tag = "";
-            return item1;
+            series.Tag = "";
+            return series;
         }
 
         /// <summary>
@@ -152,8 +151,8 @@ namespace Ixlano.ST.Charting {
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
                     Series series1;
-                    decimal num1 = 0.0M;
-                    decimal num2 = 0.0M;
+                    decimal grandTotal = 0.0M;
+                    decimal highVal = 0.0M;
                     int feb29Index = 0;
                     string legendText = yearID.ToString();
                     // scopeDate starts at 1 January so the first SeriesByDay call reads that day
@@ -162,21 +161,20 @@ namespace Ixlano.ST.Charting {
                     scopeDate.Month = 1;
                     scopeDate.Day = 1;
                     series1 = InitSeries(legendText);
-                    DateTime date1 = new DateTime(yearID, 1, 1);
-                    DateTime dateItem = date1;
+                    DateTime dateItem = new DateTime(yearID, 1, 1);
                     while (dateItem.Year == yearID) {
                         if (ChartControllerHelper.IsYearFiltered(dateItem, ccd.FilteredDates) && ChartControllerHelper.IsDayOfMonthFiltered(dateItem, ccd.FilteredDates)) {
                             DataPoint dataPoint1 = new DataPoint();
                             // SeriesByDay takes only the year; the day to read comes from
                             // scopeDate, which is why scopeDate is moved forward together with
                             // dateItem at the end of each pass.
-                            decimal num3 = (decimal)ccd.ChartDetails.SeriesByDay(yearID);
-                            num1 += num3;
-                            num2 = STHelper.HighValue(num2, num3);
-                            dataPoint1.SetValueXY(dateItem.ToString("d MMM"), num3);
+                            decimal value = (decimal)ccd.ChartDetails.SeriesByDay(yearID);
+                            grandTotal += value;
+                            highVal = STHelper.HighValue(highVal, value);
+                            dataPoint1.SetValueXY(dateItem.ToString("d MMM"), value);
                             dataPoint1.LegendText = legendText;
                             dataPoint1.ToolTip = legendText;
-                            dataPoint1.Tag = InitTag(num3, 0);
+                            dataPoint1.Tag = InitTag(value, 0);
                             series1.Points.Add(dataPoint1);
                             if (dateItem.Month < 3) feb29Index++;
                         }
@@ -199,8 +197,8 @@ namespace Ixlano.ST.Charting {
                         // February, which is 29 February's position whatever days were filtered out.
                         series1.Points.Insert(feb29Index, dataPoint2);
                     }
-                    series1.Tag = InitTag(num1, 0);
-                    series1[HIGHVAL] = num2.ToString();
+                    series1.Tag = InitTag(grandTotal, 0);
+                    series1[HIGHVAL] = highVal.ToString();
                     list.Add(series1);
                 }
             }
@@ -217,8 +215,8 @@ namespace Ixlano.ST.Charting {
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
                     Series series;
-                    decimal num1 = 0.0M;
-                    decimal num2 = 0.0M;
+                    decimal grandTotal = 0.0M;
+                    decimal highVal = 0.0M;
                     string legendText = yearID.ToString();
                     scopeDate.Year = yearID;
                     series = InitSeries(legendText);
@@ -226,22 +224,22 @@ namespace Ixlano.ST.Charting {
                     // A new DateTimeFormatInfo is culture-invariant, so day names are always in
                     // English whatever the UI culture.
                     DateTimeFormatInfo dateTimeFormatInfo = new DateTimeFormatInfo();
-                    decimal[] numArray = (decimal[])ccd.ChartDetails.SeriesByDayOfWeek(yearID);
+                    decimal[] sums = (decimal[])ccd.ChartDetails.SeriesByDayOfWeek(yearID);
                     for (byte index = 0; index < 7; ++index) {
                         if (ChartControllerHelper.IsDayOfWeekFiltered(index, ccd.FilteredDates)) {
                             DataPoint dataPoint = new DataPoint();
-                            num1 += numArray[index];
-                            num2 = STHelper.HighValue(num2, numArray[index]);
-                            dataPoint.SetValueXY(dateTimeFormatInfo.DayNames[index], numArray[index]);
+                            grandTotal += sums[index];
+                            highVal = STHelper.HighValue(highVal, sums[index]);
+                            dataPoint.SetValueXY(dateTimeFormatInfo.DayNames[index], sums[index]);
                             dataPoint.LegendText = legendText;
                             dataPoint.ToolTip = legendText;
-                            dataPoint.Tag = InitTag(numArray[index], 0);
+                            dataPoint.Tag = InitTag(sums[index], 0);
                             series.Points.Add(dataPoint);
                         }
                     }
 
-                    series.Tag = InitTag(num1, 0);
-                    series[HIGHVAL] = num2.ToString();
+                    series.Tag = InitTag(grandTotal, 0);
+                    series[HIGHVAL] = highVal.ToString();
                     list.Add(series);
                 }
             }
@@ -254,8 +252,8 @@ namespace Ixlano.ST.Charting {
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
                     Series series;
-                    decimal num1 = 0.0M;
-                    decimal num2 = 0.0M;
+                    decimal grandTotal = 0.0M;
+                    decimal highVal = 0.0M;
                     string legendText = yearID.ToString();
                     scopeDate.Year = yearID;
                     scopeDate.Month = 1;
@@ -266,14 +264,14 @@ namespace Ixlano.ST.Charting {
                         // point at the same month because scopeDate.Month is resynced after each
                         // month advance.
                         if (ChartControllerHelper.IsMonthFiltered(new DateTime(scopeDate.Year, scopeDate.Month, 1), ccd.FilteredDates)) {
-                            decimal num3 = (decimal)ccd.ChartDetails.SeriesByMonth(yearID);
-                            num1 += num3;
-                            num2 = STHelper.HighValue(num2, num3);
+                            decimal value = (decimal)ccd.ChartDetails.SeriesByMonth(yearID);
+                            grandTotal += value;
+                            highVal = STHelper.HighValue(highVal, value);
                             DataPoint dataPoint = new DataPoint();
-                            dataPoint.SetValueXY(dateItem.ToString("MMMM"), num3);
+                            dataPoint.SetValueXY(dateItem.ToString("MMMM"), value);
                             dataPoint.ToolTip = legendText;
                             dataPoint.LegendText = legendText;
-                            dataPoint.Tag = InitTag(num3, 0);
+                            dataPoint.Tag = InitTag(value, 0);
                             series.Points.Add(dataPoint);
                         }
                         // scopeDate.Month must equal dateItem's month before the advance loop,
@@ -287,8 +285,8 @@ namespace Ixlano.ST.Charting {
                         // next SeriesByMonth call reads that month.
                         scopeDate.Month = dateItem.Month;
                     }
-                    series.Tag = InitTag(num1, 0);
-                    series[HIGHVAL] = num2.ToString();
+                    series.Tag = InitTag(grandTotal, 0);
+                    series[HIGHVAL] = highVal.ToString();
                     list.Add(series);
                 }
             }
@@ -303,22 +301,22 @@ namespace Ixlano.ST.Charting {
             List<Series> list = new List<Series>();
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
-                    decimal num1 = 0.0M;
-                    decimal num2 = 0.0M;
+                    decimal grandTotal = 0.0M;
+                    decimal highVal = 0.0M;
                     string legendText = yearID.ToString();
                     scopeDate.Year = yearID;
                     Series series = InitSeries(legendText);
                     DataPoint dataPoint = new DataPoint();
-                    decimal num3 = (decimal)ccd.ChartDetails.SeriesByYear(yearID);
-                    num1 += num3;
-                    num2 = STHelper.HighValue(num2, num3);
-                    dataPoint.SetValueXY(Properties.Resources.Str_Total, num3);
+                    decimal value = (decimal)ccd.ChartDetails.SeriesByYear(yearID);
+                    grandTotal += value;
+                    highVal = STHelper.HighValue(highVal, value);
+                    dataPoint.SetValueXY(Properties.Resources.Str_Total, value);
                     dataPoint.LegendText = legendText;
                     dataPoint.ToolTip = legendText;
-                    dataPoint.Tag = InitTag(num3, 0);
+                    dataPoint.Tag = InitTag(value, 0);
                     series.Points.Add(dataPoint);
-                    series.Tag = InitTag(num1, 0);
-                    series[HIGHVAL] = num2.ToString();
+                    series.Tag = InitTag(grandTotal, 0);
+                    series[HIGHVAL] = highVal.ToString();
                     list.Add(series);
                 }
             }
@@ -359,7 +357,7 @@ namespace Ixlano.ST.Charting {
 
         private Series FillSeriesByDayOfWeekTotalSumSeparated() {
             ccd.IsTotalSeperatedChart = true;
-            Series sum = InitSeries(string.Empty);
+            Series series = InitSeries(string.Empty);
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
                     string legendText = yearID.ToString();
@@ -367,17 +365,17 @@ namespace Ixlano.ST.Charting {
                     DateTimeFormatInfo dateTimeFormatInfo = new DateTimeFormatInfo();
                     scopeDate.Year = date.Year;
                     if (ChartControllerHelper.IsYearFiltered(date, ccd.FilteredDates)) {
-                        decimal[] series = (decimal[])ccd.ChartDetails.SeriesByDayOfWeek(yearID);
+                        decimal[] sums = (decimal[])ccd.ChartDetails.SeriesByDayOfWeek(yearID);
                         for (byte dayOfWeek = 0; dayOfWeek < 7; ++dayOfWeek) {
                             if (ChartControllerHelper.IsDayOfWeekFiltered(dayOfWeek, ccd.FilteredDates)) {
                                 DataPoint dataPoint = new DataPoint();
                                 // The year is added to the day name because every year shares one
                                 // series and the labels would otherwise repeat.
-                                dataPoint.SetValueXY(dateTimeFormatInfo.DayNames[dayOfWeek] + " " + date.Year.ToString(), series[dayOfWeek]);
+                                dataPoint.SetValueXY(dateTimeFormatInfo.DayNames[dayOfWeek] + " " + date.Year.ToString(), sums[dayOfWeek]);
                                 dataPoint.LegendText = legendText;
                                 dataPoint.ToolTip = legendText;
-                                dataPoint.Tag = InitTag(series[dayOfWeek], 0);
-                                sum.Points.Add(dataPoint);
+                                dataPoint.Tag = InitTag(sums[dayOfWeek], 0);
+                                series.Points.Add(dataPoint);
                             }
                         }
                     }
@@ -385,8 +383,8 @@ namespace Ixlano.ST.Charting {
             }
 
             // don't show trendline
-            sum.Tag = "";
-            return sum;
+            series.Tag = "";
+            return series;
         }
 
         private Series FillSeriesByMonthTotalSumSeparated() {
@@ -394,7 +392,7 @@ namespace Ixlano.ST.Charting {
             Series series1 = InitSeries(string.Empty);
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
-                    string str = yearID.ToString();
+                    string legendText = yearID.ToString();
                     DateTime dateItem = new DateTime(yearID, 1, 1);
                     while (dateItem.Year == yearID) {
                         scopeDate.Year = dateItem.Year;
@@ -403,8 +401,8 @@ namespace Ixlano.ST.Charting {
                             decimal monthValue = (decimal)ccd.ChartDetails.SeriesByMonth(yearID);
                             DataPoint dataPoint = new DataPoint();
                             dataPoint.SetValueXY(dateItem.ToString("Y"), monthValue);
-                            dataPoint.ToolTip = str;
-                            dataPoint.LegendText = str;
+                            dataPoint.ToolTip = legendText;
+                            dataPoint.LegendText = legendText;
                             dataPoint.Tag = InitTag(monthValue, 0);
                             series1.Points.Add(dataPoint);
                         }
@@ -427,15 +425,14 @@ namespace Ixlano.ST.Charting {
             Series series1 = InitSeries(string.Empty);
             foreach (int yearID in ccd.ChartDetails.IDList) {
                 if (ChartControllerHelper.IsYearFiltered(new DateTime(yearID, 1, 1), ccd.FilteredDates)) {
-                    string str = yearID.ToString();
+                    string legendText = yearID.ToString();
                     scopeDate.Year = yearID;
-                    decimal name = 0.0M;
-                    name = (decimal)ccd.ChartDetails.SeriesByYear(yearID);
+                    decimal yearValue = (decimal)ccd.ChartDetails.SeriesByYear(yearID);
                     DataPoint dataPoint = new DataPoint();
-                    dataPoint.SetValueXY(yearID.ToString(), name);
-                    dataPoint.LegendText = str;
-                    dataPoint.ToolTip = str;
-                    dataPoint.Tag = InitTag(name, 0);
+                    dataPoint.SetValueXY(yearID.ToString(), yearValue);
+                    dataPoint.LegendText = legendText;
+                    dataPoint.ToolTip = legendText;
+                    dataPoint.Tag = InitTag(yearValue, 0);
                     series1.Points.Add(dataPoint);
                 }
             }
@@ -450,17 +447,17 @@ namespace Ixlano.ST.Charting {
         /// </summary>
         private Series FillSeriesByDayWindDirSumDurationCombined( ) {
             int id;
-            string GardenName = string.Empty;
+            string baseName = string.Empty;
             if (ccd.ChartDetails.IDColumn == string.Empty) {
                 id = scopeDate.Year;
-                GardenName = Resources.Str_Total;
+                baseName = Resources.Str_Total;
             } else {
                 if (chartScopeID == -1)
                     id = ChartControllerHelper.GetFirstIDFromIDList(ccd.ChartDetails);
                 else
                     id = chartScopeID;
 
-                GardenName = ccd.ChartDetails.NameFromID(id);
+                baseName = ccd.ChartDetails.NameFromID(id);
             }
 
             Dictionary<WindDirections, decimal> dirSummary = InitWindDirDictionary();
@@ -499,7 +496,7 @@ namespace Ixlano.ST.Charting {
             } // while series per FY
 
             // prepare the rses
-            Series rose = InitSeries(ChartControllerHelper.GetSeriesDayOfYearName(GardenName, scopeDate.Day, scopeDate.Month, scopeDate.Year));
+            Series rose = InitSeries(ChartControllerHelper.GetSeriesDayOfYearName(baseName, scopeDate.Day, scopeDate.Month, scopeDate.Year));
 
             foreach ( KeyValuePair<WindDirections, decimal> item in dirSummary ) {
                 if(item.Key != WindDirections.None ) {
@@ -525,17 +522,17 @@ namespace Ixlano.ST.Charting {
 
         private Series FillSeriesByDayOfWeekWindDirSumDurationCombined( ) {
             int id;
-            string GardenName = string.Empty;
+            string baseName = string.Empty;
             if(ccd.ChartDetails.IDColumn == string.Empty) {
                 id = scopeDate.Year;
-                GardenName = Resources.Str_Total;
+                baseName = Resources.Str_Total;
             } else {
                 if(chartScopeID == -1)
                     id = ChartControllerHelper.GetFirstIDFromIDList(ccd.ChartDetails);
                 else
                     id = chartScopeID;
 
-                GardenName = ccd.ChartDetails.NameFromID(id);
+                baseName = ccd.ChartDetails.NameFromID(id);
             }
 
             Dictionary<WindDirections, decimal> dirSummary = InitWindDirDictionary();
@@ -568,7 +565,7 @@ namespace Ixlano.ST.Charting {
             } // while series per FY
 
             // prepare the rses
-            Series rose = InitSeries(ChartControllerHelper.GetSeriesDayOfWeekName(GardenName, scopeDate.DayOfWeek, scopeDate.Day));
+            Series rose = InitSeries(ChartControllerHelper.GetSeriesDayOfWeekName(baseName, scopeDate.DayOfWeek, scopeDate.Day));
 
             foreach ( KeyValuePair<WindDirections, decimal> item in dirSummary ) {
                 if ( item.Key != WindDirections.None ) {
@@ -592,17 +589,17 @@ namespace Ixlano.ST.Charting {
 
         private Series FillSeriesByMonthWindDirSumDurationCombined() {
             int id;
-            string GardenName = string.Empty;
+            string baseName = string.Empty;
             if(ccd.ChartDetails.IDColumn == string.Empty) {
                 id = scopeDate.Year;
-                GardenName = Resources.Str_Total;
+                baseName = Resources.Str_Total;
             } else {
                 if(chartScopeID == -1)
                     id = ChartControllerHelper.GetFirstIDFromIDList(ccd.ChartDetails);
                 else
                     id = chartScopeID;
 
-                GardenName = ccd.ChartDetails.NameFromID(id);
+                baseName = ccd.ChartDetails.NameFromID(id);
             }
 
             Dictionary<WindDirections, decimal> dirSummary = InitWindDirDictionary();
@@ -636,7 +633,7 @@ namespace Ixlano.ST.Charting {
             } // while series per FY
 
             // prepare the rses
-            Series rose = InitSeries(ChartControllerHelper.GetSeriesMonthName(GardenName, scopeDate.Month, scopeDate.Year));
+            Series rose = InitSeries(ChartControllerHelper.GetSeriesMonthName(baseName, scopeDate.Month, scopeDate.Year));
 
             foreach ( KeyValuePair<WindDirections, decimal> item in dirSummary ) {
                 if ( item.Key != WindDirections.None ) {
@@ -661,17 +658,17 @@ namespace Ixlano.ST.Charting {
 
         private Series FillSeriesByYearWindDirSumDurationCombined() {
             int id = 0;
-            string GardenName;
+            string baseName;
             if ( ccd.ChartDetails.IDColumn == string.Empty ) {
                 id = scopeDate.Year;
-                GardenName = Resources.Str_Total;
+                baseName = Resources.Str_Total;
             } else {
                 if ( chartScopeID == -1 )
                     id = ChartControllerHelper.GetFirstIDFromIDList( ccd.ChartDetails );
                 else
                     id = chartScopeID;
                 
-                GardenName = ccd.ChartDetails.NameFromID(id);
+                baseName = ccd.ChartDetails.NameFromID(id);
             }
 
             // Unlike the other rose builders, the first pass uses FirstDate as it is; the year
@@ -706,7 +703,7 @@ namespace Ixlano.ST.Charting {
             } // while series per FY
 
             // prepare the rses
-            Series rose = InitSeries(ChartControllerHelper.GetSeriesYearName(GardenName, scopeDate.Year));
+            Series rose = InitSeries(ChartControllerHelper.GetSeriesYearName(baseName, scopeDate.Year));
 
             foreach ( KeyValuePair<WindDirections, decimal> item in dirSummary ) {
                 if ( item.Key != WindDirections.None ) {

@@ -98,7 +98,7 @@ namespace Ixlano.ST.Charting
 
                 // Despite its key, "AvgValue" holds the raw sum. Together with the count, the mean
                 // can be rebuilt, for example 37 / 5 = 7.4.
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 // The X value is the direction's enum name, so points are labelled by direction
@@ -192,7 +192,7 @@ namespace Ixlano.ST.Charting
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
                 // "AvgValue" holds the sum. The average can be rebuilt from it and the count.
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 dataPoint.SetValueXY(Enum.GetName(typeof(WindDirections), kvp.Key), dataValue);
@@ -280,7 +280,7 @@ namespace Ixlano.ST.Charting
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
                 // "AvgValue" holds the sum, not the mean.
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 dataPoint.SetValueXY(Enum.GetName(typeof(WindDirections), kvp.Key), dataValue);
@@ -366,7 +366,7 @@ namespace Ixlano.ST.Charting
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
                 // "AvgValue" holds the sum, not the mean.
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 dataPoint.SetValueXY(Enum.GetName(typeof(WindDirections), kvp.Key), dataValue);
@@ -439,7 +439,7 @@ namespace Ixlano.ST.Charting
                 if (ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.High)) dataValue = kvp.Value.ItemHigh;
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
 
@@ -508,7 +508,7 @@ namespace Ixlano.ST.Charting
                 if (ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.High)) dataValue = kvp.Value.ItemHigh;
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 dataPoint.SetValueXY(Enum.GetName(typeof(WindDirections), kvp.Key), dataValue);
@@ -577,7 +577,7 @@ namespace Ixlano.ST.Charting
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
 
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 dataPoint.SetValueXY(Enum.GetName(typeof(WindDirections), kvp.Key), dataValue);
@@ -645,7 +645,7 @@ namespace Ixlano.ST.Charting
                 if (ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.High)) dataValue = kvp.Value.ItemHigh;
                 else if (kvp.Value.ItemTotal > 0) dataValue = MathHelper.RoundZ(kvp.Value.ItemTotal / kvp.Value.ItemCount, 1);
 
-                dataPoint["AvgValue"] = kvp.Value.ItemTotal.ToString();
+                dataPoint[AVGVAL] = kvp.Value.ItemTotal.ToString();
                 dataPoint[AVGVALCOUNT] = kvp.Value.ItemCount.ToString();
                 dataPoint[HIGHVAL] = kvp.Value.ItemHigh.ToString();
                 dataPoint.SetValueXY(Enum.GetName(typeof(WindDirections), kvp.Key), dataValue);

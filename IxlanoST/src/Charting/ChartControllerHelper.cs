@@ -30,9 +30,9 @@ namespace Ixlano.ST.Charting
             if (selectedDates != null)
             {
                 DateTime dt;
-                foreach (long dm in selectedDates)
+                foreach (long ticks in selectedDates)
                 {
-                    dt = new DateTime(dm);
+                    dt = new DateTime(ticks);
                     if (!FilteredDatesOut.Contains(dt.Year.ToString()))
                         FilteredDatesOut.Add(dt.Year.ToString()); //yyyy
                     if (!FilteredDatesOut.Contains(dt.ToString("ddd")))

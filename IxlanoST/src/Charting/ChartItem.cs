@@ -125,7 +125,7 @@ namespace Ixlano.ST.Charting
                 // Divides only when the total is positive. A zero or negative total is returned
                 // unchanged, which also avoids dividing by a zero count when nothing was added.
                 if (ItemTotal > decimal.Zero)
-                    return (ItemTotal / (decimal)ItemCount);
+                    return (ItemTotal / ItemCount);
                 else
                     return ItemTotal;
             }
