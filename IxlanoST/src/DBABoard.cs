@@ -22,7 +22,7 @@ namespace Ixlano.ST
         public DBABoard(string ConnectionString)
         {
             ColumnHeaders = new string[] { "BoardID", "Name", "Make", "Model", "Year", "Volume", "Length", "Thick", "Width", "FinFoilBoxes", "DefaultFinFrontID", "DefaultFinRearCenterID", "DefaultFinRearSideID", "DefaultFoilID", "Status", "Comment", "BoardTypeID", "ImageID", "LengthUnit", "ThickUnit", "WidthUnit" };
-            CreateString = "CREATE TABLE tblBoard (BoardID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, Make VARCHAR(" + 255.ToString() + ") NOT NULL, Model VARCHAR(" + 255.ToString() + ") NOT NULL, Year INT NOT NULL, Volume VARCHAR(" + 255.ToString() + ") NOT NULL, Length VARCHAR(" + 255.ToString() + ") NOT NULL, Thick VARCHAR(" + 255.ToString() + ") NOT NULL, Width VARCHAR(" + 255.ToString() + ") NOT NULL, FinFoilBoxes INT NOT NULL, DefaultFinFrontID INT NOT NULL, DefaultFinRearCenterID INT NOT NULL, DefaultFinRearSideID INT NOT NULL, DefaultFoilID INT NOT NULL, Status INT NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, BoardTypeID INT NOT NULL, ImageID INT NOT NULL, LengthUnit INT NOT NULL, ThickUnit INT NOT NULL, WidthUnit INT NOT NULL, FOREIGN KEY(DefaultFinFrontID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(DefaultFinRearCenterID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(DefaultFinRearSideID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(DefaultFoilID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(BoardTypeID) REFERENCES tblBoardType(BoardTypeID), FOREIGN KEY(ImageID) REFERENCES tblImage(ImageID));";
+            CreateString = "CREATE TABLE tblBoard (BoardID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Make VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Model VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Year INT NOT NULL, Volume VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Length VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Thick VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Width VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, FinFoilBoxes INT NOT NULL, DefaultFinFrontID INT NOT NULL, DefaultFinRearCenterID INT NOT NULL, DefaultFinRearSideID INT NOT NULL, DefaultFoilID INT NOT NULL, Status INT NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, BoardTypeID INT NOT NULL, ImageID INT NOT NULL, LengthUnit INT NOT NULL, ThickUnit INT NOT NULL, WidthUnit INT NOT NULL, FOREIGN KEY(DefaultFinFrontID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(DefaultFinRearCenterID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(DefaultFinRearSideID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(DefaultFoilID) REFERENCES tblFinFoil(FinFoilID), FOREIGN KEY(BoardTypeID) REFERENCES tblBoardType(BoardTypeID), FOREIGN KEY(ImageID) REFERENCES tblImage(ImageID));";
             SelectString = "SELECT BoardID, Name, Make, Model, Year, Volume, Length, Thick, Width, FinFoilBoxes, DefaultFinFrontID, DefaultFinRearCenterID, DefaultFinRearSideID, DefaultFoilID, Status, Comment, BoardTypeID, ImageID, LengthUnit, ThickUnit, WidthUnit FROM tblBoard;";
             InsertString = "INSERT INTO tblBoard (BoardID, Name, Make, Model, Year, Volume, Length, Thick, Width, FinFoilBoxes, DefaultFinFrontID, DefaultFinRearCenterID, DefaultFinRearSideID, DefaultFoilID, Status, Comment, BoardTypeID, ImageID, LengthUnit, ThickUnit, WidthUnit) VALUES (@BoardID, @Name, @Make, @Model, @Year, @Volume, @Length, @Thick, @Width, @FinFoilBoxes, @DefaultFinFrontID, @DefaultFinRearCenterID, @DefaultFinRearSideID, @DefaultFoilID, @Status, @Comment, @BoardTypeID, @ImageID, @LUnit, @TUnit, @WUnit);";
             UpdateString = "UPDATE tblBoard SET BoardID = @BoardID, Name = @Name, Make = @Make, Model = @Model, Year = @Year, Volume = @Volume, Length = @Length, Thick = @Thick, Width = @Width, FinFoilBoxes = @FinFoilBoxes, DefaultFinFrontID = @DefaultFinFrontID, DefaultFinRearCenterID = @DefaultFinRearCenterID, DefaultFinRearSideID = @DefaultFinRearSideID, DefaultFoilID = @DefaultFoilID, Status = @Status, Comment = @Comment, BoardTypeID = @BoardTypeID, ImageID = @ImageID, LengthUnit = @LUnit, ThickUnit = @TUnit, WidthUnit = @WUnit WHERE BoardID = @BoardID;";
@@ -43,14 +43,14 @@ namespace Ixlano.ST
                 throw new System.SystemException();
             }
             Adapter.SelectCommand.Parameters.Add("@BoardID", System.Data.DbType.Int32, 4, "BoardID");
-            Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
-            Adapter.SelectCommand.Parameters.Add("@Make", System.Data.DbType.String, 255, "Make");
-            Adapter.SelectCommand.Parameters.Add("@Model", System.Data.DbType.String, 255, "Model");
+            Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
+            Adapter.SelectCommand.Parameters.Add("@Make", System.Data.DbType.String, MAX_STRING, "Make");
+            Adapter.SelectCommand.Parameters.Add("@Model", System.Data.DbType.String, MAX_STRING, "Model");
             Adapter.SelectCommand.Parameters.Add("@Year", System.Data.DbType.Int32, 4, "Year");
-            Adapter.SelectCommand.Parameters.Add("@Volume", System.Data.DbType.String, 255, "Volume");
-            Adapter.SelectCommand.Parameters.Add("@Length", System.Data.DbType.String, 255, "Length");
-            Adapter.SelectCommand.Parameters.Add("@Thick", System.Data.DbType.String, 255, "Thick");
-            Adapter.SelectCommand.Parameters.Add("@Width", System.Data.DbType.String, 255, "Width");
+            Adapter.SelectCommand.Parameters.Add("@Volume", System.Data.DbType.String, MAX_STRING, "Volume");
+            Adapter.SelectCommand.Parameters.Add("@Length", System.Data.DbType.String, MAX_STRING, "Length");
+            Adapter.SelectCommand.Parameters.Add("@Thick", System.Data.DbType.String, MAX_STRING, "Thick");
+            Adapter.SelectCommand.Parameters.Add("@Width", System.Data.DbType.String, MAX_STRING, "Width");
             Adapter.SelectCommand.Parameters.Add("@FinFoilBoxes", System.Data.DbType.Int32, 4, "FinFoilBoxes");
             Adapter.SelectCommand.Parameters.Add("@DefaultFinFrontID", System.Data.DbType.Int32, 4, "DefaultFinFrontID");
             Adapter.SelectCommand.Parameters.Add("@DefaultFinRearCenterID", System.Data.DbType.Int32, 4, "DefaultFinRearCenterID");
@@ -64,14 +64,14 @@ namespace Ixlano.ST
             Adapter.SelectCommand.Parameters.Add("@TUnit", System.Data.DbType.String, 4, "ThickUnit");
             Adapter.SelectCommand.Parameters.Add("@WUnit", System.Data.DbType.String, 4, "WidthUnit");
             Adapter.InsertCommand.Parameters.Add("@BoardID", System.Data.DbType.Int32, 4, "BoardID");
-            Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
-            Adapter.InsertCommand.Parameters.Add("@Make", System.Data.DbType.String, 255, "Make");
-            Adapter.InsertCommand.Parameters.Add("@Model", System.Data.DbType.String, 255, "Model");
+            Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
+            Adapter.InsertCommand.Parameters.Add("@Make", System.Data.DbType.String, MAX_STRING, "Make");
+            Adapter.InsertCommand.Parameters.Add("@Model", System.Data.DbType.String, MAX_STRING, "Model");
             Adapter.InsertCommand.Parameters.Add("@Year", System.Data.DbType.Int32, 4, "Year");
-            Adapter.InsertCommand.Parameters.Add("@Volume", System.Data.DbType.String, 255, "Volume");
-            Adapter.InsertCommand.Parameters.Add("@Length", System.Data.DbType.String, 255, "Length");
-            Adapter.InsertCommand.Parameters.Add("@Thick", System.Data.DbType.String, 255, "Thick");
-            Adapter.InsertCommand.Parameters.Add("@Width", System.Data.DbType.String, 255, "Width");
+            Adapter.InsertCommand.Parameters.Add("@Volume", System.Data.DbType.String, MAX_STRING, "Volume");
+            Adapter.InsertCommand.Parameters.Add("@Length", System.Data.DbType.String, MAX_STRING, "Length");
+            Adapter.InsertCommand.Parameters.Add("@Thick", System.Data.DbType.String, MAX_STRING, "Thick");
+            Adapter.InsertCommand.Parameters.Add("@Width", System.Data.DbType.String, MAX_STRING, "Width");
             Adapter.InsertCommand.Parameters.Add("@FinFoilBoxes", System.Data.DbType.Int32, 4, "FinFoilBoxes");
             Adapter.InsertCommand.Parameters.Add("@DefaultFinFrontID", System.Data.DbType.Int32, 4, "DefaultFinFrontID");
             Adapter.InsertCommand.Parameters.Add("@DefaultFinRearCenterID", System.Data.DbType.Int32, 4, "DefaultFinRearCenterID");
@@ -86,14 +86,14 @@ namespace Ixlano.ST
             Adapter.InsertCommand.Parameters.Add("@WUnit", System.Data.DbType.String, 4, "WidthUnit");
             Adapter.DeleteCommand.Parameters.Add("@BoardID", System.Data.DbType.Int32, 4, "BoardID");
 
-            Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
-            Adapter.UpdateCommand.Parameters.Add("@Make", System.Data.DbType.String, 255, "Make");
-            Adapter.UpdateCommand.Parameters.Add("@Model", System.Data.DbType.String, 255, "Model");
+            Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@Make", System.Data.DbType.String, MAX_STRING, "Make");
+            Adapter.UpdateCommand.Parameters.Add("@Model", System.Data.DbType.String, MAX_STRING, "Model");
             Adapter.UpdateCommand.Parameters.Add("@Year", System.Data.DbType.Int32, 4, "Year");
-            Adapter.UpdateCommand.Parameters.Add("@Volume", System.Data.DbType.String, 255, "Volume");
-            Adapter.UpdateCommand.Parameters.Add("@Length", System.Data.DbType.String, 255, "Length");
-            Adapter.UpdateCommand.Parameters.Add("@Thick", System.Data.DbType.String, 255, "Thick");
-            Adapter.UpdateCommand.Parameters.Add("@Width", System.Data.DbType.String, 255, "Width");
+            Adapter.UpdateCommand.Parameters.Add("@Volume", System.Data.DbType.String, MAX_STRING, "Volume");
+            Adapter.UpdateCommand.Parameters.Add("@Length", System.Data.DbType.String, MAX_STRING, "Length");
+            Adapter.UpdateCommand.Parameters.Add("@Thick", System.Data.DbType.String, MAX_STRING, "Thick");
+            Adapter.UpdateCommand.Parameters.Add("@Width", System.Data.DbType.String, MAX_STRING, "Width");
             Adapter.UpdateCommand.Parameters.Add("@FinFoilBoxes", System.Data.DbType.Int32, 4, "FinFoilBoxes");
             Adapter.UpdateCommand.Parameters.Add("@DefaultFinFrontID", System.Data.DbType.Int32, 4, "DefaultFinFrontID");
             Adapter.UpdateCommand.Parameters.Add("@DefaultFinRearCenterID", System.Data.DbType.Int32, 4, "DefaultFinRearCenterID");

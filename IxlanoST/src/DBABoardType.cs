@@ -37,7 +37,7 @@ namespace Ixlano.ST
         public DBABoardType(string ConnectionString)
         {
             ColumnHeaders = new string[] { "BoardTypeID", "Name", "SessionCategoryID" };
-            CreateString = "CREATE TABLE tblBoardType (BoardTypeID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, SessionCategoryID INT NOT NULL, FOREIGN KEY (SessionCategoryID) REFERENCES tblSessionCategory(SessionCategoryID));";
+            CreateString = "CREATE TABLE tblBoardType (BoardTypeID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, SessionCategoryID INT NOT NULL, FOREIGN KEY (SessionCategoryID) REFERENCES tblSessionCategory(SessionCategoryID));";
             SelectString = "SELECT BoardTypeID, Name, SessionCategoryID FROM tblBoardType;";
             InsertString = "INSERT INTO tblBoardType (BoardTypeID, Name, SessionCategoryID) VALUES (@BoardTypeID, @Name, @SessionCategoryID);";
             UpdateString = "UPDATE tblBoardType SET BoardTypeID = @BoardTypeID, Name = @Name, SessionCategoryID = @SessionCategoryID WHERE BoardTypeID = @BoardTypeID;";
@@ -58,13 +58,13 @@ namespace Ixlano.ST
                 throw new System.SystemException();
             }
             Adapter.SelectCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
-            Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+            Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
             Adapter.SelectCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
             Adapter.InsertCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
-            Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+            Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
             Adapter.InsertCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
             Adapter.DeleteCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
-            Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
             Adapter.UpdateCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
         }

@@ -23,7 +23,7 @@ namespace Ixlano.ST
             // Name, State and Country are capped at 255. Comment uses MAX_CHAR_STRING, and the
             // Comment parameters below use the same width so the schema and the binding stay in
             // step.
-            this.CreateString = "CREATE TABLE tblLocation (LocationID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, State VARCHAR(" + 255.ToString() + ") NOT NULL, Country VARCHAR(" + 255.ToString() + ") NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
+            this.CreateString = "CREATE TABLE tblLocation (LocationID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, State VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Country VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
             this.SelectString = "SELECT LocationID, Name, State, Country, Comment, ImageID FROM tblLocation;";
             this.InsertString = "INSERT INTO tblLocation (LocationID, Name, State, Country, Comment, ImageID) VALUES (@LocationID, @Name, @State, @Country, @Comment, @ImageID);";
             // Unlike the kite tables, this update never writes LocationID, so the key can only be
@@ -44,21 +44,21 @@ namespace Ixlano.ST
             // A null adapter fails before any parameter is added.
             if (Adapter == null) throw new SystemException();
             Adapter.SelectCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.SelectCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.SelectCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, MAX_STRING, "Name");
+            Adapter.SelectCommand.Parameters.Add("@State", DbType.String, MAX_STRING, "State");
+            Adapter.SelectCommand.Parameters.Add("@Country", DbType.String, MAX_STRING, "Country");
             Adapter.SelectCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.SelectCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.InsertCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.InsertCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.InsertCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, MAX_STRING, "Name");
+            Adapter.InsertCommand.Parameters.Add("@State", DbType.String, MAX_STRING, "State");
+            Adapter.InsertCommand.Parameters.Add("@Country", DbType.String, MAX_STRING, "Country");
             Adapter.InsertCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.InsertCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.DeleteCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.UpdateCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.UpdateCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, MAX_STRING, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@State", DbType.String, MAX_STRING, "State");
+            Adapter.UpdateCommand.Parameters.Add("@Country", DbType.String, MAX_STRING, "Country");
             Adapter.UpdateCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.UpdateCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // The key appears only in the WHERE clause here.

@@ -18,7 +18,7 @@ namespace Ixlano.ST
         public DBARider(string ConnectionString)
         {
             this.ColumnHeaders = new string[] { "RiderID", "Name", "ImageID" };
-            this.CreateString = "CREATE TABLE tblRider (RiderID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
+            this.CreateString = "CREATE TABLE tblRider (RiderID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + MAX_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
             this.SelectString = "SELECT RiderID, Name, ImageID FROM tblRider;";
             this.InsertString = "INSERT INTO tblRider (RiderID, Name, ImageID) VALUES (@RiderID, @Name, @ImageID);";
             // The rider key is never changed by an update; only Name and ImageID are rewritten.
@@ -38,13 +38,13 @@ namespace Ixlano.ST
             // Rejects a null adapter before any parameter is added.
             if (Adapter == null) throw new SystemException();
             Adapter.SelectCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, MAX_STRING, "Name");
             Adapter.SelectCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.InsertCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, MAX_STRING, "Name");
             Adapter.InsertCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.DeleteCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, MAX_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.UpdateCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
         }

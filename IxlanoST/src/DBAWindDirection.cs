@@ -18,7 +18,7 @@ namespace Ixlano.ST
             this.ColumnHeaders = new string[] { "WindDirectionID", "Name" };
             // The column names here must match ColumnHeaders, the getters below and the source
             // columns in InitAdapter.
-            this.CreateString = "CREATE TABLE " + "tblWindDirection" + " (" + "WindDirectionID" + " INT NOT NULL PRIMARY KEY, " + "Name" + " VARCHAR(" + 255 + ") NOT NULL" + ");";
+            this.CreateString = "CREATE TABLE " + "tblWindDirection" + " (" + "WindDirectionID" + " INT NOT NULL PRIMARY KEY, " + "Name" + " VARCHAR(" + MAX_STRING + ") NOT NULL" + ");";
             this.SelectString = "SELECT " + "WindDirectionID" + ", " + "Name" + " FROM " + "tblWindDirection" + ";";
             this.InsertString = "INSERT INTO " + "tblWindDirection" + " (" + "WindDirectionID" + ", " + "Name" + ")VALUES (" + "@WindDirectionID" + ", " + "@Name" + ");";
 
@@ -38,11 +38,11 @@ namespace Ixlano.ST
             {
                 // Set Select Parameters
                 Adapter.SelectCommand.Parameters.Add("@WindDirectionID", System.Data.DbType.Int32, 4, "WindDirectionID");
-                Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+                Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
 
                 // Set Insert Parameters
                 Adapter.InsertCommand.Parameters.Add("@WindDirectionID", System.Data.DbType.Int32, 4, "WindDirectionID");
-                Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+                Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, MAX_STRING, "Name");
             }
         }
 
