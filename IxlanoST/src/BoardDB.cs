@@ -67,7 +67,7 @@ namespace Ixlano.ST
         {
             // Gives the choices 0 through 5 inclusive, six items, as text. Items are appended, so
             // calling this twice lists each number twice.
-            for (int i = 0; i <= 5; i++)
+            for (int i = 0; i <= MAXBOARDFINFOILBOXES; i++)
             {
                 cbx.Items.Add(i.ToString());
             }
@@ -384,7 +384,7 @@ namespace Ixlano.ST
         /// </summary>
         public bool IsArchivedFinFoil(int FinFoilID)
         {
-            return (GetFinFoilStatus(FinFoilID) == 1);
+            return (GetFinFoilStatus(FinFoilID) == STATUSARCHIVED);
         }
 
         public void RevertTableChanges()

@@ -86,7 +86,7 @@ namespace Ixlano.ST
         /// </summary>
         public bool IsArchivedFinFoil(int FinFoilID)
         {
-            return (GetFinFoilStatus(FinFoilID) == 1);
+            return (GetFinFoilStatus(FinFoilID) == STATUSARCHIVED);
         }
 
     }

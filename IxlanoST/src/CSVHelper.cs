@@ -99,26 +99,25 @@ namespace Ixlano.ST
         /// Doubles embedded quotes, then wraps the field in quotes when it holds a quote, a comma
         /// or a line break, e.g. a"b becomes "a""b".
         /// </summary>
-        private string FormatString(string varchar)
+        private string FormatString(string field)
         {
-            if (varchar.Contains('"'))
+            if (field.Contains('"'))
             {
-                varchar = varchar.Replace("\"", "\"\"");
+                field = field.Replace("\"", "\"\"");
             }
             // The check looks for a literal comma, not the Delim passed to Exporter, so with
             // another delimiter a field holding that delimiter goes out unquoted.
-            if (varchar.Contains('"') || varchar.Contains(",") || varchar.Contains("\n") || varchar.Contains("\r"))
+            if (field.Contains('"') || field.Contains(",") || field.Contains("\n") || field.Contains("\r"))
             {
-                varchar = varchar.Insert(0, "\""); //Prepend '"'
-                varchar = varchar + "\""; //Append '"'
+                field = field.Insert(0, "\""); //Prepend '"'
+                field = field + "\""; //Append '"'
             }
-            return varchar;
+            return field;
         }
 
         private string FormatDate(string date)
         {
-            DateTime d = new DateTime();
-            d = System.DateTime.Parse(date);
+            DateTime d = DateTime.Parse(date);
             date = d.ToString(this.DateFormat);
             return date;
         }
@@ -179,12 +178,12 @@ namespace Ixlano.ST
                 List<string> ListString = new List<string>(ColumnHeaders.HeaderCount); //Set initial capacity of the list to match number of columns
                 bool InField = false;
                 bool InQuote = false;
-                int iPeek = 0;
+                int nextChar = 0;
                 char c = new char();
                 do
                 {
-                    iPeek = SR.Read();
-                    if (iPeek == -1) //We are at the End of the File (EOF)
+                    nextChar = SR.Read();
+                    if (nextChar == -1) //We are at the End of the File (EOF)
                     {
                         // Handles a last record with no trailing newline. A record whose last
                         // field was quoted and closed at EOF is already in ListString, so it is
@@ -200,7 +199,7 @@ namespace Ixlano.ST
                         }
                         break;
                     }
-                    c = Convert.ToChar(iPeek);
+                    c = Convert.ToChar(nextChar);
                     if (!InField) //We are not in the middle of a field
                     {
                         if (c == '"')
@@ -297,7 +296,7 @@ namespace Ixlano.ST
                             }
                         }
                     }
-                } while (iPeek >= 0);
+                } while (nextChar >= 0);
             }
             return DT;
         }

@@ -16,8 +16,6 @@ namespace Ixlano.ST
         // Feet = 0, Inches = 5, InchFrac1 = 20, and InchFrac2 = 8
         public FeetInches(string value)
         {
-            int index = 0;
-            index = value.IndexOf("-", index);
             Feet = 0;
             Inches = 0;
             InchFrac1 = 0;

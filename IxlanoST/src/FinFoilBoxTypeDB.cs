@@ -58,31 +58,31 @@ namespace Ixlano.ST
 
         public int AddUpdateRow(bool IsNewRow, int RowID, string Name)
         {
-            DataSet src = Program.dbh.GetDS;
+            DataSet ds = Program.dbh.GetDS;
 
             try
             {
-                DataRow krAddUpdateRow;
+                DataRow dr;
 
                 if (IsNewRow)
                 {
                     // New rows get their key from GetNextPrimaryID rather than from the grid, and
                     // the caller receives it as the return value.
                     RowID = GetNextPrimaryID(Program.dbh.dbaFFBT.TableName);
-                    krAddUpdateRow = src.Tables[Program.dbh.dbaFFBT.TableName].NewRow();
-                    krAddUpdateRow[DBAFinFoilBoxType.getFinFoilBoxTypeID()] = RowID;
+                    dr = ds.Tables[Program.dbh.dbaFFBT.TableName].NewRow();
+                    dr[DBAFinFoilBoxType.getFinFoilBoxTypeID()] = RowID;
                 }
                 else
                 {
                     // Rows.Find returns null for an unknown ID, so the Name assignment below then
                     // throws.
-                    krAddUpdateRow = src.Tables[Program.dbh.dbaFFBT.TableName].Rows.Find(RowID);
+                    dr = ds.Tables[Program.dbh.dbaFFBT.TableName].Rows.Find(RowID);
                 }
 
-                krAddUpdateRow[DBAFinFoilBoxType.getName()] = Name;
+                dr[DBAFinFoilBoxType.getName()] = Name;
 
                 if (IsNewRow)
-                    src.Tables[Program.dbh.dbaFFBT.TableName].Rows.Add(krAddUpdateRow);
+                    ds.Tables[Program.dbh.dbaFFBT.TableName].Rows.Add(dr);
 
                 // Clears the grid's current cell after the change, while the row is still only in
                 // the DataSet.
@@ -101,13 +101,13 @@ namespace Ixlano.ST
         {
             try
             {
-                DataRow krDeleteRow = Program.dbh.GetDS.Tables[Program.dbh.dbaFFBT.TableName].Rows.Find(FinFoilBoxTypeID);
+                DataRow dr = Program.dbh.GetDS.Tables[Program.dbh.dbaFFBT.TableName].Rows.Find(FinFoilBoxTypeID);
 
                 // Gear rows in the fin/foil table that use this type are reset to 1 before the
                 // type row is removed.
                 ResetID(FinFoilBoxTypeID, Program.dbh.dbaFF.TableName, DBAFinFoilBoxType.getFinFoilBoxTypeID(), 1);
                 // Delete only marks the row; it leaves the DataSet at the next commit.
-                krDeleteRow.Delete();
+                dr.Delete();
 
                 dgv.CurrentCell = null;
             }

@@ -241,8 +241,7 @@ namespace Ixlano.ST
 
         public string GetFileSize(int ImageID)
         {
-            long l = GetImageFileSize(ImageID);
-            return FormatFileSize(l);
+            return FormatFileSize(GetImageFileSize(ImageID));
         }
         public string GetFileSize(string fileName)
         {

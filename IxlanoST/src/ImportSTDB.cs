@@ -748,7 +748,7 @@ namespace Ixlano.ST
             // reflect the stored data.
             Program.dbh.ReadDB(false);
             ImportCount importCount = new ImportCount();
-            DataTable sendToDT = Program.dbh.GetDS.Tables[DBAdapter.TableName];
+            DataTable targetTable = Program.dbh.GetDS.Tables[DBAdapter.TableName];
 
             foreach (DataRow dr in ImportDT.Rows)
             {
@@ -765,11 +765,11 @@ namespace Ixlano.ST
                 }
 
                 importCount.AppendCount++;
-                DataRow AddToDT = sendToDT.NewRow();
+                DataRow newRow = targetTable.NewRow();
                 // The new key comes from GetNextPrimaryID. The row is added right after, which is
                 // likely needed before the next call so the following row gets a different key.
-                AddToDT[0] = GetNextPrimaryID(DBAdapter.TableName);
-                sendToDT.Rows.Add(AddToDT);
+                newRow[0] = GetNextPrimaryID(DBAdapter.TableName);
+                targetTable.Rows.Add(newRow);
 
                 // Starts at 1 so the new key in column 0 is not overwritten. Column names come by
                 // position from the adapter headers, so the imported table must have the same
@@ -777,7 +777,7 @@ namespace Ixlano.ST
                 for (int i = 1; i < dr.ItemArray.Count(); i++)
                 {
                     string colName = DBAdapter.ColumnHeaders[i];
-                    AddToDT[colName] = dr[colName];
+                    newRow[colName] = dr[colName];
                 }
             }
 
@@ -793,7 +793,7 @@ namespace Ixlano.ST
         {
             Program.dbh.ReadDB(false);
             ImportCount importCount = new ImportCount();
-            DataTable sendToDT = Program.dbh.GetDS.Tables[DBAdapter.TableName];
+            DataTable targetTable = Program.dbh.GetDS.Tables[DBAdapter.TableName];
 
             foreach (DataRow dr in ImportDT.Rows)
             {
@@ -806,16 +806,16 @@ namespace Ixlano.ST
                     }
                 }
 
-                DataRow findDT = sendToDT.Rows.Find(dr[primaryKey]);
+                DataRow existingRow = targetTable.Rows.Find(dr[primaryKey]);
 
-                if (findDT == null)
+                if (existingRow == null)
                 {
                     importCount.AddedCount++;
-                    findDT = sendToDT.NewRow();
+                    existingRow = targetTable.NewRow();
                     // New rows keep the key from the file, unlike append. Later rows with the same
                     // key in the same file therefore find this row and count as overwrites.
-                    findDT[0] = dr[0];
-                    sendToDT.Rows.Add(findDT);
+                    existingRow[0] = dr[0];
+                    targetTable.Rows.Add(existingRow);
                 }
                 else
                 {
@@ -827,7 +827,7 @@ namespace Ixlano.ST
                 for (int i = 1; i < dr.ItemArray.Count(); i++)
                 {
                     string colName = DBAdapter.ColumnHeaders[i];
-                    findDT[colName] = dr[colName];
+                    existingRow[colName] = dr[colName];
                 }
             }
 
@@ -842,7 +842,7 @@ namespace Ixlano.ST
         {
             Program.dbh.ReadDB(false);
             ImportCount importCount = new ImportCount();
-            DataTable sendToDT = Program.dbh.GetDS.Tables[DBAdapter.TableName];
+            DataTable targetTable = Program.dbh.GetDS.Tables[DBAdapter.TableName];
 
             foreach (DataRow dr in ImportDT.Rows)
             {
@@ -855,21 +855,21 @@ namespace Ixlano.ST
                     }
                 }
 
-                DataRow findDT = sendToDT.Rows.Find(dr[primaryKey]);
+                DataRow existingRow = targetTable.Rows.Find(dr[primaryKey]);
 
-                if (findDT == null)
+                if (existingRow == null)
                 {
                     importCount.AddedCount++;
-                    findDT = sendToDT.NewRow();
+                    existingRow = targetTable.NewRow();
                     // Here the row is added before its key is set, unlike in ImportOverwrite,
                     // where the key is set first.
-                    sendToDT.Rows.Add(findDT);
-                    findDT[0] = dr[0];
+                    targetTable.Rows.Add(existingRow);
+                    existingRow[0] = dr[0];
 
                     for (int i = 1; i < dr.ItemArray.Count(); i++)
                     {
                         string colName = DBAdapter.ColumnHeaders[i];
-                        findDT[colName] = dr[colName];
+                        existingRow[colName] = dr[colName];
                     }
                 }
                 else
@@ -1111,9 +1111,7 @@ namespace Ixlano.ST
         {
             foreach (DataRow dr in Program.dbh.GetDS.Tables[Program.dbh.dbaSesh.TableName].Rows)
             {
-                DateTime currDate;
-                currDate = new DateTime();
-                currDate = DateTime.Parse(dr[DBASession.getDate()].ToString());
+                DateTime currDate = DateTime.Parse(dr[DBASession.getDate()].ToString());
                 DateTime newDate = new DateTime(currDate.Year, currDate.Month, currDate.Day);
                 dr[DBASession.getDate()] = newDate;
             }
@@ -1282,7 +1280,7 @@ namespace Ixlano.ST
             try
             {
                 value = int.Parse(boardFinFoilBoxes.ToString());
-                return value <= 5 ? value : 1;
+                return value <= MAXBOARDFINFOILBOXES ? value : 1;
                                 
             }
             catch
@@ -1555,7 +1553,7 @@ namespace Ixlano.ST
             try
             {
                 value = int.Parse(sailBattens.ToString());
-                return value <= 9 ? value : 0;
+                return value <= MAXSAILBATTENS ? value : 0;
             }
             catch
             {

@@ -85,7 +85,7 @@ namespace Ixlano.ST
         public void FillBattensCB(ref ComboBox cbx)
         {
             // Batten counts 0 to 9 are offered as text; calling this twice adds the items twice.
-            for (int i = 0; i <= 9; i++)
+            for (int i = 0; i <= MAXSAILBATTENS; i++)
             {
                 cbx.Items.Add(i.ToString());
             }
@@ -171,7 +171,7 @@ namespace Ixlano.ST
             // Display names for type and category are looked up before editing so the denormalised
             // name columns in the grid match the stored type ID.
             string SessionCategoryName = GetSessionCategoryNameFromKiteSailWingTypeID(KiteSailWingTypeID);
-            string KiteSailWingName = GetKiteSailWingTypeName(KiteSailWingTypeID);
+            string KiteSailWingTypeName = GetKiteSailWingTypeName(KiteSailWingTypeID);
             try
             {
                 if (IsNewRow)
@@ -204,7 +204,7 @@ namespace Ixlano.ST
 
                 // These name columns only exist in the dataset for display and sorting; they must
                 // be set alongside the type ID or the grid shows stale text.
-                row[DBAKiteSailWingType.getKiteSailWingTypeID() + Properties.Resources.Str_Name] = KiteSailWingName;
+                row[DBAKiteSailWingType.getKiteSailWingTypeID() + Properties.Resources.Str_Name] = KiteSailWingTypeName;
                 row[DBASessionCategory.getSessionCategoryID() + Properties.Resources.Str_Name] = SessionCategoryName;
                 if (IsNewRow)
                 {

@@ -92,7 +92,7 @@ namespace Ixlano.ST
 
         public int AddUpdateRow(bool IsNewRow, int RowID, string Name, int SessionCategoryID)
         {
-            DataSet src = Program.dbh.GetDS;
+            DataSet ds = Program.dbh.GetDS;
             // The category name is looked up once and stored in the row, so the grid shows it
             // without a join. It is read before the try, so a failure here is not rethrown by the
             // catch below.
@@ -100,29 +100,29 @@ namespace Ixlano.ST
 
             try
             {
-                DataRow krAddUpdateRow;
+                DataRow dr;
 
                 if (IsNewRow)
                 {
                     RowID = GetNextPrimaryID(Program.dbh.dbaKSWT.TableName);
-                    krAddUpdateRow = src.Tables[Program.dbh.dbaKSWT.TableName].NewRow();
-                    krAddUpdateRow[DBAKiteSailWingType.getKiteSailWingTypeID()] = RowID;
+                    dr = ds.Tables[Program.dbh.dbaKSWT.TableName].NewRow();
+                    dr[DBAKiteSailWingType.getKiteSailWingTypeID()] = RowID;
                 }
                 else
                 {
                     // Rows.Find returns null for an unknown ID, so the assignments below then
                     // throw.
-                    krAddUpdateRow = src.Tables[Program.dbh.dbaKSWT.TableName].Rows.Find(RowID);
+                    dr = ds.Tables[Program.dbh.dbaKSWT.TableName].Rows.Find(RowID);
                 }
 
-                krAddUpdateRow[DBAKiteSailWingType.getName()] = Name;
+                dr[DBAKiteSailWingType.getName()] = Name;
                 // The ID and the name copy are written together so the two category columns stay
                 // in step.
-                krAddUpdateRow[DBASessionCategory.getSessionCategoryID()] = SessionCategoryID;
-                krAddUpdateRow[DBASessionCategory.getSessionCategoryID() + Properties.Resources.Str_Name] = lSessionCategoryName;
+                dr[DBASessionCategory.getSessionCategoryID()] = SessionCategoryID;
+                dr[DBASessionCategory.getSessionCategoryID() + Properties.Resources.Str_Name] = lSessionCategoryName;
 
                 if (IsNewRow)
-                    src.Tables[Program.dbh.dbaKSWT.TableName].Rows.Add(krAddUpdateRow);
+                    ds.Tables[Program.dbh.dbaKSWT.TableName].Rows.Add(dr);
 
                 dgv.CurrentCell = null;
 
@@ -139,12 +139,12 @@ namespace Ixlano.ST
         {
             try
             {
-                DataRow krDeleteRow = Program.dbh.GetDS.Tables[Program.dbh.dbaKSWT.TableName].Rows.Find(KiteSailWingTypeID);
+                DataRow dr = Program.dbh.GetDS.Tables[Program.dbh.dbaKSWT.TableName].Rows.Find(KiteSailWingTypeID);
 
                 // Gear rows in the kite/sail/wing table that use this type are reset to 1 before
                 // the type row is removed.
                 ResetID(KiteSailWingTypeID, Program.dbh.dbaKSW.TableName, DBAKiteSailWingType.getKiteSailWingTypeID(), 1);
-                krDeleteRow.Delete();
+                dr.Delete();
 
                 dgv.CurrentCell = null;
             }

@@ -128,11 +128,11 @@ namespace Ixlano.ST {
 
             // Centring uses the measured label size, not the control size, so the marker and text
             // sit in the middle of the content height even if the control is taller.
-            SizeF lablelSize = (SizeF)MeasureLegendLabel();
+            SizeF labelSize = MeasureLegendLabel();
             SizeF textSize = e.Graphics.MeasureString(Text, this.Font);
 
             // With a 22 pixel label and 16 pixel marker this puts the marker top at 11 - 8 = 3.
-            markerPos.Y = (int)lablelSize.Height / 2 - MarkerSize.Height / 2;
+            markerPos.Y = (int)labelSize.Height / 2 - MarkerSize.Height / 2;
 
             int x = markerPos.X;
             int y = markerPos.Y;
@@ -159,7 +159,7 @@ namespace Ixlano.ST {
 
             SolidBrush TextFill = new SolidBrush(this.LegendColor);
             e.Graphics.DrawString(Text, this.Font, TextFill,
-                new PointF(markerPos.X + MarkerSize.Width + markerMargin, lablelSize.Height / 2 - textSize.Height / 2));
+                new PointF(markerPos.X + MarkerSize.Width + markerMargin, labelSize.Height / 2 - textSize.Height / 2));
 
             // A hidden entry gets a white cross over the marker in the border pen's width.
             if (!IsShown) {

@@ -7,9 +7,9 @@ namespace Ixlano.ST {
     /// </summary>
     public class LegendPanel : FlowLayoutPanel {
         private int MaxLabelWidth = 0;
-        private int TotalWidth = 0;
-        private int TotalHeight = 0;
-        private int WidthSeperator = 10;
+        private int ColumnWidth = 0;
+        private int RowHeight = 0;
+        private int ColumnGap = 10;
         private int MaxLabelColumns = 1;
         private System.Drawing.Point labelStartPoint = new Point(0, 0);
 
@@ -33,27 +33,27 @@ namespace Ixlano.ST {
             if (legendLabel.Size.Width > MaxLabelWidth)
                 MaxLabelWidth = legendLabel.Size.Width;
 
-            TotalWidth = MaxLabelWidth + WidthSeperator;
-            TotalHeight = legendLabel.Size.Height;
+            ColumnWidth = MaxLabelWidth + ColumnGap;
+            RowHeight = legendLabel.Size.Height;
             MaxLabelColumns = 1;
         }
 
         /// <summary>
         /// Fits as many columns as the parent width allows, at least one, and rounds the row count
         /// up. Example: 7 labels, 110 pixel columns, 350 wide parent gives 3 columns and 3 rows.
-        /// TotalWidth is zero until a label is added, and the division then throws.
+        /// ColumnWidth is zero until a label is added, and the division then throws.
         /// </summary>
         public void Redraw(Size ParentSize) {
-            int numOfColumn = ParentSize.Width / TotalWidth;
+            int numOfColumn = ParentSize.Width / ColumnWidth;
             if (numOfColumn == 0) numOfColumn = 1;
 
-            int remindColumn = 0;
+            int extraRow = 0;
             if ((this.Controls.Count % numOfColumn) > 0)
-                remindColumn = 1;
+                extraRow = 1;
 
             this.Size = new Size(
-                numOfColumn * TotalWidth,
-                ((this.Controls.Count / (numOfColumn) + remindColumn) * (TotalHeight)));
+                numOfColumn * ColumnWidth,
+                ((this.Controls.Count / (numOfColumn) + extraRow) * (RowHeight)));
 
             if (numOfColumn != MaxLabelColumns) {
                 MaxLabelColumns = numOfColumn;

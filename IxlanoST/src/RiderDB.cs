@@ -99,7 +99,7 @@ namespace Ixlano.ST
         {
             // This is the shared DataSet that the grid is bound to, so the edits show in the grid
             // right away.
-            DataSet DBCopy = Program.dbh.GetDS;
+            DataSet ds = Program.dbh.GetDS;
             
 
             try
@@ -111,13 +111,13 @@ namespace Ixlano.ST
                     // For a new rider, the ID comes from GetNextPrimaryID, so the caller's RowID
                     // is ignored and replaced by the returned value.
                     RowID = GetNextPrimaryID(Program.dbh.dbaR.TableName);
-                    ModifiedRow = DBCopy.Tables[Program.dbh.dbaR.TableName].NewRow();
+                    ModifiedRow = ds.Tables[Program.dbh.dbaR.TableName].NewRow();
                     ModifiedRow[DBARider.getRiderID()] = RowID;
                 }
                 else
                 {
                     // If RowID is not found, ModifiedRow is null and the assignments below throw.
-                    ModifiedRow = DBCopy.Tables[Program.dbh.dbaR.TableName].Rows.Find(RowID);
+                    ModifiedRow = ds.Tables[Program.dbh.dbaR.TableName].Rows.Find(RowID);
                 }
 
                 ModifiedRow[DBARider.getName()] = Name;
@@ -128,7 +128,7 @@ namespace Ixlano.ST
                 {
                     // Only a new row has to be attached to the table. An existing row found
                     // through Find is already part of it and is edited in place.
-                    DBCopy.Tables[Program.dbh.dbaR.TableName].Rows.Add(ModifiedRow);
+                    ds.Tables[Program.dbh.dbaR.TableName].Rows.Add(ModifiedRow);
                 }
 
                 // Clearing the current cell leaves the grid with no selection after the bound

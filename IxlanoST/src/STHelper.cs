@@ -42,25 +42,25 @@ namespace Ixlano.ST
         {
             System.Data.DataSet myds = Program.dbh.GetDS;
 
-            int IDCnt = 0;
+            int maxID = 0;
 
             foreach (System.Data.DataRow dr in myds.Tables[TableName].Rows)
             {
                 if (dr.RowState == System.Data.DataRowState.Deleted)
                 {
-                    if ((int)dr[0, System.Data.DataRowVersion.Original] > IDCnt)
-                        IDCnt = (int)dr[0, System.Data.DataRowVersion.Original];
+                    if ((int)dr[0, System.Data.DataRowVersion.Original] > maxID)
+                        maxID = (int)dr[0, System.Data.DataRowVersion.Original];
                 }
                 else
                 {
-                    if ((int)dr[0] > IDCnt)
-                        IDCnt = (int)dr[0];
+                    if ((int)dr[0] > maxID)
+                        maxID = (int)dr[0];
                 }
             }
 
             // An empty table gives 1, because the counter starts at 0. The column at index 0 is
             // assumed to hold the Int32 primary key in every table this is used with.
-            return IDCnt = IDCnt + 1;
+            return maxID + 1;
         }
         //********************************************************************
         protected void RemoveID(int IDtoRemove, String TableName, String ColumnName, Int32 ResetTo = 1)
@@ -756,11 +756,11 @@ namespace Ixlano.ST
 
         /// <summary>
         /// Reads the ImageID column from any table that has one, looking it up by that table's own
-        /// primary key; the ImageID parameter is that key, not an image ID.
+        /// primary key; the RowID parameter is that key, not an image ID.
         /// </summary>
-        public Int32 GetImageID(String TableName, Int32 ImageID)
+        public Int32 GetImageID(String TableName, Int32 RowID)
         {
-            return GetTableValueInt(TableName, DBAImage.getImageID(), ImageID);
+            return GetTableValueInt(TableName, DBAImage.getImageID(), RowID);
         }
 
         public Int32 GetImageImageID(DataGridViewRow Row)
@@ -818,9 +818,9 @@ namespace Ixlano.ST
             return GetTableValueStr(Program.dbh.dbaKSW.TableName, DBAKiteSailWing.getName(), KiteSailWingID);
         }
 
-        public Int32 GetKiteSailWingStatus(Int32 KiteSailWiingID)
+        public Int32 GetKiteSailWingStatus(Int32 KiteSailWingID)
         {
-            return GetTableValueInt(Program.dbh.dbaKSW.TableName, DBAKiteSailWing.getStatus(), KiteSailWiingID);
+            return GetTableValueInt(Program.dbh.dbaKSW.TableName, DBAKiteSailWing.getStatus(), KiteSailWingID);
         }
 
         public Int32 GetKiteSailWingKiteSailWingID(DataGridViewRow Row)
@@ -1028,8 +1028,8 @@ namespace Ixlano.ST
 
         public Int32 GetSessionFoilImageID(Int32 SessionID)
         {
-            Int32 finID = GetSessionFoilID(SessionID);
-            return GetImageID(Program.dbh.dbaFF.TableName, finID);
+            Int32 foilID = GetSessionFoilID(SessionID);
+            return GetImageID(Program.dbh.dbaFF.TableName, foilID);
         }
 
         public Int32 GetSessionCategoryFromBoardType(Int32 BoardTypeID)
@@ -1418,7 +1418,6 @@ namespace Ixlano.ST
 
         public String GetSessionDetails(Int32 SessionID)
         {
-            DataRow dr = Program.dbh.GetDS.Tables[Program.dbh.dbaSC.TableName].Rows.Find(SessionID);
             String Details = String.Empty;
 
             // Duration is stored as whole minutes. For example 95 minutes gives 1:35. ts.Hours
@@ -1714,10 +1713,10 @@ namespace Ixlano.ST
         /// </summary>
         public String FormatMeasureUnit(String Value, Int32 ValueUnit, Boolean AppendAbbrv = false, Boolean AsDecimal = false, Boolean AbbrvSpace = false)
         {
-            String span = "";
+            String spacer = "";
 
             if (AbbrvSpace)
-                span = " ";
+                spacer = " ";
 
             if (ValueUnit == (Int32)MeasureUnit.UnitType.foot ||
                 ValueUnit == (Int32)MeasureUnit.UnitType.inchF)
@@ -1730,7 +1729,7 @@ namespace Ixlano.ST
                     if (ValueUnit == (Int32)MeasureUnit.UnitType.foot)
                     {
                         if (AppendAbbrv)
-                            Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.foot);
+                            Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.foot);
                     }
                 }
                 else if (!AsDecimal)
@@ -1749,7 +1748,7 @@ namespace Ixlano.ST
 
                     // The optional space is placed in front of the whole value as well as in front
                     // of the abbreviation.
-                    Value = span + valF + valI;
+                    Value = spacer + valF + valI;
 
                     // The fraction is written as numerator/denominator after a space, for example
                     // "3 1/2", and only when one of its parts is non-zero.
@@ -1757,80 +1756,80 @@ namespace Ixlano.ST
                         Value += " " + valIF1 + '/' + valIF2;
 
                     if (AppendAbbrv)
-                        Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.inchD);
+                        Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.inchD);
                 }
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.inchD)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.inchD);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.inchD);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.inchDSq)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.inchDSq);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.inchDSq);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.cent)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.cent);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.cent);
             }
             // This starts a new if chain rather than continuing with else-if. That is harmless
             // only because each unit value matches a single branch.
             if (ValueUnit == (Int32)MeasureUnit.UnitType.centSq)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.centSq);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.centSq);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.millm)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.millm);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.millm);
             }
             if (ValueUnit == (Int32)MeasureUnit.UnitType.millmSq)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.millmSq);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.millmSq);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.mtr)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mtr);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mtr);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.mtrSq)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mtrSq);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mtrSq);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.kilom)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.kilom);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.kilom);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.mile)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mile);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mile);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.knt)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.knt);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.knt);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.kph)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.kph);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.kph);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.mph)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mph);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.mph);
             }
             else if (ValueUnit == (Int32)MeasureUnit.UnitType.ltr)
             {
                 if (AppendAbbrv)
-                    Value += span + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.ltr);
+                    Value += spacer + MeasureUnit.GetMeasureAbbrev(MeasureUnit.UnitType.ltr);
             }
 
             return Value;

@@ -361,13 +361,13 @@ namespace Ixlano.ST
 
         public bool IsArchivedBoard(int BoardID)
         {
-            if (GetBoardStatus(BoardID) == 1) return true;
+            if (GetBoardStatus(BoardID) == STATUSARCHIVED) return true;
             return false;
         }
 
         public bool IsArchivedKiteSailWing(int KiteSailWingID)
         {
-            if (GetKiteSailWingStatus(KiteSailWingID) == 1) return true;
+            if (GetKiteSailWingStatus(KiteSailWingID) == STATUSARCHIVED) return true;
             return false;
         }
 

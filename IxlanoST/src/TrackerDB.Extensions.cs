@@ -288,7 +288,7 @@ namespace Ixlano.ST
             if (SessionFilters.SessionRatingFilter)
             {
                 int SessionRatingCount = 0;
-                for (int x=0; x<6; x++)
+                for (int x=0; x<MAXRATS; x++)
                 {
                     if (SessionRatingID[x])
                     {
@@ -339,21 +339,21 @@ namespace Ixlano.ST
 
                 /// individual row totaling
                 //duration
-                DataGridViewCell dycell = row.Cells[GetDurationColumn()];
+                DataGridViewCell cell = row.Cells[GetDurationColumn()];
                 // Duration and distance are parsed from their text form, but the GPS cells are
                 // cast directly to decimal. A DBNull GPS value throws here.
-                int currentTotal = int.Parse(dycell.Value.ToString());
-                DurationTotal += currentTotal;
-                DurationHigh = (currentTotal > DurationHigh) ? currentTotal : DurationHigh;
+                int duration = int.Parse(cell.Value.ToString());
+                DurationTotal += duration;
+                DurationHigh = (duration > DurationHigh) ? duration : DurationHigh;
                 // LowValue treats the -1 seed as "no value yet". LowValueZero after the loop turns
                 // a leftover -1 into 0 when there are no rows.
-                DurationLow = (int)LowValue(DurationLow, currentTotal);
+                DurationLow = (int)LowValue(DurationLow, duration);
                 //distance
-                dycell = row.Cells[GetDistanceColumn()];
-                decimal dcurrentTotal = decimal.Parse(dycell.Value.ToString());
-                DistanceTotal += dcurrentTotal;
-                DistanceHigh = (dcurrentTotal > DistanceHigh) ? dcurrentTotal : DistanceHigh;
-                DistanceLow = LowValue(DistanceLow, dcurrentTotal);
+                cell = row.Cells[GetDistanceColumn()];
+                decimal distance = decimal.Parse(cell.Value.ToString());
+                DistanceTotal += distance;
+                DistanceHigh = (distance > DistanceHigh) ? distance : DistanceHigh;
+                DistanceLow = LowValue(DistanceLow, distance);
                 //wind speed low-high
                 decimal decimalCurrentLoValue = decimal.Parse(row.Cells[GetWindSpeedLoColumn()].Value.ToString());
                 decimal decimalCurrentHiValue = decimal.Parse(row.Cells[GetWindSpeedHiColumn()].Value.ToString());
@@ -369,78 +369,78 @@ namespace Ixlano.ST
                 SwellHeightHigh = (decimalCurrentHiValue > SwellHeightHigh) ? decimalCurrentHiValue : SwellHeightHigh;
                 SwellHeightLow = LowValue(SwellHeightLow, decimalCurrentLoValue);
                 // GPS 2 Second Samples
-                dycell = row.Cells[GetGPS2sColumn()];
-                GPS2sAvg += (decimal)dycell.Value;
-                GPS2sHigh = ((decimal)dycell.Value > GPS2sHigh) ? (decimal)dycell.Value : GPS2sHigh;
-                GPS2sLow = LowValue(GPS2sLow, (decimal)dycell.Value);
+                cell = row.Cells[GetGPS2sColumn()];
+                GPS2sAvg += (decimal)cell.Value;
+                GPS2sHigh = ((decimal)cell.Value > GPS2sHigh) ? (decimal)cell.Value : GPS2sHigh;
+                GPS2sLow = LowValue(GPS2sLow, (decimal)cell.Value);
                 // GPS 5x10 Score
-                dycell = row.Cells[GetGPS5x10Column()];
-                GPS5x10Avg += (decimal)dycell.Value;
-                GPS5x10High = ((decimal)dycell.Value > GPS5x10High) ? (decimal)dycell.Value : GPS5x10High;
-                GPS5x10Low = LowValue(GPS5x10Low, (decimal)dycell.Value);
+                cell = row.Cells[GetGPS5x10Column()];
+                GPS5x10Avg += (decimal)cell.Value;
+                GPS5x10High = ((decimal)cell.Value > GPS5x10High) ? (decimal)cell.Value : GPS5x10High;
+                GPS5x10Low = LowValue(GPS5x10Low, (decimal)cell.Value);
                 // GPS 100
-                dycell = row.Cells[GetGPS100Column()];
-                GPS100Avg += (decimal)dycell.Value;
-                GPS100High = ((decimal)dycell.Value > GPS100High) ? (decimal)dycell.Value : GPS100High;
-                GPS100Low = LowValue(GPS100Low, (decimal)dycell.Value);
+                cell = row.Cells[GetGPS100Column()];
+                GPS100Avg += (decimal)cell.Value;
+                GPS100High = ((decimal)cell.Value > GPS100High) ? (decimal)cell.Value : GPS100High;
+                GPS100Low = LowValue(GPS100Low, (decimal)cell.Value);
                 // GPS 250
-                dycell = row.Cells[GetGPS250Column()];
-                GPS250Avg += (decimal)dycell.Value;
-                GPS250High = ((decimal)dycell.Value > GPS250High) ? (decimal)dycell.Value : GPS250High;
-                GPS250Low = LowValue(GPS250Low, (decimal)dycell.Value);
+                cell = row.Cells[GetGPS250Column()];
+                GPS250Avg += (decimal)cell.Value;
+                GPS250High = ((decimal)cell.Value > GPS250High) ? (decimal)cell.Value : GPS250High;
+                GPS250Low = LowValue(GPS250Low, (decimal)cell.Value);
                 // GPS 500
-                dycell = row.Cells[GetGPS500Column()];
-                GPS500Avg += (decimal)dycell.Value;
-                GPS500High = ((decimal)dycell.Value > GPS500High) ? (decimal)dycell.Value : GPS500High;
-                GPS500Low = LowValue(GPS500Low, (decimal)dycell.Value);
+                cell = row.Cells[GetGPS500Column()];
+                GPS500Avg += (decimal)cell.Value;
+                GPS500High = ((decimal)cell.Value > GPS500High) ? (decimal)cell.Value : GPS500High;
+                GPS500Low = LowValue(GPS500Low, (decimal)cell.Value);
                 // GPS 1Hr
-                dycell = row.Cells[GetGPS1HrColumn()];
-                GPS1HrAvg += (decimal)dycell.Value;
-                GPS1HrHigh = ((decimal)dycell.Value > GPS1HrHigh) ? (decimal)dycell.Value : GPS1HrHigh;
-                GPS1HrLow = LowValue(GPS1HrLow, (decimal)dycell.Value);
+                cell = row.Cells[GetGPS1HrColumn()];
+                GPS1HrAvg += (decimal)cell.Value;
+                GPS1HrHigh = ((decimal)cell.Value > GPS1HrHigh) ? (decimal)cell.Value : GPS1HrHigh;
+                GPS1HrLow = LowValue(GPS1HrLow, (decimal)cell.Value);
                 // GPS NM
-                dycell = row.Cells[GetGPSNMColumn()];
-                GPSNMAvg += (decimal)dycell.Value;
-                GPSNMHigh = ((decimal)dycell.Value > GPSNMHigh) ? (decimal)dycell.Value : GPSNMHigh;
-                GPSNMLow = LowValue(GPSNMLow, (decimal)dycell.Value);
+                cell = row.Cells[GetGPSNMColumn()];
+                GPSNMAvg += (decimal)cell.Value;
+                GPSNMHigh = ((decimal)cell.Value > GPSNMHigh) ? (decimal)cell.Value : GPSNMHigh;
+                GPSNMLow = LowValue(GPSNMLow, (decimal)cell.Value);
                 // GPS Alpha
-                dycell = row.Cells[GetGPSAlphaColumn()];
-                GPSAlphaAvg += (decimal)dycell.Value;
-                GPSAlphaHigh = ((decimal)dycell.Value > GPSAlphaHigh) ? (decimal)dycell.Value : GPSAlphaHigh;
-                GPSAlphaLow = LowValue(GPSAlphaLow, (decimal)dycell.Value);
+                cell = row.Cells[GetGPSAlphaColumn()];
+                GPSAlphaAvg += (decimal)cell.Value;
+                GPSAlphaHigh = ((decimal)cell.Value > GPSAlphaHigh) ? (decimal)cell.Value : GPSAlphaHigh;
+                GPSAlphaLow = LowValue(GPSAlphaLow, (decimal)cell.Value);
 
                 /// prep for calculating category + rating stats
-                dycell = row.Cells[GetSessionCategoryIDColumn()];
+                cell = row.Cells[GetSessionCategoryIDColumn()];
                 // Category IDs start at 1, so ID-1 indexes the 11-slot arrays. Day sets hold date
                 // strings, so several sessions on one day count as one day.
-                DayCategoryTotals[(int)dycell.Value - 1].Add(((DateTime)row.Cells[GetSessionDateColumn()].Value).ToShortDateString());
-                DistanceCategoryTotals[(int)dycell.Value - 1] += (decimal)row.Cells[GetSessionDistanceColumn()].Value;
-                DurationCategoryTotals[(int)dycell.Value - 1] += (int)row.Cells[GetSessionDurationColumn()].Value;
-                SessionCategoryTotals[(int)dycell.Value - 1]++;
+                DayCategoryTotals[(int)cell.Value - 1].Add(((DateTime)row.Cells[GetSessionDateColumn()].Value).ToShortDateString());
+                DistanceCategoryTotals[(int)cell.Value - 1] += (decimal)row.Cells[GetSessionDistanceColumn()].Value;
+                DurationCategoryTotals[(int)cell.Value - 1] += (int)row.Cells[GetSessionDurationColumn()].Value;
+                SessionCategoryTotals[(int)cell.Value - 1]++;
 
                 // Rating Stats 
-                dycell = row.Cells[GetSessionIDColumn()];
+                cell = row.Cells[GetSessionIDColumn()];
                 // The rating is looked up by session ID, and its level is used directly as an
                 // index into the six rating slots.
-                int index = GetSessionRatingLevel(GetSessionRatingID((int)dycell.Value));
+                int index = GetSessionRatingLevel(GetSessionRatingID((int)cell.Value));
                 DayRatingTotals[index].Add(((DateTime)row.Cells[GetSessionDateColumn()].Value).ToShortDateString());
                 DurationRatingTotals[index] += (int)row.Cells[GetSessionDurationColumn()].Value;
                 SessionRatingTotals[index]++;
 
                 // Wind Directions Stats
-                dycell = row.Cells[GetSessionWindDirectionIDColumn()];
+                cell = row.Cells[GetSessionWindDirectionIDColumn()];
                 // Wind direction IDs must run 1..GetWindDirectionsCount(), matching the list sized
                 // in InitStats. Each direction keeps a count and the highest swell and wind speed
                 // seen for it.
-                WindDirectionTotals[(int)dycell.Value - 1].Sessions += 1;
+                WindDirectionTotals[(int)cell.Value - 1].Sessions += 1;
                 decimalCurrentHiValue = (decimal)row.Cells[GetSessionSwellHeightHiColumn()].Value;
-                WindDirectionTotals[(int)dycell.Value - 1].SwellHeight =
-                    WindDirectionTotals[(int)dycell.Value - 1].SwellHeight > decimalCurrentHiValue
-                    ? WindDirectionTotals[(int)dycell.Value - 1].SwellHeight : decimalCurrentHiValue;
+                WindDirectionTotals[(int)cell.Value - 1].SwellHeight =
+                    WindDirectionTotals[(int)cell.Value - 1].SwellHeight > decimalCurrentHiValue
+                    ? WindDirectionTotals[(int)cell.Value - 1].SwellHeight : decimalCurrentHiValue;
                 int intCurrentHiValue = (int)row.Cells[GetSessionWindSpeedHiColumn()].Value;
-                WindDirectionTotals[(int)dycell.Value - 1].WindSpeed =
-                    WindDirectionTotals[(int)dycell.Value - 1].WindSpeed > intCurrentHiValue
-                    ? WindDirectionTotals[(int)dycell.Value - 1].WindSpeed : intCurrentHiValue;
+                WindDirectionTotals[(int)cell.Value - 1].WindSpeed =
+                    WindDirectionTotals[(int)cell.Value - 1].WindSpeed > intCurrentHiValue
+                    ? WindDirectionTotals[(int)cell.Value - 1].WindSpeed : intCurrentHiValue;
 
                 /// Board Most
                 int existingBoard = (int)row.Cells[GetBoardIDColumn()].Value;
@@ -523,57 +523,57 @@ namespace Ixlano.ST
             SessionsTotal = rows.Count;
             if (DistanceTotal > 0M && rows.Count > 0)
             {
-                DistanceAvg = MathHelper.RoundZ(DistanceTotal / (decimal)rows.Count, 2);
+                DistanceAvg = MathHelper.RoundZ(DistanceTotal / rows.Count, 2);
             }
             DistanceLow = LowValueZero(DistanceLow);
             if (WindSpeedAvg > 0M && rows.Count > 0)
             {
-                WindSpeedAvg = MathHelper.RoundZ(WindSpeedAvg / ((decimal)rows.Count * 2M), 1);
+                WindSpeedAvg = MathHelper.RoundZ(WindSpeedAvg / (rows.Count * 2M), 1);
             }
             WindSpeedLow = LowValueZero(WindSpeedLow);
             if (SwellHeightAvg > 0M && rows.Count > 0)
             {
-                SwellHeightAvg = MathHelper.RoundZ(SwellHeightAvg / ((decimal)rows.Count * 2M), 1);
+                SwellHeightAvg = MathHelper.RoundZ(SwellHeightAvg / (rows.Count * 2M), 1);
             }
             SwellHeightLow = LowValueZero(SwellHeightLow);
             if (GPS2sAvg > 0M && rows.Count > 0)
             {
-                GPS2sAvg = MathHelper.RoundZ(GPS2sAvg / (decimal)rows.Count, 2);
+                GPS2sAvg = MathHelper.RoundZ(GPS2sAvg / rows.Count, 2);
             }
             GPS2sLow = LowValueZero(GPS2sLow);
             if (GPS5x10Avg > 0M && rows.Count > 0)
             {
-                GPS5x10Avg = MathHelper.RoundZ(GPS5x10Avg / (decimal)rows.Count, 2);
+                GPS5x10Avg = MathHelper.RoundZ(GPS5x10Avg / rows.Count, 2);
             }
             GPS5x10Low = LowValueZero(GPS5x10Low);
             if (GPS100Avg > 0M && rows.Count > 0)
             {
-                GPS100Avg = MathHelper.RoundZ(GPS100Avg / (decimal)rows.Count, 2);
+                GPS100Avg = MathHelper.RoundZ(GPS100Avg / rows.Count, 2);
             }
             GPS100Low = LowValueZero(GPS100Low);
             if (GPS250Avg > 0M && rows.Count > 0)
             {
-                GPS250Avg = MathHelper.RoundZ(GPS250Avg / (decimal)rows.Count, 2);
+                GPS250Avg = MathHelper.RoundZ(GPS250Avg / rows.Count, 2);
             }
             GPS250Low = LowValueZero(GPS250Low);
             if (GPS500Avg > 0M && rows.Count > 0)
             {
-                GPS500Avg = MathHelper.RoundZ(GPS500Avg / (decimal)rows.Count, 2);
+                GPS500Avg = MathHelper.RoundZ(GPS500Avg / rows.Count, 2);
             }
             GPS500Low = LowValueZero(GPS500Low);
             if (GPS1HrAvg > 0M && rows.Count > 0)
             {
-                GPS1HrAvg = MathHelper.RoundZ(GPS1HrAvg / (decimal)rows.Count, 2);
+                GPS1HrAvg = MathHelper.RoundZ(GPS1HrAvg / rows.Count, 2);
             }
             GPS1HrLow = LowValueZero(GPS1HrLow);
             if (GPSNMAvg > 0M && rows.Count > 0)
             {
-                GPSNMAvg = MathHelper.RoundZ(GPSNMAvg / (decimal)rows.Count, 2);
+                GPSNMAvg = MathHelper.RoundZ(GPSNMAvg / rows.Count, 2);
             }
             GPSNMLow = LowValueZero(GPSNMLow);
             if (GPSAlphaAvg > 0M && rows.Count > 0)
             {
-                GPSAlphaAvg = MathHelper.RoundZ(GPSAlphaAvg / (decimal)rows.Count, 2);
+                GPSAlphaAvg = MathHelper.RoundZ(GPSAlphaAvg / rows.Count, 2);
             }
             GPSAlphaLow = LowValueZero(GPSAlphaLow);
             if (BoardMost.Count > 0)
@@ -1082,10 +1082,10 @@ namespace Ixlano.ST
             var boards = new List<int>();
             foreach (DataRow boardrow in Program.dbh.GetDS.Tables[Program.dbh.dbaB.TableName].Rows)
             {
-                int currentIndex = (int)boardrow[DBABoard.getBoardID()];
-                if (!IsBoardArchived(currentIndex))
+                int boardID = (int)boardrow[DBABoard.getBoardID()];
+                if (!IsBoardArchived(boardID))
                 {
-                    boards.Add(currentIndex);
+                    boards.Add(boardID);
                 }
             }
             return boards.ToArray();
@@ -1095,10 +1095,10 @@ namespace Ixlano.ST
             var finfoils = new List<int>();
             foreach (DataRow finfoilrow in Program.dbh.GetDS.Tables[Program.dbh.dbaFF.TableName].Rows)
             {
-                int currentIndex = (int)finfoilrow[DBAFinFoil.getFinFoilID()];
-                if (!IsFinFoilArchived(currentIndex))
+                int finFoilID = (int)finfoilrow[DBAFinFoil.getFinFoilID()];
+                if (!IsFinFoilArchived(finFoilID))
                 {
-                    finfoils.Add(currentIndex);
+                    finfoils.Add(finFoilID);
                 }
             }
             return finfoils.ToArray();
@@ -1108,10 +1108,10 @@ namespace Ixlano.ST
             var KiteSailWings = new List<int>();
             foreach (DataRow KiteSailWingrow in Program.dbh.GetDS.Tables[Program.dbh.dbaKSW.TableName].Rows)
             {
-                int currentIndex = (int)KiteSailWingrow[DBAKiteSailWing.getKiteSailWingID()];
-                if (!IsKiteSailWingArchived(currentIndex))
+                int kiteSailWingID = (int)KiteSailWingrow[DBAKiteSailWing.getKiteSailWingID()];
+                if (!IsKiteSailWingArchived(kiteSailWingID))
                 {
-                    KiteSailWings.Add(currentIndex);
+                    KiteSailWings.Add(kiteSailWingID);
                 }
             }
             return KiteSailWings.ToArray();

@@ -320,15 +320,15 @@ namespace Ixlano.ST
         {
             // The image comes from the tracked rear centre fin ID. A read failure is reported with
             // "@FN" replaced by the image's full file name.
-            int iDFinFoil = this.isel.GetFinFoilImageID(this.SelectedFinRearCenterID);
+            int imageID = this.isel.GetFinFoilImageID(this.SelectedFinRearCenterID);
 
             try
             {
-                this.isel.ImageViewer(iDFinFoil);
+                this.isel.ImageViewer(imageID);
             }
             catch (Exception)
             {
-                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(iDFinFoil)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(imageID)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -341,15 +341,15 @@ namespace Ixlano.ST
         {
             // The image comes from the tracked rear side fin ID. Failures are reported the same
             // way as for the rear centre fin.
-            int iDFinFoil = this.isel.GetFinFoilImageID(this.SelectedFinRearSideID);
+            int imageID = this.isel.GetFinFoilImageID(this.SelectedFinRearSideID);
 
             try
             {
-                this.isel.ImageViewer(iDFinFoil);
+                this.isel.ImageViewer(imageID);
             }
             catch (Exception)
             {
-                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(iDFinFoil)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(imageID)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -362,15 +362,15 @@ namespace Ixlano.ST
         {
             // The image comes from the tracked front fin ID. Failures are reported the same way as
             // for the rear centre fin.
-            int iDFinFoil = this.isel.GetFinFoilImageID(this.SelectedFinFrontID);
+            int imageID = this.isel.GetFinFoilImageID(this.SelectedFinFrontID);
 
             try
             {
-                this.isel.ImageViewer(iDFinFoil);
+                this.isel.ImageViewer(imageID);
             }
             catch (Exception)
             {
-                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(iDFinFoil)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(imageID)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -383,15 +383,15 @@ namespace Ixlano.ST
         {
             // The image comes from the tracked foil ID. Failures are reported the same way as for
             // the rear centre fin.
-            int iDFinFoil = this.isel.GetFinFoilImageID(this.SelectedFoilID);
+            int imageID = this.isel.GetFinFoilImageID(this.SelectedFoilID);
 
             try
             {
-                this.isel.ImageViewer(iDFinFoil);
+                this.isel.ImageViewer(imageID);
             }
             catch (Exception)
             {
-                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(iDFinFoil)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(imageID)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -404,15 +404,15 @@ namespace Ixlano.ST
         {
             // The board image is looked up from the combo's value. SelectedBoardID only changes on
             // OK, Cancel, Clear or board editing, so it can lag behind the visible choice.
-            int iDBoard = this.isel.GetBoardImageID((int)this.cbxBoardName.SelectedValue);
+            int imageID = this.isel.GetBoardImageID((int)this.cbxBoardName.SelectedValue);
 
             try
             {
-                this.isel.ImageViewer(iDBoard);
+                this.isel.ImageViewer(imageID);
             }
             catch (Exception)
             {
-                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(iDBoard)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Ixlano.ST.Properties.Resources.Str_Err_CannotReadIMG.Replace("@FN", this.isel.GetImageFullFilename(imageID)), Ixlano.ST.Properties.Resources.Str_Cap_ErrorsEncountered, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
         }
 

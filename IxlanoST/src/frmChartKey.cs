@@ -43,9 +43,7 @@ namespace Ixlano.ST
         private void frmChartKey_Load(object sender, EventArgs e)
         {
             this.Size = new Size(this.Size.Width, frmCV.Size.Height);
-            int x = frmCV.Location.X + frmCV.Width;
-            Point ParentLocation = new Point(x, frmCV.Location.Y);
-            this.Location = ParentLocation;
+            this.Location = new Point(frmCV.Location.X + frmCV.Width, frmCV.Location.Y);
             this.Text = Ixlano.ST.Properties.Resources.Str_Chart + " " + Ixlano.ST.Properties.Resources.Str_Key;
         }
 

@@ -177,11 +177,11 @@ namespace Ixlano.ST
                 DateTime tempDateTime = frmCK.pnlScope.GetDTPDate();
                 // Stays true for every scope except DayOfWeek. That scope is stepped by the scope
                 // panel itself, so its date is neither clamped nor written back.
-                bool DayOfWeekScope = true;
+                bool clampDate = true;
 
                 if ((cbxScope.SelectedItem as ChartViewer.ChartScopeItem).Value == ChartScopeType.DayOfWeek)
                 {
-                    DayOfWeekScope = false;
+                    clampDate = false;
                     frmCK.pnlScope.DecDayOfWeek();
                 }
                 else if ((cbxScope.SelectedItem as ChartViewer.ChartScopeItem).Value == ChartScopeType.Day)
@@ -191,7 +191,7 @@ namespace Ixlano.ST
                 else if ((cbxScope.SelectedItem as ChartViewer.ChartScopeItem).Value == ChartScopeType.Year)
                     tempDateTime = tempDateTime.AddYears(-1);
 
-                if (DayOfWeekScope)
+                if (clampDate)
                 {
                     // Paging never goes before the first recorded date. In Month scope, 15 Jan
                     // minus one month is 15 Dec of the year before; if FirstDate is 3 Jan, that
@@ -214,11 +214,11 @@ namespace Ixlano.ST
             if (ccd.IsCalendarChart || ccd.IsSingleChart) //paginate single chart
             {
                 DateTime tempDateTime = frmCK.pnlScope.GetDTPDate();
-                bool DayOfWeekScope = true;
+                bool clampDate = true;
 
                 if ((cbxScope.SelectedItem as ChartViewer.ChartScopeItem).Value == ChartScopeType.DayOfWeek)
                 {
-                    DayOfWeekScope = false;
+                    clampDate = false;
                     frmCK.pnlScope.IncDayOfWeek();
                 }
                 else if ((cbxScope.SelectedItem as ChartViewer.ChartScopeItem).Value == ChartScopeType.Day)
@@ -228,7 +228,7 @@ namespace Ixlano.ST
                 else if ((cbxScope.SelectedItem as ChartViewer.ChartScopeItem).Value == ChartScopeType.Year)
                     tempDateTime = tempDateTime.AddYears(1);
 
-                if (DayOfWeekScope)
+                if (clampDate)
                 {
                     // The same bound at the other end: paging never goes past LastDate.
                     if (tempDateTime > ccd.LastDate) tempDateTime = ccd.LastDate;

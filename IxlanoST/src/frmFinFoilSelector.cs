@@ -35,7 +35,7 @@ namespace Ixlano.ST
 		{
 			// Character 27 is Escape, which acts as Cancel. KeyPreview lets the form see it first,
 			// and Handled keeps it from reaching the shared key handler.
-			if (e.KeyChar == (char)27)
+			if (e.KeyChar == KEY_ESCAPE)
 			{
 				btnCancel.PerformClick();
 				e.Handled = true;

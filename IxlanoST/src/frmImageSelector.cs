@@ -27,7 +27,7 @@ namespace Ixlano.ST
 		private void frmSelectorImages_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Escape acts as Cancel.
-			if (e.KeyChar == (char)27)
+			if (e.KeyChar == KEY_ESCAPE)
 			{
 				btnCancel.PerformClick();
 				e.Handled = true;

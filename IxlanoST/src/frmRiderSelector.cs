@@ -43,7 +43,7 @@ namespace Ixlano.ST
         private void frmSelectorRider_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Escape acts as Cancel.
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == KEY_ESCAPE)
             {
                 btnCancel.PerformClick();
                 e.Handled = true;

@@ -151,18 +151,18 @@ namespace Ixlano.ST
                     return tdb.GetBoardName(boardID);
 
                 case Charting.SummaryFields.BoardVolume:
-                    int boarVolID = (int)row.Cells[tdb.GetBoardIDColumn()].Value;
+                    int volumeBoardID = (int)row.Cells[tdb.GetBoardIDColumn()].Value;
                     // The volume is passed as a string and formatted with a fixed unit code of 10.
                     // Area below uses 3, while board length takes its unit from the board record.
-                    return tdb.FormatMeasureUnit(tdb.GetBoardVolume(boarVolID).ToString(), 10, true, false, false);
+                    return tdb.FormatMeasureUnit(tdb.GetBoardVolume(volumeBoardID).ToString(), 10, true, false, false);
 
                 case Charting.SummaryFields.KiteSailWingName:
                     int kitesailwingID = (int)row.Cells[tdb.GetKiteSailWingIDColumn()].Value;
                     return tdb.GetKiteSailWingName(kitesailwingID);
 
                 case Charting.SummaryFields.KiteSailWingArea:
-                    int kiteAreaID = (int)row.Cells[tdb.GetKiteSailWingIDColumn()].Value;
-                    return tdb.FormatMeasureUnit(tdb.GetKiteSailWingArea(kiteAreaID).ToString(), 3, true, false, false);
+                    int areaKiteSailWingID = (int)row.Cells[tdb.GetKiteSailWingIDColumn()].Value;
+                    return tdb.FormatMeasureUnit(tdb.GetKiteSailWingArea(areaKiteSailWingID).ToString(), 3, true, false, false);
 
                 case Charting.SummaryFields.LocationName:
                     int locid = (int)row.Cells[tdb.GetLocationIDColumn()].Value;
@@ -174,8 +174,8 @@ namespace Ixlano.ST
                     return row.Cells[tdb.GetSessionDurationColumn()].Value.ToString() + " " + Properties.Resources.Str_Mins;
 
                 case Charting.SummaryFields.BoardLength:
-                    int boardLengthID = (int)row.Cells[tdb.GetBoardIDColumn()].Value;
-                    return tdb.FormatMeasureUnit(tdb.GetBoardLength(boardLengthID).ToString(), tdb.GetBoardLengthUnit(boardLengthID), true, false, false);
+                    int lengthBoardID = (int)row.Cells[tdb.GetBoardIDColumn()].Value;
+                    return tdb.FormatMeasureUnit(tdb.GetBoardLength(lengthBoardID).ToString(), tdb.GetBoardLengthUnit(lengthBoardID), true, false, false);
 
                 case Charting.SummaryFields.Distance:
                     // Distance, swell and wind units are always read from definition record 1, so

@@ -15,7 +15,7 @@ namespace Ixlano.ST
         {
             // The parsed values are discarded; only whether parsing succeeds matters.
             int ir;
-            decimal dr;
+            decimal decValue;
 
             if (!int.TryParse(tbxDurationMinsFrom.Text, out ir))
             {
@@ -42,13 +42,13 @@ namespace Ixlano.ST
 
             // decimal.TryParse follows the current culture, so the accepted decimal separator
             // depends on the user's regional settings.
-            if (!decimal.TryParse(tbxDistanceFrom.Text, out dr))
+            if (!decimal.TryParse(tbxDistanceFrom.Text, out decValue))
             {
                 MessageBox.Show(Resources.Str_Err_CheckDec2Input.Replace("@TB", Resources.Str_Distance),
                     Resources.Str_Cap_Attention, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            if (!decimal.TryParse(tbxDistanceTo.Text, out dr))
+            if (!decimal.TryParse(tbxDistanceTo.Text, out decValue))
             {
                 MessageBox.Show(Resources.Str_Err_CheckDec2Input.Replace("@TB", Resources.Str_Distance),
                     Resources.Str_Cap_Attention, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -61,13 +61,13 @@ namespace Ixlano.ST
                 return false;
             }
 
-            if (!decimal.TryParse(tbxSwellHeightFrom.Text, out dr))
+            if (!decimal.TryParse(tbxSwellHeightFrom.Text, out decValue))
             {
                 MessageBox.Show(Resources.Str_Err_CheckDec1Input.Replace("@TB", Resources.Str_SwellHeight),
                     Resources.Str_Cap_Attention, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            if (!decimal.TryParse(tbxSwellHeightTo.Text, out dr))
+            if (!decimal.TryParse(tbxSwellHeightTo.Text, out decValue))
             {
                 MessageBox.Show(Resources.Str_Err_CheckDec1Input.Replace("@TB", Resources.Str_SwellHeight),
                     Resources.Str_Cap_Attention, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);

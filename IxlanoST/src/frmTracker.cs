@@ -761,7 +761,7 @@ namespace Ixlano.ST
         private void pbWindDirections_MouseMove(object sender, MouseEventArgs e)
         {
             Point point = new Point(e.X, e.Y);
-            var rList = from r in rectCompass.AsEnumerable().Cast<Rectangle>() where r.Contains(point) select r;
+            var rList = from r in rectCompass where r.Contains(point) select r;
 
             // When the pointer is outside every sector, nothing changes and the last shown stats
             // stay.
