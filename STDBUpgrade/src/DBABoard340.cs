@@ -55,14 +55,14 @@ namespace Ixlano.ST
             CreateString =
                 @"CREATE TABLE tblBoard (" +
                 @"BoardID INT NOT NULL PRIMARY KEY, " +
-                @"Name VARCHAR(" + 255.ToString() + @") NOT NULL, " +
-                @"Make VARCHAR(" + 255.ToString() + @") NOT NULL, " +
-                @"Model VARCHAR(" + 255.ToString() + @") NOT NULL, " +
+                @"Name VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
+                @"Make VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
+                @"Model VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
                 @"Year INT NOT NULL, " +
-                @"Volume VARCHAR(" + 255.ToString() + @") NOT NULL, " +
-                @"Length VARCHAR(" + 255.ToString() + @") NOT NULL, " +
-                @"Thick VARCHAR(" + 255.ToString() + @") NOT NULL, " +
-                @"Width VARCHAR(" + 255.ToString() + @") NOT NULL, " +
+                @"Volume VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
+                @"Length VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
+                @"Thick VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
+                @"Width VARCHAR(" + BYTE_CHAR_STRING.ToString() + @") NOT NULL, " +
                 @"FinFoilBoxes INT NOT NULL, " +
                 @"DefaultFinFrontID INT NOT NULL, " +
                 @"DefaultFinRearCenterID INT NOT NULL, " +
@@ -213,14 +213,14 @@ namespace Ixlano.ST
             // Each binding maps a placeholder to a DataTable source column. The column is named in
             // full even where the placeholder is short, for example @LUnit maps to LengthUnit.
             Adapter.SelectCommand.Parameters.Add("@BoardID", DbType.Int32, 4, @"BoardID");
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, @"Name");
-            Adapter.SelectCommand.Parameters.Add("@Make", DbType.String, 255, @"Make");
-            Adapter.SelectCommand.Parameters.Add("@Model", DbType.String, 255, @"Model");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, @"Name");
+            Adapter.SelectCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, @"Make");
+            Adapter.SelectCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, @"Model");
             Adapter.SelectCommand.Parameters.Add("@Year", DbType.Int32, 4, @"Year");
-            Adapter.SelectCommand.Parameters.Add("@Volume", DbType.String, 255, @"Volume");
-            Adapter.SelectCommand.Parameters.Add("@Length", DbType.String, 255, @"Length");
-            Adapter.SelectCommand.Parameters.Add("@Thick", DbType.String, 255, @"Thick");
-            Adapter.SelectCommand.Parameters.Add("@Width", DbType.String, 255, @"Width");
+            Adapter.SelectCommand.Parameters.Add("@Volume", DbType.String, BYTE_CHAR_STRING, @"Volume");
+            Adapter.SelectCommand.Parameters.Add("@Length", DbType.String, BYTE_CHAR_STRING, @"Length");
+            Adapter.SelectCommand.Parameters.Add("@Thick", DbType.String, BYTE_CHAR_STRING, @"Thick");
+            Adapter.SelectCommand.Parameters.Add("@Width", DbType.String, BYTE_CHAR_STRING, @"Width");
             Adapter.SelectCommand.Parameters.Add("@FinFoilBoxes", DbType.Int32, 4, @"FinFoilBoxes");
             Adapter.SelectCommand.Parameters.Add("@DefaultFinFrontID", DbType.Int32, 4, @"DefaultFinFrontID");
             Adapter.SelectCommand.Parameters.Add("@DefaultFinRearCenterID", DbType.Int32, 4, @"DefaultFinRearCenterID");
@@ -240,14 +240,14 @@ namespace Ixlano.ST
             // Insert binds all 21 placeholders used by InsertString. A placeholder left unbound
             // would reach SQLite with no value, and a NOT NULL column would then reject the row.
             Adapter.InsertCommand.Parameters.Add("@BoardID", DbType.Int32, 4, @"BoardID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, @"Name");
-            Adapter.InsertCommand.Parameters.Add("@Make", DbType.String, 255, @"Make");
-            Adapter.InsertCommand.Parameters.Add("@Model", DbType.String, 255, @"Model");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, @"Name");
+            Adapter.InsertCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, @"Make");
+            Adapter.InsertCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, @"Model");
             Adapter.InsertCommand.Parameters.Add("@Year", DbType.Int32, 4, @"Year");
-            Adapter.InsertCommand.Parameters.Add("@Volume", DbType.String, 255, @"Volume");
-            Adapter.InsertCommand.Parameters.Add("@Length", DbType.String, 255, @"Length");
-            Adapter.InsertCommand.Parameters.Add("@Thick", DbType.String, 255, @"Thick");
-            Adapter.InsertCommand.Parameters.Add("@Width", DbType.String, 255, @"Width");
+            Adapter.InsertCommand.Parameters.Add("@Volume", DbType.String, BYTE_CHAR_STRING, @"Volume");
+            Adapter.InsertCommand.Parameters.Add("@Length", DbType.String, BYTE_CHAR_STRING, @"Length");
+            Adapter.InsertCommand.Parameters.Add("@Thick", DbType.String, BYTE_CHAR_STRING, @"Thick");
+            Adapter.InsertCommand.Parameters.Add("@Width", DbType.String, BYTE_CHAR_STRING, @"Width");
             Adapter.InsertCommand.Parameters.Add("@FinFoilBoxes", DbType.Int32, 4, @"FinFoilBoxes");
             Adapter.InsertCommand.Parameters.Add("@DefaultFinFrontID", DbType.Int32, 4, @"DefaultFinFrontID");
             Adapter.InsertCommand.Parameters.Add("@DefaultFinRearCenterID", DbType.Int32, 4, @"DefaultFinRearCenterID");
@@ -266,14 +266,14 @@ namespace Ixlano.ST
 
             // Here @BoardID is added after @ImageID, not first. SQLite matches named parameters by
             // name, so the order of Add calls does not change which value fills which placeholder.
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, @"Name");
-            Adapter.UpdateCommand.Parameters.Add("@Make", DbType.String, 255, @"Make");
-            Adapter.UpdateCommand.Parameters.Add("@Model", DbType.String, 255, @"Model");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, @"Name");
+            Adapter.UpdateCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, @"Make");
+            Adapter.UpdateCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, @"Model");
             Adapter.UpdateCommand.Parameters.Add("@Year", DbType.Int32, 4, @"Year");
-            Adapter.UpdateCommand.Parameters.Add("@Volume", DbType.String, 255, @"Volume");
-            Adapter.UpdateCommand.Parameters.Add("@Length", DbType.String, 255, @"Length");
-            Adapter.UpdateCommand.Parameters.Add("@Thick", DbType.String, 255, @"Thick");
-            Adapter.UpdateCommand.Parameters.Add("@Width", DbType.String, 255, @"Width");
+            Adapter.UpdateCommand.Parameters.Add("@Volume", DbType.String, BYTE_CHAR_STRING, @"Volume");
+            Adapter.UpdateCommand.Parameters.Add("@Length", DbType.String, BYTE_CHAR_STRING, @"Length");
+            Adapter.UpdateCommand.Parameters.Add("@Thick", DbType.String, BYTE_CHAR_STRING, @"Thick");
+            Adapter.UpdateCommand.Parameters.Add("@Width", DbType.String, BYTE_CHAR_STRING, @"Width");
             Adapter.UpdateCommand.Parameters.Add("@FinFoilBoxes", DbType.Int32, 4, @"FinFoilBoxes");
             Adapter.UpdateCommand.Parameters.Add("@DefaultFinFrontID", DbType.Int32, 4, @"DefaultFinFrontID");
             Adapter.UpdateCommand.Parameters.Add("@DefaultFinRearCenterID", DbType.Int32, 4, @"DefaultFinRearCenterID");

@@ -441,16 +441,16 @@ namespace Ixlano.ST
 
 			Adapter.SelectCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
 			// A size of 255 matches the VARCHAR(255) declared for Name in CreateString.
-			Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+			Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
 			Adapter.SelectCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
 
 			Adapter.InsertCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
-			Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+			Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
 			Adapter.InsertCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
 
 			Adapter.DeleteCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
 
-			Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+			Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
 			Adapter.UpdateCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
 			Adapter.UpdateCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
 		}
@@ -562,16 +562,16 @@ namespace Ixlano.ST
 			}
 
 			Adapter.SelectCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
-			Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+			Adapter.SelectCommand.Parameters.Add("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
 			Adapter.SelectCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
 
 			Adapter.InsertCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
-			Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+			Adapter.InsertCommand.Parameters.Add("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
 			Adapter.InsertCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
 
 			Adapter.DeleteCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
 
-			Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, 255, "Name");
+			Adapter.UpdateCommand.Parameters.Add("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
 			Adapter.UpdateCommand.Parameters.Add("@SessionCategoryID", System.Data.DbType.Int32, 4, "SessionCategoryID");
 			Adapter.UpdateCommand.Parameters.Add("@BoardTypeID", System.Data.DbType.Int32, 4, "BoardTypeID");
 		}

@@ -25,11 +25,11 @@ namespace Ixlano.ST
 
             // Area and Length are text; their units are kept apart in AreaUnit and LengthUnit.
             CreateString = "CREATE TABLE tblFin (FinID INT NOT NULL PRIMARY KEY, Name VARCHAR("
-						+ 255.ToString() + ") NOT NULL, Make VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, Model VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, Year INT NOT NULL, Area VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, Length VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, FinBoxTypeID INT NOT NULL, Status INT NOT NULL, Comment VARCHAR("
+						+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Make VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Model VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Year INT NOT NULL, Area VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Length VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, FinBoxTypeID INT NOT NULL, Status INT NOT NULL, Comment VARCHAR("
                        	+ MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, AreaUnit INT NOT NULL, LengthUnit INT NOT NULL, FOREIGN KEY (FinBoxTypeID) REFERENCES tblFinBoxType(FinBoxTypeID), FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
 
 
@@ -61,12 +61,12 @@ namespace Ixlano.ST
 			}
 			// Adapters share parameters
 			Adapter.SelectCommand.Parameters.Add("@FinID", DbType.Int32, 4, "FinID");
-			Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-			Adapter.SelectCommand.Parameters.Add("@Make", DbType.String, 255, "Make");
-			Adapter.SelectCommand.Parameters.Add("@Model", DbType.String, 255, "Model");
+			Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+			Adapter.SelectCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, "Make");
+			Adapter.SelectCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, "Model");
 			Adapter.SelectCommand.Parameters.Add("@Year", DbType.Int32, 4, "Year");
-			Adapter.SelectCommand.Parameters.Add("@Area", DbType.String, 255, "Area");
-			Adapter.SelectCommand.Parameters.Add("@Length", DbType.String, 255, "Length");
+			Adapter.SelectCommand.Parameters.Add("@Area", DbType.String, BYTE_CHAR_STRING, "Area");
+			Adapter.SelectCommand.Parameters.Add("@Length", DbType.String, BYTE_CHAR_STRING, "Length");
             Adapter.SelectCommand.Parameters.Add("@FinBoxTypeID", DbType.Int32, 4, "FinBoxTypeID");
             Adapter.SelectCommand.Parameters.Add("@Status", DbType.Int32, 4, "Status");
 			Adapter.SelectCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
@@ -75,12 +75,12 @@ namespace Ixlano.ST
             Adapter.SelectCommand.Parameters.Add("@LUnit", DbType.String, 255, "LengthUnit");
 
 			Adapter.InsertCommand.Parameters.Add("@FinID", DbType.Int32, 4, "FinID");
-			Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-			Adapter.InsertCommand.Parameters.Add("@Make", DbType.String, 255, "Make");
-			Adapter.InsertCommand.Parameters.Add("@Model", DbType.String, 255, "Model");
+			Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+			Adapter.InsertCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, "Make");
+			Adapter.InsertCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, "Model");
 			Adapter.InsertCommand.Parameters.Add("@Year", DbType.Int32, 4, "Year");
-			Adapter.InsertCommand.Parameters.Add("@Area", DbType.String, 255, "Area");
-			Adapter.InsertCommand.Parameters.Add("@Length", DbType.String, 255, "Length");
+			Adapter.InsertCommand.Parameters.Add("@Area", DbType.String, BYTE_CHAR_STRING, "Area");
+			Adapter.InsertCommand.Parameters.Add("@Length", DbType.String, BYTE_CHAR_STRING, "Length");
             Adapter.InsertCommand.Parameters.Add("@FinBoxTypeID", DbType.Int32, 4, "FinBoxTypeID");
             Adapter.InsertCommand.Parameters.Add("@Status", DbType.Int32, 4, "Status");
 			Adapter.InsertCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
@@ -90,12 +90,12 @@ namespace Ixlano.ST
 
 			Adapter.DeleteCommand.Parameters.Add("@FinID", DbType.Int32, 4, "FinID");
 
-			Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-			Adapter.UpdateCommand.Parameters.Add("@Make", DbType.String, 255, "Make");
-			Adapter.UpdateCommand.Parameters.Add("@Model", DbType.String, 255, "Model");
+			Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+			Adapter.UpdateCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, "Make");
+			Adapter.UpdateCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, "Model");
 			Adapter.UpdateCommand.Parameters.Add("@Year", DbType.Int32, 4, "Year");
-			Adapter.UpdateCommand.Parameters.Add("@Area", DbType.String, 255, "Area");
-			Adapter.UpdateCommand.Parameters.Add("@Length", DbType.String, 255, "Length");
+			Adapter.UpdateCommand.Parameters.Add("@Area", DbType.String, BYTE_CHAR_STRING, "Area");
+			Adapter.UpdateCommand.Parameters.Add("@Length", DbType.String, BYTE_CHAR_STRING, "Length");
             Adapter.UpdateCommand.Parameters.Add("@FinBoxTypeID", DbType.Int32, 4, "FinBoxTypeID");
 			Adapter.UpdateCommand.Parameters.Add("@Status", DbType.Int32, 4, "Status");
 			Adapter.UpdateCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");

@@ -35,7 +35,7 @@ namespace Ixlano.ST
             CreateString
                 = "CREATE TABLE tblFinBoxType (" +
                     "FinBoxTypeID INT NOT NULL PRIMARY KEY, " +
-                    "Name VARCHAR(" + 255 + ") NOT NULL" +
+                    "Name VARCHAR(" + BYTE_CHAR_STRING + ") NOT NULL" +
                 ");";
 
             // This is only the column list. The FROM clause is added after the other statements.
@@ -74,14 +74,14 @@ namespace Ixlano.ST
                 ("@FinBoxTypeID", System.Data.DbType.Int32, 4, "FinBoxTypeID");
             // The size of 255 matches the VARCHAR(255) Name column.
             Adapter.SelectCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             #endregion
 
             #region InsertCommand
             Adapter.InsertCommand.Parameters.Add
                 ("@FinBoxTypeID", System.Data.DbType.Int32, 4, "FinBoxTypeID");
             Adapter.InsertCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             #endregion
 
             #region DeleteCommand
@@ -92,7 +92,7 @@ namespace Ixlano.ST
             #region UpdateCommand
             // Parameters follow the placeholder order of the update text: Name, then the key.
             Adapter.UpdateCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add
                 ("@FinBoxTypeID", System.Data.DbType.Int32, 4, "FinBoxTypeID");
             #endregion

@@ -30,17 +30,17 @@ namespace Ixlano.ST
             // Measurements are stored as VARCHAR, not numbers, so free text such as a value with
             // its unit is kept as typed. Units get their own INT columns.
             CreateString = "CREATE TABLE tblFinFoil (FinFoilID INT NOT NULL PRIMARY KEY, Name VARCHAR("
-						+ 255.ToString() + ") NOT NULL, Make VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, Model VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, Year INT NOT NULL, FinArea VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, FinLength VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, MastLength VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, FuselageLength VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, FrontWingArea VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, FrontWingSpan VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, TailWingArea VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, TailWingSpan VARCHAR("
-                       	+ 255.ToString() + ") NOT NULL, FinFoilBoxTypeID INT NOT NULL, Status INT NOT NULL, Comment VARCHAR("
+						+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Make VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Model VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, Year INT NOT NULL, FinArea VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, FinLength VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, MastLength VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, FuselageLength VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, FrontWingArea VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, FrontWingSpan VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, TailWingArea VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, TailWingSpan VARCHAR("
+                       	+ BYTE_CHAR_STRING.ToString() + ") NOT NULL, FinFoilBoxTypeID INT NOT NULL, Status INT NOT NULL, Comment VARCHAR("
                        	+ MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FinAreaUnit INT NOT NULL, FinLengthUnit INT NOT NULL, MastLengthUnit INT NOT NULL, FuselageLengthUnit INT NOT NULL, WingAreaUnit INT NOT NULL, WingSpanUnit INT NOT NULL, FOREIGN KEY (FinFoilBoxTypeID) REFERENCES tblFinFoilBoxType(FinFoilBoxTypeID), FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
 
 
@@ -76,18 +76,18 @@ namespace Ixlano.ST
 			}
 			// Adapters share parameters
 			Adapter.SelectCommand.Parameters.Add("@FinFoilID", DbType.Int32, 4, "FinFoilID");
-			Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-			Adapter.SelectCommand.Parameters.Add("@Make", DbType.String, 255, "Make");
-			Adapter.SelectCommand.Parameters.Add("@Model", DbType.String, 255, "Model");
+			Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+			Adapter.SelectCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, "Make");
+			Adapter.SelectCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, "Model");
 			Adapter.SelectCommand.Parameters.Add("@Year", DbType.Int32, 4, "Year");
-			Adapter.SelectCommand.Parameters.Add("@FinArea", DbType.String, 255, "FinArea");
-			Adapter.SelectCommand.Parameters.Add("@FinLength", DbType.String, 255, "FinLength");
-			Adapter.SelectCommand.Parameters.Add("@MastLength", DbType.String, 255, "MastLength");
-			Adapter.SelectCommand.Parameters.Add("@FuselageLength", DbType.String, 255, "FuselageLength");
-			Adapter.SelectCommand.Parameters.Add("@FrontWingArea", DbType.String, 255, "FrontWingArea");
-			Adapter.SelectCommand.Parameters.Add("@FrontWingSpan", DbType.String, 255, "FrontWingSpan");
-			Adapter.SelectCommand.Parameters.Add("@TailWingArea", DbType.String, 255, "TailWingArea");
-			Adapter.SelectCommand.Parameters.Add("@TailWingSpan", DbType.String, 255, "TailWingSpan");
+			Adapter.SelectCommand.Parameters.Add("@FinArea", DbType.String, BYTE_CHAR_STRING, "FinArea");
+			Adapter.SelectCommand.Parameters.Add("@FinLength", DbType.String, BYTE_CHAR_STRING, "FinLength");
+			Adapter.SelectCommand.Parameters.Add("@MastLength", DbType.String, BYTE_CHAR_STRING, "MastLength");
+			Adapter.SelectCommand.Parameters.Add("@FuselageLength", DbType.String, BYTE_CHAR_STRING, "FuselageLength");
+			Adapter.SelectCommand.Parameters.Add("@FrontWingArea", DbType.String, BYTE_CHAR_STRING, "FrontWingArea");
+			Adapter.SelectCommand.Parameters.Add("@FrontWingSpan", DbType.String, BYTE_CHAR_STRING, "FrontWingSpan");
+			Adapter.SelectCommand.Parameters.Add("@TailWingArea", DbType.String, BYTE_CHAR_STRING, "TailWingArea");
+			Adapter.SelectCommand.Parameters.Add("@TailWingSpan", DbType.String, BYTE_CHAR_STRING, "TailWingSpan");
             Adapter.SelectCommand.Parameters.Add("@FinFoilBoxTypeID", DbType.Int32, 4, "FinFoilBoxTypeID");
 			Adapter.SelectCommand.Parameters.Add("@Status", DbType.Int32, 4, "Status");
 			Adapter.SelectCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
@@ -102,18 +102,18 @@ namespace Ixlano.ST
             Adapter.SelectCommand.Parameters.Add("@WingSUnit", DbType.String, 255, "WingSpanUnit");
 
 			Adapter.InsertCommand.Parameters.Add("@FinFoilID", DbType.Int32, 4, "FinFoilID");
-			Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-			Adapter.InsertCommand.Parameters.Add("@Make", DbType.String, 255, "Make");
-			Adapter.InsertCommand.Parameters.Add("@Model", DbType.String, 255, "Model");
+			Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+			Adapter.InsertCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, "Make");
+			Adapter.InsertCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, "Model");
 			Adapter.InsertCommand.Parameters.Add("@Year", DbType.Int32, 4, "Year");
-			Adapter.InsertCommand.Parameters.Add("@FinArea", DbType.String, 255, "FinArea");
-			Adapter.InsertCommand.Parameters.Add("@FinLength", DbType.String, 255, "FinLength");
-			Adapter.InsertCommand.Parameters.Add("@MastLength", DbType.String, 255, "MastLength");
-			Adapter.InsertCommand.Parameters.Add("@FuselageLength", DbType.String, 255, "FuselageLength");
-			Adapter.InsertCommand.Parameters.Add("@FrontWingArea", DbType.String, 255, "FrontWingArea");
-			Adapter.InsertCommand.Parameters.Add("@FrontWingSpan", DbType.String, 255, "FrontWingSpan");
-			Adapter.InsertCommand.Parameters.Add("@TailWingArea", DbType.String, 255, "TailWingArea");
-			Adapter.InsertCommand.Parameters.Add("@TailWingSpan", DbType.String, 255, "TailWingSpan");
+			Adapter.InsertCommand.Parameters.Add("@FinArea", DbType.String, BYTE_CHAR_STRING, "FinArea");
+			Adapter.InsertCommand.Parameters.Add("@FinLength", DbType.String, BYTE_CHAR_STRING, "FinLength");
+			Adapter.InsertCommand.Parameters.Add("@MastLength", DbType.String, BYTE_CHAR_STRING, "MastLength");
+			Adapter.InsertCommand.Parameters.Add("@FuselageLength", DbType.String, BYTE_CHAR_STRING, "FuselageLength");
+			Adapter.InsertCommand.Parameters.Add("@FrontWingArea", DbType.String, BYTE_CHAR_STRING, "FrontWingArea");
+			Adapter.InsertCommand.Parameters.Add("@FrontWingSpan", DbType.String, BYTE_CHAR_STRING, "FrontWingSpan");
+			Adapter.InsertCommand.Parameters.Add("@TailWingArea", DbType.String, BYTE_CHAR_STRING, "TailWingArea");
+			Adapter.InsertCommand.Parameters.Add("@TailWingSpan", DbType.String, BYTE_CHAR_STRING, "TailWingSpan");
             Adapter.InsertCommand.Parameters.Add("@FinFoilBoxTypeID", DbType.Int32, 4, "FinFoilBoxTypeID");
 			Adapter.InsertCommand.Parameters.Add("@Status", DbType.Int32, 4, "Status");
 			Adapter.InsertCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
@@ -128,18 +128,18 @@ namespace Ixlano.ST
 			// Deleting only needs the key.
 			Adapter.DeleteCommand.Parameters.Add("@FinFoilID", DbType.Int32, 4, "FinFoilID");
 
-			Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-			Adapter.UpdateCommand.Parameters.Add("@Make", DbType.String, 255, "Make");
-			Adapter.UpdateCommand.Parameters.Add("@Model", DbType.String, 255, "Model");
+			Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+			Adapter.UpdateCommand.Parameters.Add("@Make", DbType.String, BYTE_CHAR_STRING, "Make");
+			Adapter.UpdateCommand.Parameters.Add("@Model", DbType.String, BYTE_CHAR_STRING, "Model");
 			Adapter.UpdateCommand.Parameters.Add("@Year", DbType.Int32, 4, "Year");
-			Adapter.UpdateCommand.Parameters.Add("@FinArea", DbType.String, 255, "FinArea");
-			Adapter.UpdateCommand.Parameters.Add("@FinLength", DbType.String, 255, "FinLength");
-			Adapter.UpdateCommand.Parameters.Add("@MastLength", DbType.String, 255, "MastLength");
-			Adapter.UpdateCommand.Parameters.Add("@FuselageLength", DbType.String, 255, "FuselageLength");
-			Adapter.UpdateCommand.Parameters.Add("@FrontWingArea", DbType.String, 255, "FrontWingArea");
-			Adapter.UpdateCommand.Parameters.Add("@FrontWingSpan", DbType.String, 255, "FrontWingSpan");
-			Adapter.UpdateCommand.Parameters.Add("@TailWingArea", DbType.String, 255, "TailWingArea");
-			Adapter.UpdateCommand.Parameters.Add("@TailWingSpan", DbType.String, 255, "TailWingSpan");
+			Adapter.UpdateCommand.Parameters.Add("@FinArea", DbType.String, BYTE_CHAR_STRING, "FinArea");
+			Adapter.UpdateCommand.Parameters.Add("@FinLength", DbType.String, BYTE_CHAR_STRING, "FinLength");
+			Adapter.UpdateCommand.Parameters.Add("@MastLength", DbType.String, BYTE_CHAR_STRING, "MastLength");
+			Adapter.UpdateCommand.Parameters.Add("@FuselageLength", DbType.String, BYTE_CHAR_STRING, "FuselageLength");
+			Adapter.UpdateCommand.Parameters.Add("@FrontWingArea", DbType.String, BYTE_CHAR_STRING, "FrontWingArea");
+			Adapter.UpdateCommand.Parameters.Add("@FrontWingSpan", DbType.String, BYTE_CHAR_STRING, "FrontWingSpan");
+			Adapter.UpdateCommand.Parameters.Add("@TailWingArea", DbType.String, BYTE_CHAR_STRING, "TailWingArea");
+			Adapter.UpdateCommand.Parameters.Add("@TailWingSpan", DbType.String, BYTE_CHAR_STRING, "TailWingSpan");
             Adapter.UpdateCommand.Parameters.Add("@FinFoilBoxTypeID", DbType.Int32, 4, "FinFoilBoxTypeID");
 			Adapter.UpdateCommand.Parameters.Add("@Status", DbType.Int32, 4, "Status");
 			Adapter.UpdateCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");

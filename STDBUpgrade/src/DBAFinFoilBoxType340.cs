@@ -36,7 +36,7 @@ namespace Ixlano.ST
             CreateString
                 = "CREATE TABLE tblFinFoilBoxType (" +
                     "FinFoilBoxTypeID INT NOT NULL PRIMARY KEY, " +
-                    "Name VARCHAR(" + 255 + ") NOT NULL" +
+                    "Name VARCHAR(" + BYTE_CHAR_STRING + ") NOT NULL" +
                 ");";
 
             // The FROM clause is appended after the other statements are set.
@@ -75,14 +75,14 @@ namespace Ixlano.ST
                 ("@FinFoilBoxTypeID", System.Data.DbType.Int32, 4, "FinFoilBoxTypeID");
             // The Name size of 255 matches VARCHAR(255) in CreateString.
             Adapter.SelectCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             #endregion
 
             #region InsertCommand
             Adapter.InsertCommand.Parameters.Add
                 ("@FinFoilBoxTypeID", System.Data.DbType.Int32, 4, "FinFoilBoxTypeID");
             Adapter.InsertCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             #endregion
 
             #region DeleteCommand
@@ -93,7 +93,7 @@ namespace Ixlano.ST
             #region UpdateCommand
             // Name comes before the key, following the order of the placeholders in the text.
             Adapter.UpdateCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add
                 ("@FinFoilBoxTypeID", System.Data.DbType.Int32, 4, "FinFoilBoxTypeID");
             #endregion

@@ -25,7 +25,7 @@ namespace Ixlano.ST
             // tblImageCategory to be created before this table is filled.
             CreateString = "CREATE TABLE tblImage (" +
                                 "ImageID INT NOT NULL PRIMARY KEY, " +
-                                "Name VARCHAR(" + 255 + ") NOT NULL, " +
+                                "Name VARCHAR(" + BYTE_CHAR_STRING + ") NOT NULL, " +
                                 "Filename VARCHAR(" + MAX_CHAR_STRING + ") NOT NULL, " +
                                 "Comment VARCHAR(" + MAX_CHAR_STRING + ") NOT NULL, " +
                                 "ImageCategoryID INT NOT NULL, " +
@@ -77,7 +77,7 @@ namespace Ixlano.ST
             // The Name size of 255 matches its column, and the other text columns use
             // MAX_CHAR_STRING.
             Adapter.SelectCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.SelectCommand.Parameters.Add
                 ("@Filename", System.Data.DbType.String, MAX_CHAR_STRING, "Filename");
             Adapter.SelectCommand.Parameters.Add
@@ -90,7 +90,7 @@ namespace Ixlano.ST
             Adapter.InsertCommand.Parameters.Add
                 ("@ImageID", System.Data.DbType.Int32, 4, "ImageID");
             Adapter.InsertCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.InsertCommand.Parameters.Add
                 ("@Filename", System.Data.DbType.String, MAX_CHAR_STRING, "Filename");
             Adapter.InsertCommand.Parameters.Add
@@ -107,7 +107,7 @@ namespace Ixlano.ST
             #region UpdateCommand
             // The key comes last, after the four SET parameters, following the update text.
             Adapter.UpdateCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add
                 ("@Filename", System.Data.DbType.String, MAX_CHAR_STRING, "Filename");
             Adapter.UpdateCommand.Parameters.Add

@@ -26,7 +26,7 @@ namespace Ixlano.ST
             // tblImageCategory to exist first.
             CreateString = "CREATE TABLE tblImage (" +
                                     "ImageID INT NOT NULL PRIMARY KEY, " +
-                                    "Name VARCHAR(" + 255 + ") NOT NULL, " +
+                                    "Name VARCHAR(" + BYTE_CHAR_STRING + ") NOT NULL, " +
                                     "Filename VARCHAR(" + MAX_CHAR_STRING + ") NOT NULL, " +
                                     "Comment VARCHAR(" + MAX_CHAR_STRING + ") NOT NULL, " +
                                     "ImageCategoryID INT NOT NULL, " +
@@ -79,7 +79,7 @@ namespace Ixlano.ST
             // Name uses 255 to match its VARCHAR(255) column, while the other text columns use
             // MAX_CHAR_STRING.
             Adapter.SelectCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.SelectCommand.Parameters.Add
                 ("@Filename", System.Data.DbType.String, MAX_CHAR_STRING, "Filename");
             Adapter.SelectCommand.Parameters.Add
@@ -92,7 +92,7 @@ namespace Ixlano.ST
             Adapter.InsertCommand.Parameters.Add
                 ("@ImageID", System.Data.DbType.Int32, 4, "ImageID");
             Adapter.InsertCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.InsertCommand.Parameters.Add
                 ("@Filename", System.Data.DbType.String, MAX_CHAR_STRING, "Filename");
             Adapter.InsertCommand.Parameters.Add
@@ -109,7 +109,7 @@ namespace Ixlano.ST
             #region UpdateCommand
             // The key is added last, after the SET columns, in line with the update text.
             Adapter.UpdateCommand.Parameters.Add
-                ("@Name", System.Data.DbType.String, 255, "Name");
+                ("@Name", System.Data.DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add
                 ("@Filename", System.Data.DbType.String, MAX_CHAR_STRING, "Filename");
             Adapter.UpdateCommand.Parameters.Add

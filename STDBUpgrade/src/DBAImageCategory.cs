@@ -73,7 +73,7 @@ namespace Ixlano.ST {
             // SelectCommand
             Adapter.SelectCommand.Parameters.Add( "@ImageCategoryID", System.Data.DbType.Int32, 4, "ImageCategoryID" );
             // The size is DBA.MAX_CHAR_STRING here, while the column is declared VARCHAR(255). The
-            // 3.3 and 3.4 classes pass 255 directly.
+            // 3.3 and 3.4 classes pass BYTE_CHAR_STRING (255).
             Adapter.SelectCommand.Parameters.Add( "@Name", System.Data.DbType.String, DBA.MAX_CHAR_STRING, "Name" ); }
 
         /// <summary>
@@ -278,12 +278,12 @@ namespace Ixlano.ST {
             ColumnHeaders = new string[] { getImageCategoryID(),
                                            getName() };
 
-            // The number 255 is joined into the text, which produces VARCHAR(255). That is the
-            // same DDL the earlier versions write literally.
+            // BYTE_CHAR_STRING (255) is joined into the text, which produces VARCHAR(255). That is
+            // the same DDL the earlier versions write literally.
             CreateString = 
                 "CREATE TABLE tblImageCategory (" +
                     getImageCategoryID() + " INT NOT NULL PRIMARY KEY, " +
-                    getName() + " VARCHAR(" + 255 + ") NOT NULL" +
+                    getName() + " VARCHAR(" + BYTE_CHAR_STRING + ") NOT NULL" +
                 ");";
             
             SelectString = 
@@ -321,7 +321,7 @@ namespace Ixlano.ST {
             // SelectCommand
             Adapter.SelectCommand.Parameters.Add( "@" + getImageCategoryID(), System.Data.DbType.Int32, 4, getImageCategoryID() );
             // The size passed is 255, which matches the VARCHAR(255) column.
-            Adapter.SelectCommand.Parameters.Add( "@" + getName(), System.Data.DbType.String, 255, getName() ); }
+            Adapter.SelectCommand.Parameters.Add( "@" + getName(), System.Data.DbType.String, BYTE_CHAR_STRING, getName() ); }
 
         /// <summary>
         /// Uses the same text substitution as the older versions. The placeholders are built from
@@ -374,7 +374,7 @@ namespace Ixlano.ST {
             CreateString = 
                 "CREATE TABLE tblImageCategory (" +
                     getImageCategoryID() + " INT NOT NULL PRIMARY KEY, " +
-                    getName() + " VARCHAR(" + 255 + ") NOT NULL" +
+                    getName() + " VARCHAR(" + BYTE_CHAR_STRING + ") NOT NULL" +
                 ");";
             
             SelectString = 
@@ -404,7 +404,7 @@ namespace Ixlano.ST {
 
             // SelectCommand
             Adapter.SelectCommand.Parameters.Add( "@" + getImageCategoryID(), System.Data.DbType.Int32, 4, getImageCategoryID() );
-            Adapter.SelectCommand.Parameters.Add( "@" + getName(), System.Data.DbType.String, 255, getName() ); }
+            Adapter.SelectCommand.Parameters.Add( "@" + getName(), System.Data.DbType.String, BYTE_CHAR_STRING, getName() ); }
 
         public override string[] SetInitialValues() {
             string[] Commands = new string[initialValues.GetLength( 0 )];

@@ -190,7 +190,7 @@ namespace Ixlano.ST
             // The create statement is built by concatenation, so the Comment width follows
             // MAX_CHAR_STRING at runtime. Example: if MAX_CHAR_STRING were 1000, Comment becomes
             // VARCHAR(1000) while the other text columns stay VARCHAR(255).
-            CreateString = @"CREATE TABLE tblLocation (LocationID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, State VARCHAR(" + 255.ToString() + ") NOT NULL, Country VARCHAR(" + 255.ToString() + ") NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
+            CreateString = @"CREATE TABLE tblLocation (LocationID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, State VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, Country VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
             this.SelectString = @"SELECT LocationID, Name, State, Country, Comment, ImageID FROM tblLocation;";
             this.InsertString = @"INSERT INTO tblLocation (LocationID, Name, State, Country, Comment, ImageID) VALUES (@LocationID, @Name, @State, @Country, @Comment, @ImageID);";
             this.UpdateString = @"UPDATE tblLocation SET Name = @Name, State = @State, Country = @Country, Comment = @Comment, ImageID = @ImageID WHERE LocationID = @LocationID;";
@@ -213,25 +213,25 @@ namespace Ixlano.ST
             // Fill so Select and Fill commands are fully parameterized
             Adapter.SelectCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
             // 255 matches the VARCHAR(255) width in CreateString for Name, State and Country.
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.SelectCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.SelectCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+            Adapter.SelectCommand.Parameters.Add("@State", DbType.String, BYTE_CHAR_STRING, "State");
+            Adapter.SelectCommand.Parameters.Add("@Country", DbType.String, BYTE_CHAR_STRING, "Country");
             // Comment uses MAX_CHAR_STRING, the same width used in CreateString.
             Adapter.SelectCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.SelectCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Create, Insert, Update commands are fully parameterized; Updates do not gen back currents
             Adapter.InsertCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.InsertCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.InsertCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+            Adapter.InsertCommand.Parameters.Add("@State", DbType.String, BYTE_CHAR_STRING, "State");
+            Adapter.InsertCommand.Parameters.Add("@Country", DbType.String, BYTE_CHAR_STRING, "Country");
             Adapter.InsertCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.InsertCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Deletes are by primary key, in this table it does not cascade
             Adapter.DeleteCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
             // The key is added last, mirroring its position in the WHERE clause of UpdateString.
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.UpdateCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.UpdateCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@State", DbType.String, BYTE_CHAR_STRING, "State");
+            Adapter.UpdateCommand.Parameters.Add("@Country", DbType.String, BYTE_CHAR_STRING, "Country");
             Adapter.UpdateCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.UpdateCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.UpdateCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
@@ -333,7 +333,7 @@ namespace Ixlano.ST
             this.ColumnHeaders = new string[] { "LocationID", "Name", "State", "Country", "Comment", "ImageID" };
             // Comment width is taken from MAX_CHAR_STRING when the string is built, and the other
             // text columns are fixed at 255.
-            CreateString = @"CREATE TABLE tblLocation (LocationID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, State VARCHAR(" + 255.ToString() + ") NOT NULL, Country VARCHAR(" + 255.ToString() + ") NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
+            CreateString = @"CREATE TABLE tblLocation (LocationID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, State VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, Country VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, Comment VARCHAR(" + MAX_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
             this.SelectString = @"SELECT LocationID, Name, State, Country, Comment, ImageID FROM tblLocation;";
             this.InsertString = @"INSERT INTO tblLocation (LocationID, Name, State, Country, Comment, ImageID) VALUES (@LocationID, @Name, @State, @Country, @Comment, @ImageID);";
             this.UpdateString = @"UPDATE tblLocation SET Name = @Name, State = @State, Country = @Country, Comment = @Comment, ImageID = @ImageID WHERE LocationID = @LocationID;";
@@ -356,24 +356,24 @@ namespace Ixlano.ST
             // Fill so Select and Fill commands are fully parameterized
             Adapter.SelectCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
             // 255 matches the VARCHAR width in CreateString.
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.SelectCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.SelectCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+            Adapter.SelectCommand.Parameters.Add("@State", DbType.String, BYTE_CHAR_STRING, "State");
+            Adapter.SelectCommand.Parameters.Add("@Country", DbType.String, BYTE_CHAR_STRING, "Country");
             Adapter.SelectCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.SelectCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Create, Insert, Update commands are fully parameterized; Updates do not gen back currents
             Adapter.InsertCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.InsertCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.InsertCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+            Adapter.InsertCommand.Parameters.Add("@State", DbType.String, BYTE_CHAR_STRING, "State");
+            Adapter.InsertCommand.Parameters.Add("@Country", DbType.String, BYTE_CHAR_STRING, "Country");
             Adapter.InsertCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.InsertCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Deletes are by primary key, in this table it does not cascade
             Adapter.DeleteCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");
             // Update parameters follow UpdateString order, with the key last.
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
-            Adapter.UpdateCommand.Parameters.Add("@State", DbType.String, 255, "State");
-            Adapter.UpdateCommand.Parameters.Add("@Country", DbType.String, 255, "Country");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@State", DbType.String, BYTE_CHAR_STRING, "State");
+            Adapter.UpdateCommand.Parameters.Add("@Country", DbType.String, BYTE_CHAR_STRING, "Country");
             Adapter.UpdateCommand.Parameters.Add("@Comment", DbType.String, MAX_CHAR_STRING, "Comment");
             Adapter.UpdateCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.UpdateCommand.Parameters.Add("@LocationID", DbType.Int32, 4, "LocationID");

@@ -333,7 +333,7 @@ namespace Ixlano.ST
             this.ColumnHeaders = new string[] { "RiderID", "Name", "ImageID" };
             // Built by concatenation, though the width is the constant 255, the same value as the
             // Name parameter size below.
-            CreateString = @"CREATE TABLE tblRider (RiderID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
+            CreateString = @"CREATE TABLE tblRider (RiderID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
             this.SelectString = @"SELECT RiderID, Name, ImageID FROM tblRider;";
             this.InsertString = @"INSERT INTO tblRider (RiderID, Name, ImageID) VALUES (@RiderID, @Name, @ImageID);";
             this.UpdateString = @"UPDATE tblRider SET Name = @Name, ImageID = @ImageID WHERE RiderID = @RiderID;";
@@ -356,16 +356,16 @@ namespace Ixlano.ST
             // Fill so Select and Fill commands are fully parameterized
             Adapter.SelectCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
             // 255 matches VARCHAR(255) in CreateString.
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.SelectCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Create, Insert, Update commands are fully parameterized; Updates do not gen back currents
             Adapter.InsertCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.InsertCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Deletes are by primary key, in this table it does not cascade
             Adapter.DeleteCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
             // The key is added last to follow UpdateString order.
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.UpdateCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
         }
@@ -434,7 +434,7 @@ namespace Ixlano.ST
             // Header order follows the select column order.
             this.ColumnHeaders = new string[] { "RiderID", "Name", "ImageID" };
             // Name width is 255, the same as the Name parameter size in InitAdapter.
-            CreateString = @"CREATE TABLE tblRider (RiderID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
+            CreateString = @"CREATE TABLE tblRider (RiderID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL, ImageID INT NOT NULL, FOREIGN KEY (ImageID) REFERENCES tblImage(ImageID));";
             this.SelectString = @"SELECT RiderID, Name, ImageID FROM tblRider;";
             this.InsertString = @"INSERT INTO tblRider (RiderID, Name, ImageID) VALUES (@RiderID, @Name, @ImageID);";
             this.UpdateString = @"UPDATE tblRider SET Name = @Name, ImageID = @ImageID WHERE RiderID = @RiderID;";
@@ -457,16 +457,16 @@ namespace Ixlano.ST
             // Fill so Select and Fill commands are fully parameterized
             Adapter.SelectCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
             // 255 matches VARCHAR(255) in CreateString.
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.SelectCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Create, Insert, Update commands are fully parameterized; Updates do not gen back currents
             Adapter.InsertCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.InsertCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             // Deletes are by primary key, in this table it does not cascade
             Adapter.DeleteCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
             // The key is added last to follow UpdateString order.
-            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.UpdateCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
             Adapter.UpdateCommand.Parameters.Add("@ImageID", DbType.Int32, 4, "ImageID");
             Adapter.UpdateCommand.Parameters.Add("@RiderID", DbType.Int32, 4, "RiderID");
         }

@@ -32,7 +32,7 @@ namespace Ixlano.ST
 
             // The Name length of 255 here must stay equal to the parameter size used in
             // InitAdapter.
-            CreateString = "CREATE TABLE tblWindDirection (WindDirectionID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + 255.ToString() + ") NOT NULL);";
+            CreateString = "CREATE TABLE tblWindDirection (WindDirectionID INT NOT NULL PRIMARY KEY, Name VARCHAR(" + BYTE_CHAR_STRING.ToString() + ") NOT NULL);";
             SelectString = "SELECT WindDirectionID, Name FROM tblWindDirection;";
 
             InsertString = "INSERT INTO tblWindDirection (WindDirectionID, Name)VALUES (@WindDirectionID, @Name);";
@@ -51,10 +51,10 @@ namespace Ixlano.ST
 
             Adapter.SelectCommand.Parameters.Add("@WindDirectionID", DbType.Int32, 4, "WindDirectionID");
             // The size of 255 matches the VARCHAR(255) Name column.
-            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.SelectCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
 
             Adapter.InsertCommand.Parameters.Add("@WindDirectionID", DbType.Int32, 4, "WindDirectionID");
-            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, 255, "Name");
+            Adapter.InsertCommand.Parameters.Add("@Name", DbType.String, BYTE_CHAR_STRING, "Name");
         }
 
         public override string[] SetInitialValues()
