@@ -77,7 +77,7 @@ namespace Ixlano.ST
 		}
 
 		/// <summary>
-		/// Creates a table on a ST3 database connection. Database connection is started and closed within this function.
+		/// Creates a table on an SQLite database connection. Database connection is started and closed within this function.
 		/// </summary>
 		public void CreateTable(bool PopulateWithDefaults=true)
 		{

@@ -96,18 +96,18 @@ namespace Ixlano.ST {
 		public override string[] SetInitialValues() {
 			// Builds one INSERT statement per row of initialValues. For example, the six rows here
 			// give six statements.
-			string[] IntialStrings = new string[initialValues.GetLength(0)];
+			string[] InitialStrings = new string[initialValues.GetLength(0)];
 
 			for (int RowNo = 0; RowNo < initialValues.GetLength(0); RowNo++) {
 				// The values are pasted into the SQL text, not bound as parameters. That is why
 				// each entry already carries its own single quotes: '2', '1', 'Shite' becomes
 				// VALUES ('2', '1', 'Shite').
-				IntialStrings[RowNo] = InsertString
+				InitialStrings[RowNo] = InsertString
 				.Replace("@SessionRatingID", initialValues[RowNo, 0])
 					.Replace("@Name", initialValues[RowNo, 2])
 					.Replace("@Level", initialValues[RowNo, 1]);
 			}
-			return IntialStrings;
+			return InitialStrings;
 		}
 
 		/// <summary>
@@ -207,17 +207,17 @@ namespace Ixlano.ST {
 		/// <returns></returns>
 		public override string[] SetInitialValues() {
 			// Builds one INSERT statement per default row.
-			string[] IntialStrings = new string[initialValues.GetLength(0)];
+			string[] InitialStrings = new string[initialValues.GetLength(0)];
 
 			for (int RowNo = 0; RowNo < initialValues.GetLength(0); RowNo++) {
 				// The entries are pre-quoted SQL literals substituted as text, so a value
 				// containing a single quote would have to be escaped by hand.
-				IntialStrings[RowNo] = InsertString
+				InitialStrings[RowNo] = InsertString
 				.Replace("@SessionRatingID", initialValues[RowNo, 0])
 					.Replace("@Name", initialValues[RowNo, 2])
 					.Replace("@Level", initialValues[RowNo, 1]);
 			}
-			return IntialStrings;
+			return InitialStrings;
 		}
 
 		/// <summary>
@@ -316,17 +316,17 @@ namespace Ixlano.ST {
 		/// <returns></returns>
 		public override string[] SetInitialValues() {
 			// Builds one INSERT statement per default row.
-			string[] IntialStrings = new string[initialValues.GetLength(0)];
+			string[] InitialStrings = new string[initialValues.GetLength(0)];
 
 			for (int RowNo = 0; RowNo < initialValues.GetLength(0); RowNo++) {
 				// The entries are pre-quoted SQL literals substituted as text, not bound
 				// parameters.
-				IntialStrings[RowNo] = InsertString
+				InitialStrings[RowNo] = InsertString
 				.Replace("@SessionRatingID", initialValues[RowNo, 0])
 					.Replace("@Name", initialValues[RowNo, 2])
 					.Replace("@Level", initialValues[RowNo, 1]);
 			}
-			return IntialStrings;
+			return InitialStrings;
 		}
 
 		/// <summary>
@@ -431,17 +431,17 @@ namespace Ixlano.ST {
 		/// <returns></returns>
 		public override string[] SetInitialValues() {
 			// Builds one INSERT statement per default row.
-			string[] IntialStrings = new string[initialValues.GetLength(0)];
+			string[] InitialStrings = new string[initialValues.GetLength(0)];
 
 			for (int RowNo = 0; RowNo < initialValues.GetLength(0); RowNo++) {
 				// The entries are pre-quoted SQL literals substituted as text, not bound
 				// parameters.
-				IntialStrings[RowNo] = InsertString
+				InitialStrings[RowNo] = InsertString
 				.Replace("@SessionRatingID", initialValues[RowNo, 0])
 					.Replace("@Name", initialValues[RowNo, 2])
 					.Replace("@Level", initialValues[RowNo, 1]);
 			}
-			return IntialStrings;
+			return InitialStrings;
 		}
 
 		/// <summary>
@@ -545,17 +545,17 @@ namespace Ixlano.ST {
 		/// <returns></returns>
 		public override string[] SetInitialValues() {
 			// Builds one INSERT statement per default row.
-			string[] IntialStrings = new string[initialValues.GetLength(0)];
+			string[] InitialStrings = new string[initialValues.GetLength(0)];
 		
 			for (int RowNo = 0; RowNo < initialValues.GetLength(0); RowNo++) {
 				// The entries are pre-quoted SQL literals substituted as text, not bound
 				// parameters.
-				IntialStrings[RowNo] = InsertString
+				InitialStrings[RowNo] = InsertString
 				.Replace("@SessionRatingID", initialValues[RowNo, 0])
 					.Replace("@Name", initialValues[RowNo, 2])
 					.Replace("@Level", initialValues[RowNo, 1]);
 			}
-			return IntialStrings;
+			return InitialStrings;
 		}
 		
 		/// <summary>

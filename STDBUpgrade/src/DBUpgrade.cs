@@ -257,7 +257,7 @@ namespace Ixlano.ST
         /// </summary>
         private void MigrateDataSet200to210(ref DataSet srcDS, ref DataSet destDS)
         {
-            int myID = 0;
+            int newID = 0;
 
             //SessionTrackerCfg
             destDS.Tables[STDB210.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg210.getSTID()] = srcDS.Tables[STDB200.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg200.getSTID()];
@@ -319,8 +319,8 @@ namespace Ixlano.ST
             // The board type is appended only after every copied row is in place, so
             // GetNextPrimaryID returns an ID past the highest copied one.
             DataRow boardTypeRow = destDS.Tables[STDB210.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB210.dbaBT.TableName]);
-            boardTypeRow[DBABoardType210.getBoardTypeID()] = myID;
+            newID = GetNextPrimaryID(destDS.Tables[STDB210.dbaBT.TableName]);
+            boardTypeRow[DBABoardType210.getBoardTypeID()] = newID;
             boardTypeRow[DBABoardType210.getName()] = "Wind SUP";
             // The session category is set through DBASessionCategory210's column name. This
             // requires the board type table to have a column of the same name.
@@ -422,7 +422,7 @@ namespace Ixlano.ST
         /// </summary>
         private void MigrateDataSet210to330(ref DataSet srcDS, ref DataSet destDS)
         {
-            int myID = 0;
+            int newID = 0;
 
             //SessionTrackerCfg
             destDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getSTID()] = srcDS.Tables[STDB210.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg210.getSTID()];
@@ -482,8 +482,8 @@ namespace Ixlano.ST
             }
 
             DataRow boardTypeRow = destDS.Tables[STDB330.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB330.dbaBT.TableName]);
-            boardTypeRow[DBABoardType330.getBoardTypeID()] = myID;
+            newID = GetNextPrimaryID(destDS.Tables[STDB330.dbaBT.TableName]);
+            boardTypeRow[DBABoardType330.getBoardTypeID()] = newID;
             boardTypeRow[DBABoardType330.getName()] = "Wingsurf";
             boardTypeRow[DBASessionCategory330.getSessionCategoryID()] = 7;
             destDS.Tables[STDB330.dbaBT.TableName].Rows.Add(boardTypeRow);
@@ -514,8 +514,8 @@ namespace Ixlano.ST
 
             // Added after the copy so its ID follows the highest copied type ID.
             DataRow kiteSailWingTypeRow = destDS.Tables[STDB330.dbaKSWT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB330.dbaKSWT.TableName]);
-            kiteSailWingTypeRow[DBAKiteSailWingType330.getKiteSailWingTypeID()] = myID;
+            newID = GetNextPrimaryID(destDS.Tables[STDB330.dbaKSWT.TableName]);
+            kiteSailWingTypeRow[DBAKiteSailWingType330.getKiteSailWingTypeID()] = newID;
             kiteSailWingTypeRow[DBAKiteSailWingType330.getName()] = "Wing";
             kiteSailWingTypeRow[DBASessionCategory330.getSessionCategoryID()] = 7;
             destDS.Tables[STDB330.dbaKSWT.TableName].Rows.Add(kiteSailWingTypeRow);
@@ -591,14 +591,14 @@ namespace Ixlano.ST
             // Two categories are added one after the other. Each one calls GetNextPrimaryID after
             // the previous row has been added, so the two get consecutive IDs.
             imageCategoryRow = destDS.Tables[STDB330.dbaIC.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB330.dbaIC.TableName]);
-            imageCategoryRow[DBAImageCategory330.getImageCategoryID()] = myID;
+            newID = GetNextPrimaryID(destDS.Tables[STDB330.dbaIC.TableName]);
+            imageCategoryRow[DBAImageCategory330.getImageCategoryID()] = newID;
             imageCategoryRow[DBAImageCategory330.getName()] = "Wingsurf Board Image";
             destDS.Tables[STDB330.dbaIC.TableName].Rows.Add(imageCategoryRow);
 
             imageCategoryRow = destDS.Tables[STDB330.dbaIC.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB330.dbaIC.TableName]);
-            imageCategoryRow[DBAImageCategory330.getImageCategoryID()] = myID;
+            newID = GetNextPrimaryID(destDS.Tables[STDB330.dbaIC.TableName]);
+            imageCategoryRow[DBAImageCategory330.getImageCategoryID()] = newID;
             imageCategoryRow[DBAImageCategory330.getName()] = "Wind Wing Image";
             destDS.Tables[STDB330.dbaIC.TableName].Rows.Add(imageCategoryRow);
 
@@ -642,8 +642,8 @@ namespace Ixlano.ST
         /// </summary>
         private void MigrateDataSet330to340(ref DataSet srcDS, ref DataSet destDS)
         {
-            DataRow sessionCategoryRow = null;
-            int myID = -1;
+            DataRow newTypeRow = null;
+            int newID = -1;
 
             //SessionTrackerCfg
             destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getSTID()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getSTID()];
@@ -655,21 +655,21 @@ namespace Ixlano.ST
             destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultFinAreaUnit()];
             // The fin area unit is remapped from the 3.3 code: 0 becomes 11, and any other value
             // becomes 15. The Fin table applies the same mapping per row.
-            if ((int)destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] == 0)
+            if ((int)destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] == (int)MeasureUnit.UnitType.cent)
             {
-                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = 11;
+                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = (int)MeasureUnit.UnitType.centSq;
             }
             else
             {
-                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = 15;
+                destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinAreaUnit()] = (int)MeasureUnit.UnitType.inchDSq;
             }
             destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFinLengthUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultFinLengthUnit()];
             // The new foil-related unit settings have no source in 3.3, so they get fixed starting
             // codes.
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultMastLengthUnit()] = 13;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFuselageLengthUnit()] = 13;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultWingAreaUnit()] = 11;
-            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultWingSpanUnit()] = 13;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultMastLengthUnit()] = (int)MeasureUnit.UnitType.millm;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultFuselageLengthUnit()] = (int)MeasureUnit.UnitType.millm;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultWingAreaUnit()] = (int)MeasureUnit.UnitType.centSq;
+            destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultWingSpanUnit()] = (int)MeasureUnit.UnitType.millm;
             destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultSessionDistanceUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionDistanceUnit()];
             destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultSessionSwellHeightUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionSwellHeightUnit()];
             destDS.Tables[STDB340.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg.getDefaultSessionWindSpeedUnit()] = srcDS.Tables[STDB330.dbaSTC.TableName].Rows[0][DBASessionTrackerCfg330.getDefaultSessionWindSpeedUnit()];
@@ -731,106 +731,106 @@ namespace Ixlano.ST
             {
                 // Added only when row 25 was not renamed, so exactly one "Free Ride" entry for
                 // category 7 comes out of this branch.
-                sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-                myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-                sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-                sessionCategoryRow[DBABoardType340.getName()] = "Free Ride";
-                sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-                destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+                newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+                newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+                newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+                newTypeRow[DBABoardType340.getName()] = "Free Ride";
+                newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+                destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
             }
 
             // Each new board type calls GetNextPrimaryID after the previous row has been added, so
             // the IDs run in sequence. Some names repeat across different session category values.
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Free Style";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Free Style";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Race";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Race";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Wave";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Wave";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Downwinder";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 8;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Downwinder";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 8;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Surf";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 8;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Surf";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 8;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Surf";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 9;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Surf";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 9;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Free Ride";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 10;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Free Ride";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 10;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Free Style";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 10;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Free Style";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 10;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Race";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 10;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Race";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 10;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Free Ride";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 11;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Free Ride";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 11;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Free Style";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 11;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Free Style";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 11;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Race";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 11;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Race";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 11;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
-            sessionCategoryRow[DBABoardType340.getBoardTypeID()] = myID;
-            sessionCategoryRow[DBABoardType340.getName()] = "Wave";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 11;
-            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaBT.TableName]);
+            newTypeRow[DBABoardType340.getBoardTypeID()] = newID;
+            newTypeRow[DBABoardType340.getName()] = "Wave";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 11;
+            destDS.Tables[STDB340.dbaBT.TableName].Rows.Add(newTypeRow);
 
             //KiteSailWingType
             for (int i = 0; i < srcDS.Tables[STDB330.dbaKSWT.TableName].Rows.Count; i++)
@@ -865,27 +865,27 @@ namespace Ixlano.ST
             }
             else
             {
-                sessionCategoryRow = destDS.Tables[STDB340.dbaKSWT.TableName].NewRow();
-                myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaKSWT.TableName]);
-                sessionCategoryRow[DBAKiteSailWingType340.getKiteSailWingTypeID()] = myID;
-                sessionCategoryRow[DBAKiteSailWingType340.getName()] = "Free Ride";
-                sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-                destDS.Tables[STDB340.dbaKSWT.TableName].Rows.Add(sessionCategoryRow);
+                newTypeRow = destDS.Tables[STDB340.dbaKSWT.TableName].NewRow();
+                newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaKSWT.TableName]);
+                newTypeRow[DBAKiteSailWingType340.getKiteSailWingTypeID()] = newID;
+                newTypeRow[DBAKiteSailWingType340.getName()] = "Free Ride";
+                newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+                destDS.Tables[STDB340.dbaKSWT.TableName].Rows.Add(newTypeRow);
             }
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaKSWT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaKSWT.TableName]);
-            sessionCategoryRow[DBAKiteSailWingType340.getKiteSailWingTypeID()] = myID;
-            sessionCategoryRow[DBAKiteSailWingType340.getName()] = "Free Style";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-            destDS.Tables[STDB340.dbaKSWT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaKSWT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaKSWT.TableName]);
+            newTypeRow[DBAKiteSailWingType340.getKiteSailWingTypeID()] = newID;
+            newTypeRow[DBAKiteSailWingType340.getName()] = "Free Style";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+            destDS.Tables[STDB340.dbaKSWT.TableName].Rows.Add(newTypeRow);
 
-            sessionCategoryRow = destDS.Tables[STDB340.dbaKSWT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaKSWT.TableName]);
-            sessionCategoryRow[DBAKiteSailWingType340.getKiteSailWingTypeID()] = myID;
-            sessionCategoryRow[DBAKiteSailWingType340.getName()] = "Wave";
-            sessionCategoryRow[DBASessionCategory340.getSessionCategoryID()] = 7;
-            destDS.Tables[STDB340.dbaKSWT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaKSWT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaKSWT.TableName]);
+            newTypeRow[DBAKiteSailWingType340.getKiteSailWingTypeID()] = newID;
+            newTypeRow[DBAKiteSailWingType340.getName()] = "Wave";
+            newTypeRow[DBASessionCategory340.getSessionCategoryID()] = 7;
+            destDS.Tables[STDB340.dbaKSWT.TableName].Rows.Add(newTypeRow);
 
             //FinBoxType
             for (int i = 0; i < srcDS.Tables[STDB330.dbaFBT.TableName].Rows.Count; i++)
@@ -908,11 +908,11 @@ namespace Ixlano.ST
             }
 
             // The new box type is added after the copy so its ID follows the highest copied one.
-            sessionCategoryRow = destDS.Tables[STDB340.dbaFFBT.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaFFBT.TableName]);
-            sessionCategoryRow[DBAFinFoilBoxType340.getFinFoilBoxTypeID()] = myID;
-            sessionCategoryRow[DBAFinFoilBoxType340.getName()] = "Track";
-            destDS.Tables[STDB340.dbaFFBT.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaFFBT.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaFFBT.TableName]);
+            newTypeRow[DBAFinFoilBoxType340.getFinFoilBoxTypeID()] = newID;
+            newTypeRow[DBAFinFoilBoxType340.getName()] = "Track";
+            destDS.Tables[STDB340.dbaFFBT.TableName].Rows.Add(newTypeRow);
 
             //Fin
             for (int i = 1; i < srcDS.Tables[STDB330.dbaF.TableName].Rows.Count; i++)
@@ -935,28 +935,26 @@ namespace Ixlano.ST
                         newRow[DBAFinFoil340.getFinAreaUnit()] = srcDS.Tables[STDB330.dbaF.TableName].Rows[i][dc.ColumnName];
 
                         // Unit 0 keeps its area value and only gets the new code 11.
-                        if ((int)newRow[DBAFinFoil340.getFinAreaUnit()] == 0) {
-                            newRow[DBAFinFoil340.getFinAreaUnit()] = 11;
-                        } else if ((int)newRow[DBAFinFoil340.getFinAreaUnit()] == 1) {
+                        if ((int)newRow[DBAFinFoil340.getFinAreaUnit()] == (int)MeasureUnit.UnitType.cent) {
+                            newRow[DBAFinFoil340.getFinAreaUnit()] = (int)MeasureUnit.UnitType.centSq;
+                        } else if ((int)newRow[DBAFinFoil340.getFinAreaUnit()] == (int)MeasureUnit.UnitType.inchF) {
                             // Unit 1 is converted to a decimal string: whole inches plus the
                             // fractional part of InchFrac1/InchFrac2, rounded to two places. For
                             // example, Inches 5 with a fraction of 3/4 gives "5.75". With 5/4,
                             // only 0.25 is kept, giving "5.25".
-                            FeetInches fin = new FeetInches(newRow[DBAFinFoil340.getFinArea()].ToString());
-                            decimal finarea;
-                            finarea = 0;
+                            FeetInches areaParts = new FeetInches(newRow[DBAFinFoil340.getFinArea()].ToString());
+                            decimal finarea = 0;
                             // A zero part in the fraction leaves the fraction at 0 instead of
                             // dividing by zero.
-                            if (fin.InchFrac1 != 0 && fin.InchFrac2 != 0) {
-                                finarea = (decimal)fin.InchFrac1 / fin.InchFrac2;
+                            if (areaParts.InchFrac1 != 0 && areaParts.InchFrac2 != 0) {
+                                finarea = (decimal)areaParts.InchFrac1 / areaParts.InchFrac2;
                             }
                             finarea = finarea - Math.Truncate(finarea);
                             finarea = Math.Round(finarea, 2);
-                            string farea = (finarea + (decimal)fin.Inches).ToString();
-                            newRow[DBAFinFoil340.getFinArea()] = farea;
-                            newRow[DBAFinFoil340.getFinAreaUnit()] = 15;
+                            newRow[DBAFinFoil340.getFinArea()] = (finarea + (decimal)areaParts.Inches).ToString();
+                            newRow[DBAFinFoil340.getFinAreaUnit()] = (int)MeasureUnit.UnitType.inchDSq;
                         } else {
-                            newRow[DBAFinFoil340.getFinAreaUnit()] = 15;
+                            newRow[DBAFinFoil340.getFinAreaUnit()] = (int)MeasureUnit.UnitType.inchDSq;
                         }
                     } else if (dc.ColumnName == DBAFin330.getLength()) {
                         newRow[DBAFinFoil340.getFinLength()] = srcDS.Tables[STDB330.dbaF.TableName].Rows[i][dc.ColumnName];
@@ -977,10 +975,10 @@ namespace Ixlano.ST
                 newRow[DBAFinFoil340.getTailWingArea()] = "0";
                 newRow[DBAFinFoil340.getTailWingSpan()] = "0";
 
-                newRow[DBAFinFoil340.getMastLengthUnit()] = 13;
-                newRow[DBAFinFoil340.getFuselageLengthUnit()] = 13;
-                newRow[DBAFinFoil340.getWingAreaUnit()] = 11;
-                newRow[DBAFinFoil340.getWingSpanUnit()] = 0;
+                newRow[DBAFinFoil340.getMastLengthUnit()] = (int)MeasureUnit.UnitType.millm;
+                newRow[DBAFinFoil340.getFuselageLengthUnit()] = (int)MeasureUnit.UnitType.millm;
+                newRow[DBAFinFoil340.getWingAreaUnit()] = (int)MeasureUnit.UnitType.centSq;
+                newRow[DBAFinFoil340.getWingSpanUnit()] = (int)MeasureUnit.UnitType.cent;
                 destDS.Tables[STDB340.dbaFF.TableName].Rows.Add(newRow);
             }
 
@@ -1046,11 +1044,11 @@ namespace Ixlano.ST
 
             // The new category is added after the rename, with an ID past the highest existing
             // one.
-            sessionCategoryRow = destDS.Tables[STDB340.dbaIC.TableName].NewRow();
-            myID = GetNextPrimaryID(destDS.Tables[STDB340.dbaIC.TableName]);
-            sessionCategoryRow[DBAImageCategory340.getImageCategoryID()] = myID;
-            sessionCategoryRow[DBAImageCategory340.getName()] = "Foil Image";
-            destDS.Tables[STDB340.dbaIC.TableName].Rows.Add(sessionCategoryRow);
+            newTypeRow = destDS.Tables[STDB340.dbaIC.TableName].NewRow();
+            newID = GetNextPrimaryID(destDS.Tables[STDB340.dbaIC.TableName]);
+            newTypeRow[DBAImageCategory340.getImageCategoryID()] = newID;
+            newTypeRow[DBAImageCategory340.getName()] = "Foil Image";
+            destDS.Tables[STDB340.dbaIC.TableName].Rows.Add(newTypeRow);
 
             //SessionRating name
             for (int i = 0; i < srcDS.Tables[STDB330.dbaSR.TableName].Rows.Count; i++)
@@ -1091,7 +1089,7 @@ namespace Ixlano.ST
         /// <param name="btn"></param>
         public void DoUpgrade(ref TextBox tbx, ref Button btn)
         {
-            DataTable dba = null;
+            DataTable versionTable = null;
 
             try
             {
@@ -1099,33 +1097,33 @@ namespace Ixlano.ST
                 try
                 {
                     // Opens the file with each schema reader in turn, oldest first. The first
-                    // reader whose GetDBVersion succeeds fills dba. If all four fail, the error
-                    // from the last one is kept as the inner exception.
+                    // reader whose GetDBVersion succeeds fills versionTable. If all four fail, the
+                    // error from the last one is kept as the inner exception.
                     try
                     {
                         STDB100 = new TrackerDB100(oldConnectionString);
-                        STDB100.GetDBVersion(ref dba);
+                        STDB100.GetDBVersion(ref versionTable);
                     }
                     catch (Exception)
                     {
                         try
                         {
                             STDB200 = new TrackerDB200(oldConnectionString);
-                            STDB200.GetDBVersion(ref dba);
+                            STDB200.GetDBVersion(ref versionTable);
                         }
                         catch (Exception)
                         {
                             try
                             {
                                 STDB210 = new TrackerDB210(oldConnectionString);
-                                STDB210.GetDBVersion(ref dba);
+                                STDB210.GetDBVersion(ref versionTable);
                             }
                             catch (Exception)
                             {
                                 try
                                 {
                                     STDB330 = new TrackerDB330(oldConnectionString);
-                                    STDB330.GetDBVersion(ref dba);
+                                    STDB330.GetDBVersion(ref versionTable);
                                 }
                                 catch (Exception ex)
                                 {
@@ -1137,8 +1135,8 @@ namespace Ixlano.ST
                 }
                 finally
                 {
-                    // Only the probing readers are released here. dba keeps the version row for
-                    // the line that follows.
+                    // Only the probing readers are released here. versionTable keeps the version
+                    // row for the line that follows.
                     STDB100 = null;
                     STDB200 = null;
                     STDB210 = null;
@@ -1147,9 +1145,9 @@ namespace Ixlano.ST
 
                 // The version column is read using the 3.4 column name. This works only while
                 // every older schema uses that same column name.
-                currDBVers = (decimal)dba.Rows[0][DBASessionTrackerCfg.getVersion()];
+                currDBVers = (decimal)versionTable.Rows[0][DBASessionTrackerCfg.getVersion()];
                 tbx.AppendText(Properties.Resources.Str_Current + " " + Properties.Resources.Str_Msg_DBVers.Replace("@VER", currDBVers.ToString("F2")) + "\n\r\n\r\n\r");
-                dba = null;
+                versionTable = null;
 
                 // Compares with the application's own version. An equal file needs no upgrade, and
                 // the user is told so.
@@ -1275,7 +1273,7 @@ namespace Ixlano.ST
                     STDB340.ClearDataSet();
                     STDB340 = null;
                 }
-                dba = null;
+                versionTable = null;
                 // Removes a temp file left behind when a step fails before its move. After a
                 // successful move the file is gone and nothing is deleted.
                 if (File.Exists(tmpDBName))
@@ -1321,7 +1319,7 @@ namespace Ixlano.ST
                 STDB200.UpdateDB();  // Do not Update init, it overrites the database path to the current one.
 
                 Replace100DB();
-                Remove100dDB();
+                Remove100DB();
             }
             catch (Exception ex)
             {
@@ -1457,7 +1455,7 @@ namespace Ixlano.ST
             }
         }
 
-        private void Remove100dDB()
+        private void Remove100DB()
         {
             try {
                 // Deletes the renamed copy of the previous version. Any failure is ignored,
@@ -1521,7 +1519,7 @@ namespace Ixlano.ST
         {
             // Looks up the config row by primary key 1, which needs a primary key on the table. A
             // missing row yields version 0 instead of an exception.
-            DataRow drSTC = ds.Tables[dba.TableName].Rows.Find((int)1);
+            DataRow drSTC = ds.Tables[dba.TableName].Rows.Find(1);
             if (drSTC == null)
                 return (decimal)0.0;
             // The value is converted through its string form, so it can be parsed whether the
@@ -1535,10 +1533,10 @@ namespace Ixlano.ST
         /// gives 1. Each call rescans the table, so calling it again after Rows.Add yields the next
         /// free ID.
         /// </summary>
-        public int GetNextPrimaryID(DataTable DTableName)
+        public int GetNextPrimaryID(DataTable table)
         {
-            int newid = 0;
-            foreach (DataRow dr in DTableName.Rows)
+            int maxID = 0;
+            foreach (DataRow dr in table.Rows)
             {
                 if (dr.RowState == DataRowState.Deleted)
                 {
@@ -1546,17 +1544,17 @@ namespace Ixlano.ST
                     // is taken from the Original version. A deleted row's ID still counts toward
                     // the maximum, which keeps a new ID from reusing one that is still pending
                     // deletion.
-                    if ((int)dr[0, DataRowVersion.Original] > newid)
-                        newid = (int)dr[0, DataRowVersion.Original];
+                    if ((int)dr[0, DataRowVersion.Original] > maxID)
+                        maxID = (int)dr[0, DataRowVersion.Original];
                 }
                 else
                 {
-                    if ((int)dr[0] > newid)
-                        newid = (int)dr[0];
+                    if ((int)dr[0] > maxID)
+                        maxID = (int)dr[0];
                 }
             }
-            // newid starts at 0, so the smallest value this can return is 1.
-            return (newid = newid + 1);
+            // maxID starts at 0, so the smallest value this can return is 1.
+            return maxID + 1;
         }
     }
 }

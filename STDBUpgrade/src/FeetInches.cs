@@ -18,13 +18,10 @@ namespace Ixlano.ST
         /// </summary>
         public FeetInches(string value)
         {
-            int startIndex = 0;
-            value.IndexOf(@"-", startIndex);
-
-            this.Feet = (int)0;
-            this.Inches = (int)0;
-            this.InchFrac1 = (int)0;
-            this.InchFrac2 = (int)0;
+            this.Feet = 0;
+            this.Inches = 0;
+            this.InchFrac1 = 0;
+            this.InchFrac2 = 0;
 
             string[] strSplit = value.Split('-');
 
@@ -37,10 +34,10 @@ namespace Ixlano.ST
             // gives Feet 7 and the rest 0.
             try
             {
-                this.Feet = Int32.Parse(strSplit[0].ToString());
-                this.Inches = Int32.Parse(strSplit[1].ToString());
-                this.InchFrac1 = Int32.Parse(strSplit[2].ToString());
-                this.InchFrac2 = Int32.Parse(strSplit[3].ToString());
+                this.Feet = Int32.Parse(strSplit[0]);
+                this.Inches = Int32.Parse(strSplit[1]);
+                this.InchFrac1 = Int32.Parse(strSplit[2]);
+                this.InchFrac2 = Int32.Parse(strSplit[3]);
             }
             catch { } //Something went wrong, we already abort on a bad string split, so the only other options is that they weren't parsable into Integers - can't do anything at that point either
 
