@@ -492,7 +492,7 @@ namespace Ixlano.ST.Charting
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
             // HasFlag tests a bit, so a combined measurement that includes Day also switches on
             // de-duplication.
-            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
+            bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag(ChartMeasurementType.Day);
             foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Day == scopeDate.Day ) )
             {
@@ -504,7 +504,7 @@ namespace Ixlano.ST.Charting
                 }
                 // For example, three sessions under one direction on a date give [d] with the Day
                 // flag and [d, d, d] without it.
-                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
+                if ( !AcceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
                     directions[sessionDate].Add(direction);
                 }
@@ -518,7 +518,7 @@ namespace Ixlano.ST.Charting
         private object CalcSumWindDirsForDayOfWeek( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
-            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
+            bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
             foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && (int)( (DateTime)row[ sth.GetSessionDateColumn() ] ).DayOfWeek == scopeDate.DayOfWeek ) )
             {
@@ -528,7 +528,7 @@ namespace Ixlano.ST.Charting
                 {
                     directions.Add( sessionDate, new List<WindDirections>() );
                 }
-                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
+                if ( !AcceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
                     directions[sessionDate].Add(direction);
                 }
@@ -540,7 +540,7 @@ namespace Ixlano.ST.Charting
         private object CalcSumWindDirsForMonth( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
-            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
+            bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
             foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Month == scopeDate.Month ) )
             {
@@ -550,7 +550,7 @@ namespace Ixlano.ST.Charting
                 {
                     directions.Add( sessionDate, new List<WindDirections>() );
                 }
-                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
+                if ( !AcceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
                     directions[sessionDate].Add(direction);
                 }
@@ -562,7 +562,7 @@ namespace Ixlano.ST.Charting
         private object CalcSumWindDirsForYear( int FilterID )
         {
             Dictionary<DateTime, List<WindDirections>> directions = new Dictionary<DateTime, List<WindDirections>>();
-            bool acceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
+            bool AcceptOnlyOnce = ccd.ChartDetails.ChartMeasurement.HasFlag( ChartMeasurementType.Day );
             foreach ( DataRow row in cdt.AsEnumerable().OrderBy( row => (DateTime)row[ sth.GetSessionDateColumn() ] ).Where( row => FilterComparison( row, ccd.ChartDetails.IDColumn, FilterID )
                         && ( (DateTime)row[ sth.GetSessionDateColumn() ] ).Year == scopeDate.Year ) )
             {
@@ -572,7 +572,7 @@ namespace Ixlano.ST.Charting
                 {
                     directions.Add( sessionDate, new List<WindDirections>() );
                 }
-                if ( !acceptOnlyOnce || !directions[sessionDate].Contains(direction))
+                if ( !AcceptOnlyOnce || !directions[sessionDate].Contains(direction))
                 {
                     directions[sessionDate].Add(direction);
                 }
