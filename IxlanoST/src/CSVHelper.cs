@@ -9,8 +9,9 @@ using System.Windows.Forms;
 namespace Ixlano.ST
 {
     /// <summary>
-    /// Converts DataTables to delimited text and back. Export quotes only string fields; import is
-    /// a character-by-character state machine that builds one DataRow per record.
+    /// Converts DataTables to delimited text and back. Export quotes a field whose text holds a
+    /// quote, a comma or a line break; import is a character-by-character state machine that
+    /// builds one DataRow per record.
     /// </summary>
     public class CSVHelper
     {
@@ -62,9 +63,7 @@ namespace Ixlano.ST
                             object V = IndividualDataRow[Field];
                             if (V.GetType() == typeof(DateTime))
                             {
-                                // The value goes through ToString and back through Parse, so the
-                                // round trip relies on the current culture reading its own output.
-                                SB.Append(FormatDate(V.ToString()));
+                                SB.Append(FormatDate((DateTime)V));
                             }
                             else if (V.GetType() == typeof(string))
                             {
@@ -73,9 +72,8 @@ namespace Ixlano.ST
                             else
                             {
                                 // Numbers and other types are written with their culture-dependent
-                                // ToString and are never quoted, so a value that prints with a
-                                // comma splits into two fields.
-                                SB.Append(V);
+                                // ToString, quoted when that text holds a comma, e.g. "1,5".
+                                SB.Append(FormatString(V.ToString()));
                             }
                             FirstLoop = false;
                         }
@@ -115,10 +113,9 @@ namespace Ixlano.ST
             return field;
         }
 
-        private string FormatDate(string date)
+        private string FormatDate(DateTime d)
         {
-            DateTime d = DateTime.Parse(date);
-            date = d.ToString(this.DateFormat);
+            string date = d.ToString(this.DateFormat);
             return date;
         }
         #endregion
@@ -142,12 +139,10 @@ namespace Ixlano.ST
             {
                 foreach (string Header in ColumnHeaders.Header)
                 {
-                    CSVHeaders += Header + ",";
+                    CSVHeaders += Header + Delim;
                     DT.Columns.Add(Header);
                 }
-                // The expected header is always joined with commas, whatever Delim is, so a header
-                // check against a file with another delimiter never matches.
-                CSVHeaders = CSVHeaders.TrimEnd(new char[] { ',' });
+                CSVHeaders = CSVHeaders.TrimEnd(new char[] { Delim });
             }
             else
             {
@@ -185,12 +180,11 @@ namespace Ixlano.ST
                     nextChar = SR.Read();
                     if (nextChar == -1) //We are at the End of the File (EOF)
                     {
-                        // Handles a last record with no trailing newline. A record whose last
-                        // field was quoted and closed at EOF is already in ListString, so it is
-                        // not added here.
-                        if (W.Length > 0) //Check if we have any overflow
+                        // Handles a last record with no trailing newline. A last field that was
+                        // quoted and closed, or empty after a delimiter, is already in ListString.
+                        if (W.Length > 0 || ListString.Count > 0) //Check if we have any overflow
                         {
-                            ListString.Add(W); //Add what's left
+                            if (InField) { ListString.Add(W); } //Add what's left
                             W = string.Empty;
                             InField = false;
                             DataRow DR = DT.NewRow();
@@ -208,9 +202,11 @@ namespace Ixlano.ST
                         }
                         else if (c == Delim)
                         {
-                            // Delim read between fields. Only a second delim right behind it marks
-                            // an empty field; the first closes the field before it.
-                            if (SR.Peek() == Delim) //NextChar is still the delim, so this is a 0-length field
+                            // Delim read between fields. At the start of a record it closes an empty
+                            // first field; otherwise it closes the field before it. A delim or the
+                            // end of the record right behind it marks an empty field.
+                            if (ListString.Count == 0) { ListString.Add(W); }
+                            if (SR.Peek() == Delim || SR.Peek() == '\r' || SR.Peek() == '\n' || SR.Peek() == -1) //NextChar is a delim or the end of the record, so this is a 0-length field
                             {
                                 ListString.Add(W);
                                 continue;
@@ -221,8 +217,13 @@ namespace Ixlano.ST
                                 continue;
                             }
                         }
-                        else if (c == '\r' || c == '\n') //This should never happen unless we hit EOL before EOF OR have a 0-length record at EOF...
-                        {//Skip and move on
+                        else if (c == '\r' || c == '\n') //EOL after a closed quote or a trailing delim ends the record; a blank line is skipped
+                        {
+                            if (ListString.Count > 0)
+                            {
+                                DT.Rows.Add(DataRowFromList(DT.NewRow(), ListString));
+                                ListString.Clear();
+                            }
                             continue;
                         }
                         else
@@ -273,7 +274,7 @@ namespace Ixlano.ST
                                 InField = false;
                                 ListString.Add(W);
                                 W = string.Empty; //Reset W for next field
-                                if (SR.Peek() == Delim) //This is the end of a 0-length field. We need to catch this now so we continue processing...
+                                if (SR.Peek() == Delim || SR.Peek() == '\r' || SR.Peek() == '\n' || SR.Peek() == -1) //This is the end of a 0-length field, before a delim or the end of the record. We need to catch this now so we continue processing...
                                 {
                                     ListString.Add(W);
                                 }

@@ -513,8 +513,8 @@ namespace Ixlano.ST
 
                 // Stays true only while every ReadCSV call above succeeded. A single failed file
                 // sets it false, so no conflict dialog is shown for any file, including those that
-                // were read.
-                if (ImportExceptionOccurred == true)
+                // were read. An empty queue shows none either.
+                if (ImportExceptionOccurred == true && ImportArgs.Count > 0)
                 {
                     // The first file starts with its own ConflictType, which is always Append
                     // here. After each dialog, the choice the user made becomes the starting value

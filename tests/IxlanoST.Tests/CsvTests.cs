@@ -1,6 +1,10 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Ixlano.ST.Tests
@@ -10,10 +14,27 @@ namespace Ixlano.ST.Tests
         /// <summary>
         /// Export a rider and a session, then import them into a fresh database the way the import
         /// manager does: once with Overwrite (IDs kept), then sessions again with Append on the
-        /// conflicting ID and riders with Skip. The session comment holds quotes and a comma.
+        /// conflicting ID and riders with Skip. The session comment holds quotes and a comma, and
+        /// under a decimal comma so does the distance.
         /// </summary>
-        [Fact]
-        public void ExportThenImportIntoFreshDatabase()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]
+        public void ExportThenImportIntoFreshDatabase(string Culture)
+        {
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(Culture);
+            try
+            {
+                ExportThenImport();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
+        private static void ExportThenImport()
         {
             string folder = Path.Combine(Path.GetTempPath(), "ixst-csv-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -27,6 +48,7 @@ namespace Ixlano.ST.Tests
                     if (col != DBASession.getDate()) s[col] = "1";
                 s[DBASession.getDate()] = new DateTime(2024, 5, 6);
                 s[DBASession.getComment()] = "say \"hi\", then go";
+                s[DBASession.getDistance()] = 12.5m;
                 s[DBARider.getRiderID()] = 2;
                 sessions.Rows.Add(s);
                 Program.dbh.UpdateDBSession();
@@ -57,6 +79,7 @@ namespace Ixlano.ST.Tests
                     Assert.Equal("say \"hi\", then go", s[DBASession.getComment()]);
                     Assert.Equal(2, s[DBARider.getRiderID()]);
                     Assert.Equal(new DateTime(2024, 5, 6), s[DBASession.getDate()]);
+                    Assert.Equal(12.5m, Convert.ToDecimal(s[DBASession.getDistance()]));
                 }
 
                 // A file whose header is not the table's is refused as a whole.
@@ -64,6 +87,61 @@ namespace Ixlano.ST.Tests
                 Assert.Throws<MissingFieldException>(() => imp.ReadCSV(sessionFile, ImportSTDB.ImportType.Session));
             }
             Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// Empty fields first and last, a quoted last field before a line break or the end of the
+        /// file, and a header joined with the delimiter given.
+        /// </summary>
+        [Fact]
+        public void ImporterReadsEveryFieldOfEveryRecord()
+        {
+            string file = Path.GetTempFileName();
+            CSVHelper.CSVColumnHeaders headers = new CSVHelper.CSVColumnHeaders { Header = new[] { "A", "B", "C" }, HeaderCount = 3 };
+            File.WriteAllText(file, "A;B;C\n;b;c\n\"x\";y;\"z\"\np;q;\r\n\"m\";n;\"o\"");
+            DataTable t = new CSVHelper().Importer(file, headers, ';', true);
+            File.Delete(file);
+
+            Assert.Equal(new[] { "|b|c", "x|y|z", "p|q|", "m|n|o" }, t.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        }
+
+        [Fact]
+        public void ExporterWritesADateInItsFormatFromTheDateItself()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataTable sessions = Program.dbh.GetDS.Tables[Program.dbh.dbaSesh.TableName];
+                DataRow s = sessions.NewRow();
+                foreach (string col in Program.dbh.dbaSesh.ColumnHeaders)
+                    if (col != DBASession.getDate()) s[col] = "1";
+                s[DBASession.getDate()] = new DateTime(2024, 5, 6, 10, 20, 30, 450);
+                sessions.Rows.Add(s);
+                string file = db.Folder + "sessions.csv";
+                new CSVHelper { DateFormat = "yyyy-MM-dd HH:mm:ss.fff" }.Exporter(Program.dbh.dbaSesh, sessions, file);
+                Assert.Contains("2024-05-06 10:20:30.450", File.ReadAllText(file));
+            }
+        }
+
+        /// <summary>
+        /// Import closed with the selector's close box queues no file, and Setup comes back.
+        /// </summary>
+        [Fact]
+        public void ImportWithNothingQueuedReturnsToSetup()
+        {
+            using (new TestDatabase())
+            using (frmSetup f = new frmSetup())
+            using (System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                close.Tick += (sender, e) =>
+                {
+                    foreach (frmImportSelector selector in Application.OpenForms.OfType<frmImportSelector>().ToList())
+                        selector.DialogResult = DialogResult.Cancel;
+                };
+                close.Start();
+                f.Show();
+                ((Button)f.Controls.Find("btnImport", true)[0]).PerformClick();
+                Assert.True(f.Visible);
+            }
         }
     }
 }
